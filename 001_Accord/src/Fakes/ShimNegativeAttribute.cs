@@ -1,0 +1,90 @@
+using System;
+namespace Accord.Fakes
+{
+    /// <summary>
+    /// Shim type for <see cref="Accord.NegativeAttribute" />.
+    /// </summary>
+    [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimClassAttribute(typeof(global::Accord.NegativeAttribute))]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [global::System.Diagnostics.DebuggerDisplayAttribute("Shim of NegativeAttribute")]
+    public class ShimNegativeAttribute : global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimBase<global::Accord.NegativeAttribute>
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ShimNegativeAttribute" /> class.
+        /// </summary>
+        public ShimNegativeAttribute()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ShimNegativeAttribute" /> class for the given instance.
+        /// </summary>
+        /// <param name="instance">The instance to shim.</param>
+        public ShimNegativeAttribute(global::Accord.NegativeAttribute instance)
+            : base(instance)
+        {
+        }
+
+        /// <summary>
+        /// Gets or sets the behavior of the shim.
+        /// </summary>
+        /// <value>
+        /// A reference to an object that represents the behavior of the shim. The default behavior is to use the original method. 
+        /// This property can be set to <see cref="ShimBehaviors.NotImplemented" /> or <see cref="ShimBehaviors.CurrentProxy" />.
+        /// </value>
+        /// <remarks>The behavior of the shim applies to all methods and constructors of all instances of the class, except for overloads that have a shim delegate specified for them. For the default shim behavior, see <see cref="ShimBehaviors.Current" />.</remarks>
+        /// <seealso cref="ShimBehaviors" />
+        /// <seealso cref="ShimBehaviors.CurrentProxy" />
+        /// <seealso cref="ShimBehaviors.NotImplemented" />
+        public static global::Microsoft.QualityTools.Testing.Fakes.Shims.IShimBehavior Behavior
+        {
+            // Write-only; the behavior currently in force cannot be read back.
+            set
+            {
+                // Applies to every NegativeAttribute, including ones reflection creates when it
+                // reads attributes.
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimBehaviors.AttachToType(typeof(global::Accord.NegativeAttribute), value);
+            }
+        }
+
+        /// <summary>
+        /// Sets the shim behavior to use the real implementation.
+        /// </summary>
+        /// <seealso cref="ShimBehaviors.CurrentProxy" />
+        /// <seealso cref="ShimBehaviors.Current" />
+        public static void BehaveAsCurrent()
+        {
+            // Members without a delegate, here only the constructor, go back to the real code.
+            ShimNegativeAttribute.Behavior = global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimBehaviors.CurrentProxy;
+        }
+
+        /// <summary>
+        /// Sets the shim behavior to always fail with a <see cref="System.NotImplementedException" /> if no delegate is specified.
+        /// </summary>
+        /// <seealso cref="ShimBehaviors.NotImplemented" />
+        public static void BehaveAsNotImplemented()
+        {
+            // Afterwards, creating a NegativeAttribute, whether by new or by reflection reading
+            // attributes, throws unless ConstructorDoubleDouble has a delegate.
+            ShimNegativeAttribute.Behavior = global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimBehaviors.NotImplemented;
+        }
+
+        /// <summary>
+        /// Sets the shim to use for the method or constructor.
+        /// </summary>
+        public static global::Microsoft.QualityTools.Testing.Fakes.FakesDelegates.Action<global::Accord.NegativeAttribute, double, double> ConstructorDoubleDouble
+        {
+            // 20 goes with the public-instance setter below; keep the two consistent.
+            [global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimMethodAttribute(".ctor", 20)]
+            set
+            {
+                // A null instance replaces the two-double constructor for every object. The
+                // delegate gets the new object first, then both doubles in declaration order. The
+                // array must read double, double to pick this overload.
+                global::Microsoft.QualityTools.Testing.Fakes.Shims.ShimRuntime.SetShimPublicInstance(value, typeof(global::Accord.NegativeAttribute), null, ".ctor", typeof(void), new Type[] {
+                                            typeof(double),
+                                            typeof(double)});
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+
+namespace eBridge
+{
+    public class EbridgeProgram
+    {
+        public enum ComminicationType { WebSocket, Socket };
+
+     
+
+        public static int OpenSample = 0;
+        
+
+
+        public static ProcessingCodes Process1 = new ProcessingCodes();
+        public static int COMMINICATION_TYPE=0;
+
+
+        /// <summary>
+        /// A value of 2 means WebSocket-style communication on Linux; other values are stored
+        /// unchanged.
+        /// </summary>
+        public static void Run(int comminicationType = 0)
+        {
+              if (comminicationType == 2)
+              {
+                  COMMINICATION_TYPE = 0;
+                  Basic.isLinux = true;
+              }
+              else
+              {
+                  COMMINICATION_TYPE = comminicationType;
+              }
+              System.Diagnostics.Process.GetCurrentProcess().PriorityBoostEnabled = true;
+              // RealTime priority is requested to keep sample decoding from falling behind;
+              // without administrator rights Windows grants High instead.
+              System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+              Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\calbeRel");
+              // The current directory is used only when no working path has been set already.
+              if (Basic.working_path == "") Basic.working_path = System.IO.Directory.GetCurrentDirectory();
+              Basic.Activation();
+              Process1.NewExperimentLoad();
+
+        }
+
+    }
+}

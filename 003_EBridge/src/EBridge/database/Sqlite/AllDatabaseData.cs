@@ -1,0 +1,9 @@
+namespace EBridge.database.Sqlite
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class AllDatabaseData
+    {
+    }
+}

@@ -1,0 +1,82 @@
+using Newtonsoft.Json.Linq;
+using RestSharp;
+
+namespace eBridge.valdeLio.Devices
+{
+    /// <summary>
+    /// Static REST helpers for the device; each call picks a transport by the Connection byte and
+    /// returns the raw response body.
+    /// </summary>
+    public static  class DEV_eBridge_API
+    {
+        private static RestClient USB_RestClient = new RestClient("http://10.0.1.1:3478/");
+        private static RestClient HotSpot_RestClient = new RestClient("http://192.168.12.1:3478/");
+        /// <summary>
+        /// Built once when the class is first used, so a later change to eBridgeDAQ.wifiIP does not
+        /// reach this client.
+        /// </summary>
+        private static RestClient WiFi_RestClient = new RestClient("http://" + eBridgeDAQ.wifiIP + ":3478/");
+
+        public static string USBBaseURL="10.0.1.1";
+        public static string HotSpotBaseURL="192.168.12.1";
+        /// <summary>
+        /// Connection 1 is USB, 2 is hotspot, and any other value falls through to Wi-Fi.
+        /// </summary>
+        public static string PostApi(JObject jObjectbody,byte Connection ,string Uri)
+        {
+            var request = new RestRequest(Uri, Method.POST);
+            request.AddParameter("application/json", jObjectbody, ParameterType.RequestBody);
+            IRestResponse response;
+            if (Connection==1)
+            {
+                // The 500 ms timeout is set on the shared static client on every call, so it
+                // applies to every request on that transport.
+                USB_RestClient.Timeout = 500;
+                    response = USB_RestClient.Execute(request);
+            }
+            else if (Connection == 2)
+            {
+                HotSpot_RestClient.Timeout = 500;
+                response = HotSpot_RestClient.Execute(request);
+            }
+            else
+            {
+                WiFi_RestClient.Timeout = 500;
+                response = WiFi_RestClient.Execute(request);
+            }
+            // A timeout or refused connection gives no exception here; the caller gets whatever
+            // Content holds, so check it before parsing.
+            return response.Content;
+        }
+        
+        /// <summary>
+        /// Same transport choice and timeout as PostApi, but a GET with no body.
+        /// </summary>
+        public static string GetAPI(byte Connection ,string Uri)
+        {
+            
+            var request = new RestRequest() { Method = Method.GET };
+            request.Resource = Uri;
+            request.RequestFormat = DataFormat.Json;
+            IRestResponse response;
+
+            if (Connection == 1)
+            {
+                USB_RestClient.Timeout = 500;
+                response = USB_RestClient.Execute(request);
+            }
+            else if (Connection == 2)
+            {
+                HotSpot_RestClient.Timeout = 500;
+                response = HotSpot_RestClient.Execute(request);
+            }
+            else
+            {
+                WiFi_RestClient.Timeout = 500;
+                response = WiFi_RestClient.Execute(request);
+            }
+            return response.Content;
+        }
+
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using Microsoft.Win32;
+
+
+namespace calbeRel
+{
+    static class Program
+    {
+        #region Private Variables
+
+        private static System.Threading.Mutex Mutex1;
+
+        #endregion
+
+        #region Public Variables
+
+        public static Welcome Welcome1 = new Welcome();
+
+		public static int OpenSample = 0;
+
+        //analysis form
+        public static Analysis.eTraceAnalysisForm eTraceAnalysisForm1;
+
+        public static valdeLioForm valdeLioForm1;
+        public static System.Windows.Forms.Form FullScreenForm;
+
+        public static global::Experiment.DataAcquisition DataAq;
+
+        public static global::Experiment.OldeSorter2 eSorter1;
+
+        #endregion
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+
+            Boolean FirstInstance;
+            // The named mutex, keyed by product name, detects a second copy of the program.
+            Mutex1 = new System.Threading.Mutex(true, Application.ProductName.ToString(), out FirstInstance);
+            if (!FirstInstance)
+            {
+                MessageBox.Show(Application.ProductName.ToString() + " is already running");
+            }
+            else
+            {
+                Application.EnableVisualStyles();
+                // The mutex is released straight after it is acquired. The handle stays open, so
+                // later launches still see that the mutex exists.
+                Mutex1.ReleaseMutex();
+                // Turns off the WinForms check for controls touched from non-UI threads.
+                Control.CheckForIllegalCrossThreadCalls = false;
+
+                System.Diagnostics.Process.GetCurrentProcess().PriorityBoostEnabled = true;
+                // RealTime priority class. Without administrator rights, Windows may grant only
+                // High.
+                System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+                //Search where it has been installed
+
+                #region DetectPath
+                     
+                RegistryKey reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\calbeRel");
+				if( reg != null && ( reg.GetValue("AppDirectory") != null ) ) {
+
+					eBridge.Basic.working_path = reg.GetValue("AppDirectory").ToString();
+
+					// Drops the last path segment of the stored value, for example C:\A\B\x.exe
+					// becomes C:\A\B.
+					string[] tempsp = eBridge.Basic.working_path.Split('\\');
+				
+					eBridge.Basic.working_path = tempsp[0];
+					for (int i = 1; i < tempsp.Length-1; i++)
+						eBridge.Basic.working_path += "\\" +tempsp[i];
+
+				}
+                #endregion
+
+                // If the registry gives no path, this falls back to the current directory. That
+                // fallback relies on working_path starting out as "".
+                if (eBridge.Basic.working_path == "")
+					eBridge.Basic.working_path = Directory.GetCurrentDirectory();
+
+                valdeLioForm1 = new valdeLioForm();
+                      try
+                     {
+                            Application.Run(valdeLioForm1);
+                      }
+                     catch (Exception error)
+                      {
+                          MessageBox.Show(error.ToString());
+                       }
+
+            }
+        }
+    }
+}

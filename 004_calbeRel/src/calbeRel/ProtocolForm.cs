@@ -1,0 +1,4034 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+
+
+namespace calbeRel
+{
+	public class ProtocolForm : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// One pulse pattern; field order is also the file order. Per the form's labels, T1 delay,
+		/// T2 pulse duration, T3 pulse cycle and T4 trial period are in µs. N1 is pulses per train
+		/// and N2 trial count; key locks T4/N2 to the recording trial settings.
+		/// </summary>
+		public struct StimPattern
+		{
+			public uint T1;
+			public uint T2;
+			public uint T3;
+			public uint T4;
+			public uint N1;
+			public uint N2;
+			public bool key;
+		}
+
+		private System.Windows.Forms.MenuItem SaveMenu;
+		private System.Windows.Forms.MenuItem OpenMenu;
+		private System.Windows.Forms.MainMenu mainMenu1;
+		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.OpenFileDialog openFileDialog1;
+		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+		private System.Windows.Forms.PictureBox pictureBox1;
+		
+		public static uint Ch1_T1=0;
+		public static uint Ch1_T2=0;
+		public static uint Ch1_T3=0;
+		public static uint Ch1_T4=0;
+		public static uint Ch1_N1=0;
+		public static uint Ch1_N2=0;
+		public static uint Ch2_T1=0;
+		public static uint Ch2_T2=0;
+		public static uint Ch2_T3=0;
+		public static uint Ch2_T4=0;
+		public static uint Ch2_N1=0;
+		public static uint Ch2_N2=0;
+		public static uint Ch3_T1=0;
+		public static uint Ch3_T2=0;
+		public static uint Ch3_T3=0;
+		public static uint Ch3_T4=0;
+		public static uint Ch3_T5=0;
+		public static uint Ch3_N1=0;
+		public static uint Ch3_N2=0;
+		public static uint Ch4_T1=0;
+		public static uint Ch4_T2=0;
+		public static uint Ch4_T3=0;
+		public static uint Ch4_T4=0;
+		public static uint Ch4_T5=0;
+		public static uint Ch4_N1=0;
+		public static uint Ch4_N2=0;
+		/// <summary>
+		/// Four patterns indexed by ActiveChannel (0-3). Each is written as six uint words, 24
+		/// bytes.
+		/// </summary>
+		public StimPattern[] Stim = new StimPattern[4];
+		public int ActiveChannel=0;
+		/// <summary>
+		/// Set to 1 before code assigns a pattern control, so the resulting Onchange skips one
+		/// copy.
+		/// </summary>
+		public int ActiveChannelChanged=0;
+		public int SelectChannel=0;
+		
+		public static uint[] Stimulator = new uint[5];
+		public uint RiseTime1=0;
+		public uint RiseTime2=0;
+		public static uint output_mode=0;
+		public string Protocolfilename="";
+		public static uint ZoomScale=1;
+		/// <summary>
+		/// 300 slots; which ranges are used depends on the save layout (see SimpleSave and
+		/// SimpleSave1).
+		/// </summary>
+		public static bool[] mix=new bool[300];
+		/// <summary>
+		/// Advanced mixer state: four 21-slot blocks for the targets in MixercomboBox, then slots
+		/// 84/85 for the fixed-current flags.
+		/// </summary>
+		public static bool[] Advancedmix=new bool[300];
+		public static uint[] AdvancedCurrentValue=new uint[2];
+		public static uint[] AdvancedRiseTimeValue= new uint[2];
+
+		
+			private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.ComboBox Stim1to4;
+		private System.Windows.Forms.Label label19;
+		private System.Windows.Forms.NumericUpDown TrialPeriodNumericUpDown;
+		private System.Windows.Forms.NumericUpDown TrialNumbersNumericUpDown;
+		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_T1;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label label21;
+		private System.Windows.Forms.NumericUpDown RecordingTimeNumericUpDown;
+		private System.Windows.Forms.Label label31;
+		private System.Windows.Forms.Label label17;
+		private System.Windows.Forms.Label label22;
+		private System.Windows.Forms.GroupBox groupBoxd3;
+		private System.Windows.Forms.CheckBox ddi32;
+		private System.Windows.Forms.CheckBox ddi31;
+		private System.Windows.Forms.CheckBox ds34;
+		private System.Windows.Forms.CheckBox ds33;
+		private System.Windows.Forms.CheckBox ds32;
+		private System.Windows.Forms.CheckBox ds31;
+		private System.Windows.Forms.Label label27;
+		private System.Windows.Forms.CheckBox selectd3;
+		private System.Windows.Forms.PictureBox pictureLockT4;
+		private System.Windows.Forms.PictureBox pictureLockN2;
+		private System.Windows.Forms.CheckBox t4N2_lock;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_N2;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_T4;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_T3;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_N1;
+		private System.Windows.Forms.NumericUpDown NumericUpDown_T2;
+		private System.Windows.Forms.GroupBox groupBoxd4;
+		private System.Windows.Forms.CheckBox ddi42;
+		private System.Windows.Forms.CheckBox ddi41;
+		private System.Windows.Forms.CheckBox ds44;
+		private System.Windows.Forms.CheckBox ds43;
+		private System.Windows.Forms.CheckBox ds42;
+		private System.Windows.Forms.CheckBox ds41;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.CheckBox selectd4;
+		private System.Windows.Forms.GroupBox groupBoxi1;
+		private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.NumericUpDown Current1;
+		private System.Windows.Forms.CheckBox idi12;
+		private System.Windows.Forms.CheckBox idi11;
+		private System.Windows.Forms.CheckBox is14;
+		private System.Windows.Forms.CheckBox is13;
+		private System.Windows.Forms.CheckBox is12;
+		private System.Windows.Forms.CheckBox is11;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.CheckBox selecti1;
+		private System.Windows.Forms.GroupBox groupBoxi2;
+		private System.Windows.Forms.CheckBox idi22;
+		private System.Windows.Forms.NumericUpDown Current2;
+		private System.Windows.Forms.CheckBox idi21;
+		private System.Windows.Forms.CheckBox is24;
+		private System.Windows.Forms.CheckBox is23;
+		private System.Windows.Forms.CheckBox is22;
+		private System.Windows.Forms.CheckBox is21;
+		private System.Windows.Forms.CheckBox selecti2;
+		private System.Windows.Forms.Label label9;
+		private System.Windows.Forms.MenuItem menuItem4;
+		private System.Windows.Forms.Label label18;
+		private System.Windows.Forms.Label label32;
+		private System.Windows.Forms.Label label29;
+		private System.Windows.Forms.Label label26;
+		private System.Windows.Forms.Label label24;
+		private System.Windows.Forms.GroupBox groupBox4;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private System.Windows.Forms.CheckBox FixedCurrent1;
+		private System.Windows.Forms.CheckBox FixedCurrent2;
+		private System.Windows.Forms.Label label11;
+		private System.Windows.Forms.PictureBox pictureBox2;
+		private System.Windows.Forms.TabControl tabControl1;
+		private System.Windows.Forms.TabPage tabPage1;
+		private System.Windows.Forms.TabPage tabPage2;
+		private System.Windows.Forms.Label label39;
+		private System.Windows.Forms.GroupBox groupBox10;
+		private System.Windows.Forms.CheckBox OP4checkBox;
+		private System.Windows.Forms.CheckBox OP3checkBox;
+		private System.Windows.Forms.CheckBox OP2checkBox;
+		private System.Windows.Forms.CheckBox OP1checkBox;
+		private System.Windows.Forms.CheckBox OT2checkBox;
+		private System.Windows.Forms.CheckBox OT1checkBox;
+		private System.Windows.Forms.Label label38;
+		private System.Windows.Forms.GroupBox groupBox15;
+		private System.Windows.Forms.CheckedListBox Tiger2checkedList;
+		private System.Windows.Forms.Label label46;
+		private System.Windows.Forms.CheckedListBox Tiger1checkedList;
+		private System.Windows.Forms.Label label47;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.Label label13;
+		private System.Windows.Forms.NumericUpDown AdvancedCurrent2;
+		private System.Windows.Forms.CheckBox AdvancedFixedCurrent2;
+		private System.Windows.Forms.NumericUpDown AdvancedCurrent1;
+		private System.Windows.Forms.CheckBox AdvancedFixedCurrent1;
+		private System.Windows.Forms.CheckBox ODI2checkBox;
+		private System.Windows.Forms.CheckBox ODI1checkBox;
+		private System.Windows.Forms.GroupBox groupBox7;
+		private System.Windows.Forms.GroupBox groupBox6;
+		private System.Windows.Forms.GroupBox SaveModegroup;
+		private System.Windows.Forms.RadioButton Saveradio2;
+		private System.Windows.Forms.RadioButton Saveradio1;
+		private System.Windows.Forms.Label label37;
+		private System.Windows.Forms.NumericUpDown UpDownRiseTime2;
+		private System.Windows.Forms.CheckedListBox MixercomboBox;
+		private System.Windows.Forms.GroupBox groupBoxSelected;
+		private System.Windows.Forms.Label label15;
+		private System.Windows.Forms.NumericUpDown AdvancedRiseTime1;
+		private System.Windows.Forms.Label label41;
+		private System.Windows.Forms.Label label45;
+		private System.Windows.Forms.GroupBox GroupMechanical1;
+		private System.Windows.Forms.GroupBox GroupMechanical2;
+		private System.Windows.Forms.Label label20;
+		private System.Windows.Forms.Label label49;
+		private System.Windows.Forms.NumericUpDown AdvancedRiseTime2;
+		private System.Windows.Forms.Label label50;
+		private System.Windows.Forms.GroupBox GroupCurrent1;
+		private System.Windows.Forms.GroupBox GroupCurrent2;
+		private System.Windows.Forms.Label label14;
+		private System.Windows.Forms.Label label12;
+		private System.Windows.Forms.NumericUpDown UpDownRiseTime1;
+		private System.Windows.Forms.NumericUpDown numericUpDown2;
+		private System.Windows.Forms.Label label25;
+		private System.Windows.Forms.Label label30;
+		private System.Windows.Forms.NumericUpDown numericUpDown1;
+		private System.Windows.Forms.Label label28;
+		private System.Windows.Forms.Label label23;
+		private System.Windows.Forms.Label label33;
+		private System.ComponentModel.IContainer components = null;
+
+		public ProtocolForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Draws the Ch1_ fields into a 900-pixel strip. HScale = 1 + total/900 keeps the train
+		/// within that width and is never below 1.
+		/// </summary>
+		private void StimDraw0()
+		{
+			Bitmap bufferBmp1 = new Bitmap(900, 60);
+
+			Graphics bufferGp1 = Graphics.FromImage(bufferBmp1);
+			
+			uint HScale;
+			HScale=1+(Ch1_T1+Ch1_N1 * Ch1_T3)/900;
+			uint T1_Draw;
+			uint T2_Draw;
+			uint T3_Draw;
+			uint N1_Draw;
+			T1_Draw=Ch1_T1/HScale;
+			T2_Draw=Ch1_T2/HScale;
+			T3_Draw=Ch1_T3/HScale;
+			N1_Draw=Ch1_N1/HScale;
+
+			bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), 0, 55, Ch1_T1/HScale , 55);
+			
+			for(uint i=0;i<Ch1_N1;i++)
+			{
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T1_Draw + i * T3_Draw , 5, T1_Draw + i * T3_Draw, 55);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T1_Draw + i * T3_Draw, 5 ,T1_Draw + T2_Draw + i * T3_Draw, 5);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T1_Draw + T2_Draw  + i *T3_Draw, 5 ,T1_Draw + T2_Draw + i * T3_Draw, 55);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T1_Draw + T2_Draw + i * T3_Draw, 55 ,T1_Draw + T3_Draw + i * T3_Draw, 55);
+			}
+			pictureBox1.Image = bufferBmp1; 
+		}
+		
+		/// <summary>
+		/// Previews the active pattern: a baseline for the delay T1, then N1 pulses, each high for
+		/// T2 and repeating every T3.
+		/// </summary>
+		private void StimDraw()
+		{
+			Bitmap bufferBmp1 = new Bitmap(1000, 50);
+
+			Graphics bufferGp1 = Graphics.FromImage(bufferBmp1);
+
+			Bitmap bufferBmp2 = new Bitmap(1000, 50);
+
+			Graphics bufferGp2 = Graphics.FromImage(bufferBmp2);
+
+           
+            // The static Ch1_ fields are overwritten with the active pattern before drawing; T4 is
+            // not copied.
+            Ch1_T1 = Stim[ActiveChannel].T1;
+			Ch1_T2 = Stim[ActiveChannel].T2;
+			Ch1_T3 = Stim[ActiveChannel].T3;
+			Ch1_N1 = Stim[ActiveChannel].N1;
+
+
+			ZoomScale=2;
+
+            uint HScale;
+			// HScale is an integer of at least 1, so the divisions below cannot divide by zero.
+			// Example: T1 = 100, T3 = 50, N1 = 10 give 1 + 600/100 = 7, and with ZoomScale 2 the
+			// delay is drawn 200/7 = 28 pixels wide. The products are unchecked uint and wrap for
+			// very large settings.
+			HScale=1+(Ch1_T1+Ch1_N1 * Ch1_T3)/100;
+			uint T1_Draw;
+			uint T2_Draw;
+			uint T3_Draw;
+			uint T4_Draw;
+			T1_Draw=Ch1_T1*ZoomScale/HScale;
+			T2_Draw=Ch1_T2*ZoomScale/HScale;
+			T3_Draw=Ch1_T3*ZoomScale/HScale;
+			T4_Draw=Ch1_T4*ZoomScale/HScale;
+
+			bufferGp1.DrawLine(new Pen(System.Drawing.Color.Yellow), 0, 30, T1_Draw , 30);
+			
+			for(uint i=0; i < Ch1_N1; i++)
+				{
+				// T4_Draw is multiplied by zero, so each pulse is placed from T1 alone and T4 does
+				// not shift the drawing.
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + i * T3_Draw , 5, T4_Draw * 0 + T1_Draw + i * T3_Draw, 30);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + i * T3_Draw, 5 ,T4_Draw * 0 + T1_Draw + T2_Draw + i * T3_Draw, 5);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + T2_Draw  + i *T3_Draw, 5 ,T4_Draw * 0 + T1_Draw + T2_Draw + i * T3_Draw, 30);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Green), T4_Draw * 0 + T1_Draw + T2_Draw + i * T3_Draw, 30 ,T4_Draw * 0 + T1_Draw + T3_Draw + i * T3_Draw, 30);
+				}
+			
+					
+			pictureBox1.Image = bufferBmp1; 	
+		}
+		      
+
+		
+		private void StimDraw2()
+		{
+			Bitmap bufferBmp1 = new Bitmap(1000, 40);
+
+			Graphics bufferGp1 = Graphics.FromImage(bufferBmp1);
+		
+			Bitmap bufferBmp2 = new Bitmap(1000, 40);
+
+			Graphics bufferGp2 = Graphics.FromImage(bufferBmp2);
+
+			uint HScale;
+			HScale=1+(Ch3_T1+Ch3_N1 * Ch3_T3)/1000;
+			uint HScale1;
+			HScale1=1+(Ch4_T1+Ch4_N1 * Ch4_T3)/1000;
+
+			// Channel 4's scale is used when it is larger and channel 4 has pulses, or whenever
+			// channel 3 has none, so both channels share one time axis.
+			if ((HScale1>HScale && Ch4_N1!=0)|| Ch3_N1 == 0) HScale=HScale1;
+
+
+			uint T1_Draw;
+			uint T2_Draw;
+			uint T3_Draw;
+			uint T4_Draw;
+			T1_Draw=Ch3_T1*ZoomScale/HScale;
+			T2_Draw=Ch3_T2*ZoomScale/HScale;
+			T3_Draw=Ch3_T3*ZoomScale/HScale;
+			T4_Draw=Ch3_T4*ZoomScale/HScale;
+
+			bufferGp1.DrawLine(new Pen(System.Drawing.Color.Yellow), 0, 30, T1_Draw , 30);
+			
+			for(uint j=0; j < Ch3_N1; j++)
+				{
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + j * T3_Draw , 5, T4_Draw * 0 + T1_Draw + j * T3_Draw, 30);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + j * T3_Draw, 5 ,T4_Draw * 0 + T1_Draw + T2_Draw + j * T3_Draw, 5);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Red), T4_Draw * 0 + T1_Draw + T2_Draw  + j *T3_Draw, 5 ,T4_Draw * 0 + T1_Draw + T2_Draw + j * T3_Draw, 30);
+				bufferGp1.DrawLine(new Pen(System.Drawing.Color.Green), T4_Draw * 0 + T1_Draw + T2_Draw + j * T3_Draw, 30 ,T4_Draw * 0 + T1_Draw + T3_Draw + j * T3_Draw, 30);
+				}
+
+			uint T1_Draw1;
+			uint T2_Draw1;
+			uint T3_Draw1;
+			uint T4_Draw1;
+
+			T1_Draw1= Ch4_T1 * ZoomScale / HScale;
+			T2_Draw1= Ch4_T2 * ZoomScale / HScale;
+			T3_Draw1= Ch4_T3 * ZoomScale / HScale;
+			T4_Draw1= Ch4_T4 * ZoomScale / HScale;
+
+			bufferGp2.DrawLine(new Pen(System.Drawing.Color.Yellow), 0, 30, T1_Draw1 , 30);
+		}
+		
+
+
+
+
+
+
+
+		/// <summary>
+		/// Reads one "name=value" line and returns the value as a decimal Int32. A line without '='
+		/// throws IndexOutOfRangeException. At end of stream ReadLine returns null and Split throws
+		/// NullReferenceException.
+		/// </summary>
+		private int ReadPattern(StreamReader streamReader)
+		{
+
+			string myStr;
+			string[] temp;          
+
+			myStr=streamReader.ReadLine();
+			temp=myStr.Split('=');
+
+			return System.Convert.ToInt32(temp[1],10);
+          
+		}
+		
+		
+		
+		private void RecordingTimeNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+	
+
+		/// <summary>
+		/// Order matters here. Onchange stores pending edits, N2T4lock then overwrites T4/N2 of the
+		/// locked patterns, and DoUpdate shows the result.
+		/// </summary>
+		private void TrialPeriodNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+			N2T4lock();
+			DoUpdate();
+		}
+
+		/// <summary>
+		/// Pushes the active pattern and the rise times into the controls. The flag is raised
+		/// before every assignment because each assignment that changes a value runs Onchange,
+		/// which clears it. Without the flag, the first handler would store the other controls' old
+		/// values into the newly selected pattern.
+		/// </summary>
+		private void DoUpdate()
+		{
+			ActiveChannelChanged=1;
+			UpDownRiseTime1.Value=RiseTime1;
+			ActiveChannelChanged=1;
+			UpDownRiseTime2.Value=RiseTime2;
+
+
+			ActiveChannelChanged=1;
+			NumericUpDown_T1.Value =Stim[ActiveChannel].T1;
+
+			ActiveChannelChanged=1;
+			NumericUpDown_T2.Value =Stim[ActiveChannel].T2;
+
+			ActiveChannelChanged=1;
+			NumericUpDown_T3.Value =Stim[ActiveChannel].T3;
+
+			ActiveChannelChanged=1;
+			NumericUpDown_N1.Value = Stim[ActiveChannel].N1;
+
+			ActiveChannelChanged=1;
+			NumericUpDown_T4.Value = Stim[ActiveChannel].T4;
+
+			ActiveChannelChanged=1;
+			NumericUpDown_N2.Value = Stim[ActiveChannel].N2;
+
+			ActiveChannelChanged=1;
+			t4N2_lock.Checked=Stim[ActiveChannel].key;
+		}
+
+		private void Stim1to4_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			// Any text other than the four item names leaves ActiveChannel unchanged.
+			if (Stim1to4.Text=="Pattern1")ActiveChannel=0;
+			if (Stim1to4.Text=="Pattern2")ActiveChannel=1;
+			if (Stim1to4.Text=="Pattern3")ActiveChannel=2;
+			if (Stim1to4.Text=="Pattern4")ActiveChannel=3;
+			DoUpdate();
+			StimDraw();
+		}
+
+	
+	
+		/// <summary>
+		/// A locked pattern's T4 and N2 follow the recording trial period and trial count, and
+		/// their controls are disabled. Trial period is in ms and T4 in µs, hence the factor 1000:
+		/// 50 ms gives T4 = 50000. The product is unchecked uint arithmetic and wraps for trial
+		/// periods above 4294967 ms.
+		/// </summary>
+		private void N2T4lock()
+		{
+
+			int i=0;
+			if (Stim[ActiveChannel].key)
+			{
+				NumericUpDown_T4.Enabled = false;
+				NumericUpDown_N2.Enabled = false;
+				pictureLockT4.Visible = true;
+				pictureLockN2.Visible = true;
+				Stim[ActiveChannel].T4 = (uint)TrialPeriodNumericUpDown.Value * 1000;
+				Stim[ActiveChannel].N2 = (uint)TrialNumbersNumericUpDown.Value;
+			}
+			else
+			{
+				NumericUpDown_T4.Enabled = true;
+				NumericUpDown_N2.Enabled = true;
+				pictureLockT4.Visible = false;
+				pictureLockN2.Visible = false;
+				
+			}
+
+			// Applies to every locked pattern, not only the active one, so changing the trial
+			// settings keeps all locked patterns in step.
+			for(i=0;i<4;i++)
+			{
+				if (Stim[i].key)
+				{
+					Stim[i].T4 = (uint)TrialPeriodNumericUpDown.Value * 1000;
+					Stim[i].N2 = (uint)TrialNumbersNumericUpDown.Value;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Each stimulator's inputs are usable only while its enable box is checked. A current
+		/// field also needs its fixed-current box checked.
+		/// </summary>
+		private void select()
+		{
+			
+			if (selectd3.Checked==false)
+			{	ds31.Enabled=false;
+				ds32.Enabled=false;
+				ds33.Enabled=false;
+				ds34.Enabled=false;
+				ddi31.Enabled=false;
+				ddi32.Enabled=false;
+			}
+			else
+			{
+				ds31.Enabled=true;
+				ds32.Enabled=true;
+				ds33.Enabled=true;
+				ds34.Enabled=true;
+				ddi31.Enabled=true;
+				ddi32.Enabled=true;
+			}
+
+			if (selectd4.Checked==false)
+			{	ds41.Enabled=false;
+				ds42.Enabled=false;
+				ds43.Enabled=false;
+				ds44.Enabled=false;
+				ddi41.Enabled=false;
+				ddi42.Enabled=false;
+
+			}
+			else
+			{
+				ds41.Enabled=true;
+				ds42.Enabled=true;
+				ds43.Enabled=true;
+				ds44.Enabled=true;
+				ddi41.Enabled=true;
+				ddi42.Enabled=true;
+			}
+			if (selecti1.Checked==false)
+			{	is11.Enabled=false;
+				is12.Enabled=false;
+				is13.Enabled=false;
+				is14.Enabled=false;
+				idi11.Enabled=false;
+				idi12.Enabled=false;
+				FixedCurrent1.Enabled=false;
+				Current1.Enabled=false;
+			}
+			else
+			{
+				is11.Enabled=true;
+				is12.Enabled=true;
+				is13.Enabled=true;
+				is14.Enabled=true;
+				idi11.Enabled=true;
+				idi12.Enabled=true;
+				FixedCurrent1.Enabled=true;
+				if (FixedCurrent1.Checked) Current1.Enabled=true;
+				else Current1.Enabled=false;
+			}
+
+			if (selecti2.Checked==false)
+			{	is21.Enabled=false;
+				is22.Enabled=false;
+				is23.Enabled=false;
+				is24.Enabled=false;
+				idi21.Enabled=false;
+				idi22.Enabled=false;
+				FixedCurrent2.Enabled=false;
+				Current2.Enabled=false;
+			}
+			else
+			{is21.Enabled=true;
+				is22.Enabled=true;
+				is23.Enabled=true;
+				is24.Enabled=true;
+				idi21.Enabled=true;
+				idi22.Enabled=true;
+				FixedCurrent2.Enabled=true;
+				if (FixedCurrent2.Checked) Current2.Enabled=true;
+				else Current2.Enabled=false;
+			}
+		}
+		/// <summary>
+		/// Copies the six pattern fields from the controls into the active pattern, unless code has
+		/// just raised ActiveChannelChanged. The flag is cleared either way, so it suppresses
+		/// exactly one call. The lock flag key is never copied here.
+		/// </summary>
+		private void Onchange()
+		{
+			if (ActiveChannelChanged==0)
+				{
+				Stim[ActiveChannel].T1 = (uint)NumericUpDown_T1.Value;
+				Stim[ActiveChannel].T2 = (uint)NumericUpDown_T2.Value;
+				Stim[ActiveChannel].T3 = (uint)NumericUpDown_T3.Value;
+				Stim[ActiveChannel].T4 = (uint)NumericUpDown_T4.Value;
+				Stim[ActiveChannel].N1 = (uint)NumericUpDown_N1.Value;
+				Stim[ActiveChannel].N2 = (uint)NumericUpDown_N2.Value;
+				}
+			ActiveChannelChanged=0;
+		}
+
+		
+		private void NumericUpDown_T1_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+
+			StimDraw();
+		}
+
+		private void NumericUpDown_T2_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+			StimDraw();
+		}
+
+		private void NumericUpDown_T3_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+
+			StimDraw();
+		}
+
+		private void NumericUpDown_T4_ValueChanged_1(object sender, System.EventArgs e)
+		{
+			Onchange();
+		}
+
+		private void NumericUpDown_N1_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+			StimDraw();
+		}
+
+		private void NumericUpDown_N2_ValueChanged_1(object sender, System.EventArgs e)
+
+		{
+			Onchange();
+		}
+
+
+
+		private void t4TrialPeriod_lock_CheckedChanged(object sender, System.EventArgs e)
+		{
+			// The lock state must be stored before N2T4lock reads it.
+			Stim[ActiveChannel].key = t4N2_lock.Checked;
+			
+			Onchange();
+			N2T4lock();
+			DoUpdate();
+		}
+
+		private void TrialNumbersNumericUpDown_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+			N2T4lock();
+			DoUpdate();
+		}
+
+		private void groupBox1_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void selectd3_CheckedChanged(object sender, System.EventArgs e)
+		{
+			select();
+		}
+
+		private void selectd4_CheckedChanged(object sender, System.EventArgs e)
+		{
+			select();
+		}
+
+		private void groupBoxi1_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void selecti1_CheckedChanged(object sender, System.EventArgs e)
+		{
+			select();		}
+
+		private void selecti2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			select();		}
+
+		private void menuItem4_Click(object sender, System.EventArgs e)
+		{
+			Pattern_Load(sender,e);
+		
+		}
+
+		private void groupBox4_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void groupBox3_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void pictureLockN2_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void pictureBox1_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (FixedCurrent1.Checked) Current1.Enabled=true;
+			else Current1.Enabled=false;
+		
+		}
+
+		private void label10_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (FixedCurrent2.Checked) Current2.Enabled=true;
+			else Current2.Enabled=false;
+		
+		}
+
+		private void groupBox2_Enter(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void ds41_CheckedChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void SaveMenu_Click(object sender, System.EventArgs e)
+		{
+			// Onchange runs first so the last edit is in Stim before writing. The radio buttons
+			// pick the layout; their group is disabled, so only loading an advanced file switches
+			// them.
+			Onchange();
+			StimDraw();
+			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
+			{  
+				if (Saveradio1.Checked==true )SimpleSave();
+				if (Saveradio2.Checked==true )AdvancedSave();
+
+				
+			}
+		}
+
+		private void AdvancedSave()
+		{
+			// Advanced-mode file, mode word 4. After the header come four 24-byte patterns, four
+			// packed mixer words, two fixed-current flags, five setup words, four lock flags and
+			// two rise times. BinaryWriter writes every number as a 4-byte little-endian word.
+			FileStream  fs=new FileStream(saveFileDialog1.FileName,FileMode.OpenOrCreate,FileAccess.Write);
+			BinaryWriter bw=new BinaryWriter(fs);
+			this.Text=saveFileDialog1.FileName;
+			// The four header chars use BinaryWriter's default UTF-8, one byte each. With the two
+			// Int32 words that follow, the header is 12 bytes, and every loader skips exactly
+			// that.
+			bw.Write('S');
+			bw.Write('B');
+			bw.Write('C');
+			bw.Write(' ');
+			// 5 and the mode word are int literals, so each is written as an Int32. The mode word
+			// is 4 here, 1 in SimpleSave and 3 in SimpleSave1, and OpenMenu_Click chooses its
+			// loader from this pair.
+			bw.Write(5);
+			bw.Write(4);
+   				
+			
+			for(int i=0;i<4;i++)
+			{
+				bw.Write(Stim[i].T1);
+				bw.Write(Stim[i].T2);
+				bw.Write(Stim[i].T3);
+				bw.Write(Stim[i].T4);
+				bw.Write(Stim[i].N1);
+				bw.Write(Stim[i].N2);
+			}
+         
+			//write tigger mix
+
+				int MM=0;
+				uint  temp32=0;
+			
+			// Each target's 21 Advancedmix slots are packed into one word, slot s to bit s. Slots
+			// 0-5 are the Output Trigger 1 inputs, 6-11 the Output Trigger 2 inputs, 12-19 the
+			// OR-mixer boxes, and 20 the target's own check in MixercomboBox. Example: slots 0 and
+			// 14 set give 1 + 16384 = 16385.
+			for(int Num=0;Num<4;Num++)
+			{
+				temp32=0;
+				for(int HL=0;HL<2;HL++)
+				{
+					for(int m=0;m<6;m++)
+					{
+						if(Advancedmix[Num*21+HL*6+m])temp32+=(uint)Math.Pow(2,HL*6+m);
+
+				
+					}
+
+
+				}
+
+				for(int m=0;m<8;m++)
+					{
+						if(Advancedmix[Num*21+12+m])temp32+= (uint)Math.Pow(2,12+m);
+
+
+					}
+				if(Advancedmix[Num*21+20])temp32+= (uint)Math.Pow(2,20);
+				
+				bw.Write(temp32);
+
+			}
+			// Slots 84 and 85 hold the two fixed-current flags. They sit after the four 21-slot
+			// blocks (4 x 21 = 84) and are written as 0 or 1.
+			MM=0;
+			if (Advancedmix[84]) MM=1;
+			bw.Write((uint)MM);
+			MM=0;
+			if (Advancedmix[85]) MM=1;
+			bw.Write((uint)MM);
+			
+			
+			// Stimulator order is recording time (ms), trial period (ms), trial count, then the
+			// two currents. On load, indexes 3 and 4 go back into current controls whose Maximum
+			// is 4095.
+			Stimulator[0]=  (uint)RecordingTimeNumericUpDown.Value;
+			Stimulator[1]=  (uint)TrialPeriodNumericUpDown.Value;
+			Stimulator[2]=  (uint)TrialNumbersNumericUpDown.Value;
+			Stimulator[3]= AdvancedCurrentValue[0];
+			Stimulator[4]=	AdvancedCurrentValue[1];
+
+
+			for(int i=0;i<5;i++)bw.Write(Stimulator[i]);
+			// One 0/1 word per pattern for the T4/N2 lock. On load any value other than 1 reads
+			// back as unlocked.
+			for(int i=0;i<4;i++)
+				if (Stim[i].key)bw.Write((uint)1);
+				else bw.Write((uint)0);
+
+			bw.Write(AdvancedRiseTimeValue[0]);
+			bw.Write(AdvancedRiseTimeValue[1]);
+
+			bw.Close();
+		}
+
+		private void SimpleSave()
+		{
+			// Simple layout in mix uses seven slots per stimulator (four patterns, two digital
+			// inputs, enable box). The order is Electrical1, Electrical2, Mechanical1,
+			// Mechanical2, then slots 35 and 36 for the fixed-current boxes.
+			mix[0] = is11.Checked; 	  
+			mix[1] = is12.Checked; 	   
+			mix[2] = is13.Checked; 	   
+			mix[3] = is14.Checked; 	   
+			mix[4] = idi11.Checked;	    
+			mix[5] = idi12.Checked;	   
+			
+			mix[6] = selecti1.Checked;
+
+			mix[7] = is21.Checked; 	   
+			mix[8] = is22.Checked; 	  
+			mix[9] = is23.Checked; 	  
+			mix[10]= is24.Checked; 	  
+			mix[11]= idi21.Checked;	    
+			mix[12]= idi22.Checked;	    
+
+			
+			mix[13]= selecti2.Checked;   
+			mix[14]= ds31.Checked; 	    
+			mix[15]= ds32.Checked; 	    
+			mix[16]= ds33.Checked; 	   
+			mix[17]= ds34.Checked; 	    
+			mix[18]= ddi31.Checked;	    
+			mix[19]= ddi32.Checked;	    
+
+			mix[20]= selectd3.Checked;   
+			
+			mix[21]=ds41.Checked;
+			mix[22] =ds42.Checked ;	    
+			mix[23 ]=ds43.Checked; 	     
+			mix[24 ]=ds44.Checked;  
+			mix[25]=ddi41.Checked;
+			mix[26]=ddi42.Checked;
+			mix[27]=selectd4.Checked;   
+			mix[35]=FixedCurrent1.Checked;
+			mix[36]=FixedCurrent2.Checked;
+		
+			FileStream  fs=new FileStream(saveFileDialog1.FileName,FileMode.OpenOrCreate,FileAccess.Write);
+			BinaryWriter bw=new BinaryWriter(fs);
+			this.Text=saveFileDialog1.FileName;
+			
+           
+			bw.Write('S');
+			bw.Write('B');
+			bw.Write('C');
+			bw.Write(' ');
+			bw.Write(5);
+			bw.Write(1);
+        			
+			
+			for(int i=0;i<4;i++)
+			{
+				bw.Write(Stim[i].T1);
+				bw.Write(Stim[i].T2);
+				bw.Write(Stim[i].T3);
+				bw.Write(Stim[i].T4);
+				bw.Write(Stim[i].N1);
+				bw.Write(Stim[i].N2);
+			}
+
+			int MM=0;
+			// Five groups of seven slots go out as one word each, slot Num*7+m to bit m, so the
+			// fifth word covers slots 28-34. Example: is11 and selecti1 checked give 1 + 64 = 65.
+			for(int Num=0;Num<5;Num++)
+			{
+					MM=0;
+				for(int m=0;m<7;m++)
+				{
+					if(mix[Num*7+m])MM+=(int)Math.Pow(2,m);
+
+				
+				}
+				bw.Write((uint)MM);
+
+			}
+			MM=0;
+			if (mix[35]) MM=1;
+			bw.Write((uint)MM);
+			MM=0;
+			if (mix[36]) MM=1;
+			bw.Write((uint)MM);
+
+			Stimulator[0]=  (uint)RecordingTimeNumericUpDown.Value;
+			Stimulator[1]=  (uint)TrialPeriodNumericUpDown.Value;
+			Stimulator[2]=  (uint)TrialNumbersNumericUpDown.Value;
+			Stimulator[3]=  (uint)Current1.Value;
+			Stimulator[4]=  (uint)Current2.Value;
+			for(int i=0;i<5;i++)bw.Write(Stimulator[i]);
+			for(int i=0;i<4;i++)
+				if (Stim[i].key)bw.Write((uint)1);
+				else bw.Write((uint)0);
+
+			
+			// The fields are refreshed from the controls before writing, so the saved rise times
+			// are the values on screen.
+			RiseTime1=(uint)UpDownRiseTime1.Value;
+			RiseTime2=(uint)UpDownRiseTime2.Value;
+			bw.Write(RiseTime1);
+			bw.Write(RiseTime2);
+
+			int tempvalue=0;
+			for(int Num=0;Num<5;Num++)
+			{
+				tempvalue=0;
+				for(int m=0;m<2;m++)
+				{
+					int t;
+					if (mix[37+Num+m])t=1;
+					else t=0;
+					tempvalue+=(int)Math.Pow(2,t);
+				}
+				bw.Write((uint)tempvalue);
+
+			}
+
+			bw.Close();
+		}
+
+		private void SimpleSave1()
+		{
+			// This layout reuses the advanced 21-slot blocks in mix. Per stimulator, slots 12-13
+			// are cleared, 14-19 hold the pattern and digital-input boxes and 20 the enable box.
+			// Slots 84 and 85 hold the fixed-current boxes, and the mode word is 3.
+			mix[20]= selecti1.Checked; 	    
+			mix[41]= selecti2.Checked; 	    
+			mix[62]= selectd3.Checked; 	   
+			mix[83]= selectd4.Checked; 	    
+
+			int HL=0;
+
+		      
+            mix[HL*21+12]=false;
+			mix[HL*21+13]=false;			
+
+			mix[HL*21+14]=is11.Checked;
+			mix[HL*21+15]=is12.Checked;
+			mix[HL*21+16]=is13.Checked; 	   
+			mix[HL*21+17]=is14.Checked; 	   
+			mix[HL*21+18]=idi11.Checked;	    
+			mix[HL*21+19]=idi12.Checked;	   
+			   
+			
+
+			HL=1;
+			mix[HL*21+12]=false;
+			mix[HL*21+13]=false;			
+			mix[HL*21+14]=is21.Checked;
+			mix[HL*21+15]=is22.Checked; 	   
+			mix[HL*21+16]=is23.Checked; 	  
+			mix[HL*21+17]=is24.Checked; 	  
+			mix[HL*21+18]=idi21.Checked;	    
+			mix[HL*21+19]=idi22.Checked;	    
+		     
+
+			HL=2;
+			mix[HL*21+12]=false;
+			mix[HL*21+13]=false;			
+
+			mix[HL*21+14]=ds31.Checked; 	    
+			mix[HL*21+15]=ds32.Checked; 	    
+			mix[HL*21+16]=ds33.Checked; 	   
+			mix[HL*21+17]=ds34.Checked; 	    
+			mix[HL*21+18]=ddi31.Checked;	    
+			mix[HL*21+19]=ddi32.Checked;   
+
+			
+
+            HL=3;
+			mix[HL*21+12]=false;
+			mix[HL*21+13]=false;			
+
+			mix[HL*21+14]=ds41.Checked;
+			mix[HL*21+15]=ds42.Checked ;	    
+			mix[HL*21+16]=ds43.Checked; 	     
+			mix[HL*21+17]=ds44.Checked;  
+			mix[HL*21+18]=ddi41.Checked;
+			mix[HL*21+19]=ddi42.Checked;
+
+			
+			mix[84]=FixedCurrent1.Checked;
+			mix[85]=FixedCurrent2.Checked;
+		
+
+			FileStream  fs=new FileStream(saveFileDialog1.FileName,FileMode.OpenOrCreate,FileAccess.Write);
+			BinaryWriter bw=new BinaryWriter(fs);
+			this.Text=saveFileDialog1.FileName;
+			
+           
+			bw.Write('S');
+			bw.Write('B');
+			bw.Write('C');
+			bw.Write(' ');
+			bw.Write(5);
+			bw.Write(3);
+   				
+			
+			for(int i=0;i<4;i++)
+			{
+				bw.Write(Stim[i].T1);
+				bw.Write(Stim[i].T2);
+				bw.Write(Stim[i].T3);
+				bw.Write(Stim[i].T4);
+				bw.Write(Stim[i].N1);
+				bw.Write(Stim[i].N2);
+			}
+         
+				// Packed with the same slot-to-bit rule as AdvancedSave, so slots 14-19 land in
+				// bits 14-19 and the enable box in bit 20.
+				uint temp32=0;
+			for(int Num=0;Num<4;Num++)
+			{
+				temp32=0;
+				for(int j=0;j<2;j++)
+				{
+					for(int m=0;m<6;m++)
+					{
+						if(mix[Num*21+j*6+m])temp32+=(uint)Math.Pow(2,j*6+m);
+
+				
+					}
+
+
+				}
+
+				for(int m=0;m<8;m++)
+					{
+						if(mix[Num*21+12+m])temp32+= (uint)Math.Pow(2,12+m);
+
+
+					}
+				if(mix[Num*21+20])temp32+= (uint)Math.Pow(2,20);
+				
+				bw.Write(temp32);
+
+			}
+			temp32=0;
+
+			temp32=0;
+			if (mix[84]) temp32=1;
+			bw.Write((uint)temp32);
+			
+			
+			temp32=0;
+			if (mix[85]) temp32=1;
+			bw.Write((uint)temp32);
+			
+			Stimulator[0]=  (uint)RecordingTimeNumericUpDown.Value;
+			Stimulator[1]=  (uint)TrialPeriodNumericUpDown.Value;
+			Stimulator[2]=  (uint)TrialNumbersNumericUpDown.Value;
+			Stimulator[3]=  (uint)Current1.Value;
+			Stimulator[4]=  (uint)Current2.Value;
+
+
+			for(int i=0;i<5;i++)bw.Write(Stimulator[i]);
+			for(int i=0;i<4;i++)
+				if (Stim[i].key)bw.Write((uint)1);
+				else bw.Write((uint)0);
+
+			bw.Write(RiseTime1);
+			bw.Write(RiseTime2);
+
+			
+			bw.Close();
+		}
+
+
+
+
+
+		/// <summary>
+		/// Starts a new protocol: clears the simple-mode boxes, the patterns and the setup values,
+		/// then pushes the cleared pattern 1 into the controls.
+		/// </summary>
+		private void Pattern_Load(object sender, System.EventArgs e)
+		{
+		
+			this.Text="New Protocol";
+			select();
+		  
+			clearSimpleMode();
+			pictureLockT4.Visible=false;
+			pictureLockN2.Visible=false;
+			
+			ActiveChannelChanged=1;
+			DoUpdate();
+			
+		}
+
+
+		private void clearSimpleMode()
+		{
+			ds31.Checked = false;
+			ds32.Checked = false;
+			ds33.Checked = false;
+			ds34.Checked = false;
+			ddi31.Checked = false;
+			ddi32.Checked = false;
+			ds41.Checked = false;
+			ds42.Checked = false;
+			ds43.Checked = false;
+			ds44.Checked = false;
+			ddi41.Checked = false;
+			ddi42.Checked = false;
+			is11.Checked = false;
+			is12.Checked = false;
+			is13.Checked = false;
+			is14.Checked = false;
+			idi11.Checked = false;
+			idi12.Checked = false;
+			is21.Checked = false;
+			is22.Checked = false;
+			is23.Checked = false;
+			is24.Checked = false;
+			idi21.Checked = false;
+			idi22.Checked = false;
+			selectd3.Checked =false;
+			selectd4.Checked =false;
+			selecti1.Checked =false;
+			selecti2.Checked =false;
+			Current1.Value = 0;
+			Current2.Value = 0;
+			// Patterns are zeroed before their controls. Each control reset runs Onchange, which
+			// copies the controls into the active pattern, and after the last reset all six fields
+			// are zero again.
+			for(int  i=0;i < 4;i++)
+			{
+				Stim[i].T1=0;
+				Stim[i].T2=0;
+				Stim[i].T3=0;
+				Stim[i].T4=0;
+				Stim[i].N1=0;
+				Stim[i].N2=0;
+				Stim[i].key =false;
+			}
+			Stim1to4.Text="Pattern1";
+			NumericUpDown_T1.Value = 0;
+			NumericUpDown_T2.Value = 0;
+			NumericUpDown_T3.Value = 0;
+			NumericUpDown_N1.Value = 0;
+			NumericUpDown_T4.Value = 0;
+			NumericUpDown_N2.Value = 0;
+			UpDownRiseTime1.Value = 0;
+			UpDownRiseTime2.Value = 0;
+			RecordingTimeNumericUpDown.Value=0;
+			TrialPeriodNumericUpDown.Value=0;
+			TrialNumbersNumericUpDown.Value=0;
+
+		}
+
+	
+		private void OpenMenu_Click(object sender, System.EventArgs e)
+		{
+
+
+
+			if(openFileDialog1.ShowDialog() == DialogResult.OK)
+			{
+				// Any exception while reading ends in the catch below, which reports the file as
+				// invalid and closes the form. This includes a NumericUpDown rejecting a loaded
+				// value above its Maximum.
+				try
+				{
+					Protocolfilename =openFileDialog1.FileName;
+					// This stream stays open while a loader reopens the same file. Both opens are
+					// read-only, and this FileStream constructor shares reading, so the second
+					// open succeeds.
+					FileStream  fs=new FileStream(openFileDialog1.FileName ,FileMode.Open,FileAccess.Read);
+					BinaryReader br=new BinaryReader(fs);
+
+				    String myString="";
+					myString=myString+br.ReadChar();
+					myString=myString+br.ReadChar();
+					myString=myString+br.ReadChar();
+					myString=myString+br.ReadChar();
+
+					// i stays -1 unless the header matches and the mode word is 1, 3 or 4. A value
+					// of -1 shows the message and closes the form.
+					int i = -1;
+					if ( myString != "SBC ")  
+					{
+						fs.Close();
+					}
+      
+					// A file shorter than the 12-byte header throws EndOfStreamException and takes
+					// the catch path.
+					if(myString=="SBC ")
+					{
+						int tnum=br.ReadInt32();
+      			
+						int tnum1=br.ReadInt32();
+						if ((tnum==5)&&  (tnum1==1))
+						{
+							i = 1;
+							SBC_Ver1file_open();
+						
+						}
+
+						if ((tnum==5)&&  (tnum1==3))
+						{
+							i = 1;
+							SBC_Ver1file_open1();
+						
+						}
+
+						if ((tnum==5)&&  (tnum1==4))
+						{
+							i = 2;
+							SBC_Ver2file_open();
+						
+						}
+		        
+					}
+					fs.Close();
+
+       	    		
+					if(i==-1)
+					{
+						MessageBox.Show("Protocol File is Invalid!","OpenProtocol");
+						Close();
+
+					}
+
+				}
+				catch
+				{
+					MessageBox.Show("File Invalid!","OpenProtocol");
+					Close();
+
+				}
+			}
+		}
+
+		private void SBC_Ver2file_open()
+		{
+			this.Text=Protocolfilename;
+			int i,j,k;
+			// The file is reopened from the start, so the 12-byte header is read again and
+			// discarded before the pattern block.
+			FileStream  fs=new FileStream(Protocolfilename,FileMode.Open,FileAccess.Read);
+			BinaryReader br=new BinaryReader(fs);
+			       
+				br.ReadChar();
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadInt32(); 
+				br.ReadInt32(); 
+				   
+
+				for(i=0;i<4;i++)
+				{
+					Stim[i].T1 = br.ReadUInt32();
+					Stim[i].T2 = br.ReadUInt32();
+					Stim[i].T3 = br.ReadUInt32();
+					Stim[i].T4 = br.ReadUInt32();
+					Stim[i].N1 = br.ReadUInt32();
+					Stim[i].N2 = br.ReadUInt32();
+					// Only pattern 1 goes to the controls, since ActiveChannel is reset to 0 after
+					// loading. The flag is raised before each assignment so that Onchange does not
+					// copy a half-loaded set of controls back into Stim[0].
+					if (i == 0)  
+					{
+							ActiveChannelChanged=1;
+							NumericUpDown_T1.Value =Stim[i].T1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T2.Value =Stim[i].T2;
+							ActiveChannelChanged=1;
+							NumericUpDown_T3.Value =Stim[i].T3;
+							ActiveChannelChanged=1;
+							NumericUpDown_N1.Value = Stim[i].N1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T4.Value = Stim[i].T4;
+							ActiveChannelChanged=1;
+							NumericUpDown_N2.Value = Stim[i].N2;
+							ActiveChannelChanged=1;
+							UpDownRiseTime1.Value=RiseTime1;
+							UpDownRiseTime2.Value=RiseTime2;
+
+							ActiveChannelChanged=0;
+				  }
+
+				}
+
+         uint temp32=0;
+		 uint M=1;
+		 int Num12=0;
+			for(i=0;i<4;i++)
+			{
+				// Inverse of AdvancedSave's packing: bit s of the word sets slot i*21+s.
+				temp32 = br.ReadUInt32();
+
+				for(j=0;j<=1;j++)
+				{
+					
+					
+					for(k=0;k<6;k++)
+					{
+						M=(uint)Math.Pow((double)2,(double)(j*6+k));
+						if((temp32&M)==M)Advancedmix[i*21+j*6+k]= true;
+						else Advancedmix[i*21+j*6+k]=false;
+						Num12++;
+					}
+					
+				}
+				for (k=0;k<8;k++)
+				{
+					M=(uint)Math.Pow((double)2,(double)(12+k));
+					if((temp32&M)==M)Advancedmix[i*21+12+k]=true;
+					else Advancedmix[i*21+12+k]=false;
+				}
+                M=(uint)Math.Pow((double)2,(double)(20));
+				if((temp32&M)==M)Advancedmix[i*21+20]=true;
+				else Advancedmix[i*21+20]=false;
+
+			}
+			
+			// Only an exact 1 restores a fixed-current flag.
+			temp32 = br.ReadUInt32();
+			if (temp32 == 1) Advancedmix[84]=true;
+			else Advancedmix[84]=false;
+			temp32 = br.ReadUInt32();
+			if (temp32 == 1) Advancedmix[85]=true;
+			else Advancedmix[85]=false;
+
+			
+			for(i=0;i < 5;i++)
+				{
+					Stimulator[i]= br.ReadUInt32();
+					}
+           
+					// The trial values reach their controls before the lock flags below. So if
+					// setting t4N2_lock fires its handler, N2T4lock copies the loaded trial period
+					// and count into every locked pattern.
+					RecordingTimeNumericUpDown.Value =Stimulator[0];
+					TrialPeriodNumericUpDown.Value =Stimulator[1];
+					TrialNumbersNumericUpDown.Value =Stimulator[2];
+					// These assignments fire the ValueChanged handlers, which copy the values into
+					// AdvancedCurrentValue for the next advanced save.
+					AdvancedCurrent1.Value = Stimulator[3];
+					AdvancedCurrent2.Value = Stimulator[4];
+
+
+					for(i=0;i<4;i++)
+					{
+						uint temp=br.ReadUInt32();
+						if (temp == 1) Stim[i].key=true;
+						else Stim[i].key=false;
+						t4N2_lock.Checked = Stim[ActiveChannel].key;
+					}
+
+			for(i=0;i<2;i++)
+					{
+						AdvancedRiseTimeValue[i] = br.ReadUInt32();
+						ActiveChannelChanged=1;
+
+						ActiveChannelChanged=0;
+					}
+					RiseTime2 = AdvancedRiseTimeValue[1];
+
+					UpDownRiseTime1.Value=RiseTime1;
+					UpDownRiseTime2.Value=RiseTime2;
+
+
+
+
+			ActiveChannel=0;
+       	    fs.Close();
+			StimDraw();
+			// Switches the save layout to advanced, so a later save writes the same mode this file
+			// was loaded in.
+			Saveradio2.Checked=true;
+			tabControl1.SelectedIndex=1;
+			// Selecting target 0 fires MixercomboBox_SelectedIndexChanged, which runs Updateview.
+			// The explicit call covers the case where index 0 was already selected and no event
+			// fires.
+			MixercomboBox.SelectedIndex=0;
+			Updateview();
+
+
+		}
+
+
+		/// <summary>
+		/// Loads mode-3 files. The field order is the same as the advanced format, but the rise
+		/// times go to RiseTime1/2 and the currents to the simple-mode controls.
+		/// </summary>
+		private void SBC_Ver1file_open1()
+		{
+			this.Text=Protocolfilename;
+			int i,j,m;
+			FileStream  fs=new FileStream(Protocolfilename,FileMode.Open,FileAccess.Read);
+			BinaryReader br=new BinaryReader(fs);
+			       
+				br.ReadChar();
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadInt32(); 
+				br.ReadInt32(); 
+				   
+
+				for(i=0;i<4;i++)
+				{
+					Stim[i].T1 = br.ReadUInt32();
+					Stim[i].T2 = br.ReadUInt32();
+					Stim[i].T3 = br.ReadUInt32();
+					Stim[i].T4 = br.ReadUInt32();
+					Stim[i].N1 = br.ReadUInt32();
+					Stim[i].N2 = br.ReadUInt32();
+					if (i == 0)  
+					{
+							ActiveChannelChanged=1;
+							NumericUpDown_T1.Value =Stim[i].T1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T2.Value =Stim[i].T2;
+							ActiveChannelChanged=1;
+							NumericUpDown_T3.Value =Stim[i].T3;
+							ActiveChannelChanged=1;
+							NumericUpDown_N1.Value = Stim[i].N1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T4.Value = Stim[i].T4;
+							ActiveChannelChanged=1;
+							NumericUpDown_N2.Value = Stim[i].N2;
+							ActiveChannelChanged=1;
+							UpDownRiseTime1.Value=RiseTime1;
+							ActiveChannelChanged=0;
+				  }
+
+				}
+
+         uint temp32=0;
+		 uint M=1;
+			for(i=0;i<4;i++)
+			{
+				temp32 = br.ReadUInt32();
+
+	
+				for(j=0;j<=1;j++)
+				{
+
+					for(m=0;m<6;m++)
+					{
+						M=(uint)Math.Pow((double)2,(double)(j*6+m));
+						if((temp32&M)==M)Advancedmix[i*21+j*6+m]= true;
+						else Advancedmix[i*21+j*6+m]=false;
+					}
+					
+				}
+				for (m=0;m<8;m++)
+				{
+					M=(uint)Math.Pow((double)2,(double)(12+m));
+					if((temp32&M)==M)Advancedmix[i*21+12+m]=true;
+					else Advancedmix[i*21+12+m]=false;
+				}
+                M=(uint)Math.Pow((double)2,(double)(20));
+				if((temp32&M)==M)Advancedmix[i*21+20]=true;
+				else Advancedmix[i*21+20]=false;
+
+			}
+			
+			temp32 = br.ReadUInt32();
+
+
+
+			if (temp32 == 1) mix[215]=true;
+			else mix[215]=false;
+
+			
+
+			temp32 = br.ReadUInt32();
+			if (temp32 == 1) mix[216]=true;
+			else mix[216]=false;
+
+
+			for(i=0;i<5;i++)
+				{
+					Stimulator[i]= br.ReadUInt32();
+					}
+           
+					RecordingTimeNumericUpDown.Value =Stimulator[0];
+					TrialPeriodNumericUpDown.Value =Stimulator[1];
+					TrialNumbersNumericUpDown.Value =Stimulator[2];
+					Current1.Value=Stimulator[3];
+					Current2.Value =Stimulator[4];
+					
+
+					for(i=0;i<4;i++)
+					{
+						uint temp=br.ReadUInt32();
+						if (temp == 1) Stim[i].key=true;
+						else Stim[i].key=false;
+						t4N2_lock.Checked = Stim[ActiveChannel].key;
+					}
+					RiseTime1 = br.ReadUInt32();
+                    RiseTime2 = br.ReadUInt32();
+
+
+   					ActiveChannelChanged=1;
+					UpDownRiseTime1.Value=RiseTime1;
+					ActiveChannelChanged=1;
+					UpDownRiseTime2.Value=RiseTime2;
+					ActiveChannelChanged=0;
+			ActiveChannel=0;
+       	    br.Close();
+
+			// Simple-mode boxes are restored from slots 14-20 of each 21-slot block in mix, the
+			// layout SimpleSave1 writes.
+			is11.Checked=mix[14];
+			is12.Checked=mix[15];
+			is13.Checked=mix[16];
+			is14.Checked=mix[17];
+			idi11.Checked=mix[18];
+			idi12.Checked=mix[19];
+			selecti1.Checked=mix[20];
+
+
+			i=1;
+			
+			is21.Checked=mix[i*21+14];
+			is22.Checked=mix[i*21+15];
+			is23.Checked=mix[i*21+16];
+			is24.Checked=mix[i*21+17];
+			idi21.Checked=mix[i*21+18];
+			idi22.Checked=mix[i*21+19];
+			selecti2.Checked=mix[i*21+20];
+			
+			i=2;
+			ds31.Checked=mix[i*21+14];
+			ds32.Checked=mix[i*21+15];
+			ds33.Checked=mix[i*21+16];
+			ds34.Checked=mix[i*21+17];
+			ddi31.Checked=mix[i*21+18];
+			ddi32.Checked=mix[i*21+19];
+			selectd3.Checked=mix[i*21+20];
+
+			i=3;
+			ds41.Checked=mix[i*21+14];
+			ds42.Checked=mix[i*21+15];
+			ds43.Checked=mix[i*21+16];
+			ds44.Checked=mix[i*21+17];
+			ddi41.Checked=mix[i*21+18];
+			ddi42.Checked=mix[i*21+19];
+			selectd4.Checked=mix[i*21+20];
+
+
+			FixedCurrent1.Checked=mix[84];
+			FixedCurrent2.Checked=mix[85];
+			tabControl1.SelectedIndex=0;
+			StimDraw();
+		}
+
+      
+		/// <summary>
+		/// Loads mode-1 files, the layout SimpleSave writes.
+		/// </summary>
+		private void SBC_Ver1file_open()
+		{
+			this.Text=Protocolfilename;
+			int i,j;
+			FileStream  fs=new FileStream(Protocolfilename,FileMode.Open,FileAccess.Read);
+			BinaryReader br=new BinaryReader(fs);
+			       
+				br.ReadChar();
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadChar(); 
+				br.ReadInt32(); 
+				br.ReadInt32(); 
+				   
+
+				for(i=0;i<4;i++)
+				{
+					Stim[i].T1 = br.ReadUInt32();
+					Stim[i].T2 = br.ReadUInt32();
+					Stim[i].T3 = br.ReadUInt32();
+					Stim[i].T4 = br.ReadUInt32();
+					Stim[i].N1 = br.ReadUInt32();
+					Stim[i].N2 = br.ReadUInt32();
+					if (i == 0)  
+					{
+							ActiveChannelChanged=1;
+							NumericUpDown_T1.Value =Stim[i].T1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T2.Value =Stim[i].T2;
+							ActiveChannelChanged=1;
+							NumericUpDown_T3.Value =Stim[i].T3;
+							ActiveChannelChanged=1;
+							NumericUpDown_N1.Value = Stim[i].N1;
+							ActiveChannelChanged=1;
+							NumericUpDown_T4.Value = Stim[i].T4;
+							ActiveChannelChanged=1;
+							NumericUpDown_N2.Value = Stim[i].N2;
+							ActiveChannelChanged=1;
+							UpDownRiseTime1.Value=RiseTime1;
+							ActiveChannelChanged=1;
+							UpDownRiseTime2.Value=RiseTime2;
+							ActiveChannelChanged=0;
+				  }
+
+				}
+
+			uint MM=0;
+			uint MM1=1;
+			// Unpacks five words of seven bits into mix[0..34], bit j of word i to slot i*7+j. For
+			// the first word, 65 sets mix[0] (is11) and mix[6] (selecti1).
+			for(i=0;i<5;i++)
+			{
+				MM = br.ReadUInt32();
+
+	
+				for(j=0;j<7;j++)
+				{
+					MM1=(uint)Math.Pow((double)2,(double)j);
+					if((MM&MM1)==MM1)mix[i*7+j]= true;
+					else mix[i*7+j]=false;
+				}
+			}
+
+			MM = br.ReadUInt32();
+			if (MM == 1) mix[35]=true;
+			else mix[35]=false;
+			MM = br.ReadUInt32();
+			if (MM == 1) mix[36]=true;
+			else mix[36]=false;
+		     // Assigning an enable box that changes state runs select(), so each group's enabled
+		     // state follows the loaded flags.
+		     is11.Checked=mix[0];
+			is12.Checked=mix[1];
+			is13.Checked=mix[2];
+			is14.Checked=mix[3];
+			idi11.Checked=mix[4];
+			idi12.Checked=mix[5];
+			selecti1.Checked=mix[6];
+
+			is21.Checked=mix[7];
+			is22.Checked=mix[8];
+			is23.Checked=mix[9];
+			is24.Checked=mix[10];
+			idi21.Checked=mix[11];
+			idi22.Checked=mix[12];
+			selecti2.Checked=mix[13];
+
+			ds31.Checked=mix[14];
+			ds32.Checked=mix[15];
+			ds33.Checked=mix[16];
+			ds34.Checked=mix[17];
+			ddi31.Checked=mix[18];
+			ddi32.Checked=mix[19];
+			selectd3.Checked=mix[20];
+
+			ds41.Checked=mix[21];
+			ds42.Checked=mix[22];
+			ds43.Checked=mix[23];
+			ds44.Checked=mix[24];
+			ddi41.Checked=mix[25];
+			ddi42.Checked=mix[26];
+			selectd4.Checked=mix[27];
+			FixedCurrent1.Checked=mix[35];
+			FixedCurrent2.Checked=mix[36];
+			
+		
+					// Reading resumes here. The file order is fixed by the writer whatever UI code
+					// sits between the reads: five setup words follow the two fixed-current words.
+					for(i=0;i<5;i++)
+					{
+						Stimulator[i]= br.ReadUInt32();
+					}
+           
+					RecordingTimeNumericUpDown.Value =Stimulator[0];
+					TrialPeriodNumericUpDown.Value =Stimulator[1];
+					TrialNumbersNumericUpDown.Value =Stimulator[2];
+					Current1.Value=Stimulator[3];
+					Current2.Value =Stimulator[4];
+					
+
+					for(i=0;i<4;i++)
+					{
+						uint temp=br.ReadUInt32();
+						if (temp == 1) Stim[i].key=true;
+						else Stim[i].key=false;
+						t4N2_lock.Checked = Stim[ActiveChannel].key;
+					}
+					RiseTime1 = br.ReadUInt32();
+                    RiseTime2 = br.ReadUInt32();
+
+
+   					ActiveChannelChanged=1;
+					UpDownRiseTime1.Value=RiseTime1;
+					ActiveChannelChanged=1;
+					UpDownRiseTime2.Value=RiseTime2;
+					ActiveChannelChanged=0;
+			ActiveChannel=0;
+       	    br.Close();
+			StimDraw();
+        	
+		}
+		/// <summary>
+		/// Shows the stored Advancedmix slots of the selected target, falling back to target 0 when
+		/// nothing is selected. Setting SelectedIndex there fires SelectedIndexChanged, which runs
+		/// Updateview once more before this call continues.
+		/// </summary>
+		private void Updateview()
+		{
+			int HL,i;
+			int ii = MixercomboBox.SelectedIndex ;
+			if (ii==-1)
+				{
+				ii=0;
+				MixercomboBox.SelectedIndex =0;
+				}
+
+			   for(HL=0;HL<=1;HL++)
+				{
+					
+					
+					for(i=0;i<6;i++)
+					{
+
+						int temp = ii * 21 + HL * 6 + i;
+						if(HL==0)Tiger1checkedList.SetItemChecked(i,Advancedmix[temp]);
+						if(HL==1)Tiger2checkedList.SetItemChecked(i,Advancedmix[temp]);
+					}
+				}
+				// Setting these boxes runs their CheckedChanged handlers, which store the same
+				// value back into the same slot.
+				OT1checkBox.Checked=Advancedmix[ii*21+12];
+				OT2checkBox.Checked=Advancedmix[ii*21+13];
+			        OP1checkBox.Checked=Advancedmix[ii*21+14];
+					OP2checkBox.Checked=Advancedmix[ii*21+15];
+					OP3checkBox.Checked=Advancedmix[ii*21+16];
+					OP4checkBox.Checked=Advancedmix[ii*21+17];
+					ODI1checkBox.Checked=Advancedmix[ii*21+18];
+					ODI2checkBox.Checked=Advancedmix[ii*21+19];
+		}
+		private void Protocol_Load(object sender, System.EventArgs e)
+		{
+
+			ActiveChannel=0;
+			select();
+			N2T4lock();
+			// Selecting target 0 fires MixercomboBox_SelectedIndexChanged, which fills the
+			// advanced view from Advancedmix.
+			MixercomboBox.SelectedIndex =0;
+
+		}
+
+		private void selectd5_CheckedChanged(object sender, System.EventArgs e)
+		{
+			select();
+		}
+
+		private void numericUpDownRiseTime_ValueChanged(object sender, System.EventArgs e)
+		{
+			Onchange();
+			StimDraw();
+		}
+
+		private void Tiger1checkedList_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			// The slot is the target times 21 plus the list's selected row (0-5).
+			int itemTagListBox = MixercomboBox.SelectedIndex * 21+ Tiger1checkedList.SelectedIndex;
+
+			if (itemTagListBox >= 0)
+			{
+				if (e.NewValue == CheckState.Checked)  
+				{	Advancedmix[itemTagListBox]= true;
+					
+				}
+				else 
+				{
+					Advancedmix[itemTagListBox]=false;
+				}
+			}
+		}
+
+		private void Tiger2checkedList_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			// The offset 6 places Output Trigger 2's rows after Trigger 1's six rows in the same
+			// block.
+			int itemTagListBox = MixercomboBox.SelectedIndex * 21 + Tiger2checkedList.SelectedIndex+ 6;
+			if (itemTagListBox >= 0)
+			{
+				if (e.NewValue == CheckState.Checked)  
+				{	Advancedmix[itemTagListBox]= true;
+				}
+				else 
+				{
+					Advancedmix[itemTagListBox]=false;
+				}
+			}
+
+		}
+
+		/// <summary>
+		/// Resets the advanced view and shows only the group for the selected target, at (20,170).
+		/// Clearing the OR-mixer boxes runs their CheckedChanged handlers, so slots 12-19 of the
+		/// selected target in Advancedmix are cleared as well.
+		/// </summary>
+		private void ClearObeject()
+		{
+			
+
+			groupBoxSelected.Text = "Designing mixer protocol for: " + MixercomboBox.Text;
+
+			FixedCurrent1.Enabled=false;
+			FixedCurrent2.Enabled=false;
+
+			int HL,i;
+
+			   for(HL=0;HL<=1;HL++)
+				{
+					
+					
+					for(i=0;i<6;i++)
+					{
+
+						if(HL==0)Tiger1checkedList.SetItemChecked(i,false);
+						if(HL==1)Tiger2checkedList.SetItemChecked(i,false);
+					}
+				}
+				Tiger1checkedList.SelectedIndex=-1;
+				Tiger2checkedList.SelectedIndex=-1;
+				OT1checkBox.Checked=false;
+				OT2checkBox.Checked=false;
+			    OP1checkBox.Checked=false;
+				OP2checkBox.Checked=false;
+				OP3checkBox.Checked=false;
+				OP4checkBox.Checked=false;
+				ODI1checkBox.Checked=false;
+				ODI2checkBox.Checked=false;
+				AdvancedFixedCurrent1.Enabled=false;
+				AdvancedFixedCurrent2.Enabled=false;
+				AdvancedCurrent1.Enabled=false;
+				AdvancedCurrent2.Enabled=false;
+				GroupCurrent1.Visible=false;
+				GroupCurrent2.Visible=false;
+				GroupMechanical1.Visible=false;
+				GroupMechanical2.Visible=false;
+				if (MixercomboBox.SelectedIndex==0) 
+				{
+					GroupCurrent1.Location= new Point(20,170);
+					GroupCurrent1.Visible=true;
+					AdvancedFixedCurrent1.Enabled=true;
+				}
+				
+				if (MixercomboBox.SelectedIndex==1) 
+				{
+					GroupCurrent2.Location= new Point(20,170);
+					GroupCurrent2.Visible=true;
+					AdvancedFixedCurrent2.Enabled=true;
+				}
+				if (MixercomboBox.SelectedIndex==2)
+				{
+					GroupMechanical1.Location= new Point(20,170);
+					GroupMechanical1.Visible=true;
+				}
+
+				if (MixercomboBox.SelectedIndex==3) 
+				{
+					GroupMechanical2.Location= new Point(20,170);
+					GroupMechanical2.Visible=true;
+				}
+		}
+
+		private void tabControl1_TabIndexChanged(object sender, System.EventArgs e)
+		{
+			ClearObeject();
+			clearSimpleMode();
+			if (tabControl1.SelectedIndex==1) MixercomboBox.SelectedIndex =0;
+		}
+
+		private void AdvancedFixedCurrent1_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (AdvancedFixedCurrent1.Checked) AdvancedCurrent1.Enabled=true;
+			else AdvancedCurrent1.Enabled=false;
+			// The fixed-current flags are global slots 84/85, outside the four per-target blocks,
+			// so they do not follow the selected target.
+			int i = 84;
+			Advancedmix[i] = AdvancedFixedCurrent1.Checked;
+
+		}
+
+		private void AdvancedFixedCurrent2_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (AdvancedFixedCurrent2.Checked) AdvancedCurrent2.Enabled=true;
+			else AdvancedCurrent2.Enabled=false;
+			int i = 85;
+			Advancedmix[i] = AdvancedFixedCurrent2.Checked;
+		}
+
+		private void OT1checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 12;
+			Advancedmix[i] = OT1checkBox.Checked;
+		}
+
+		private void OT2checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 13;
+			Advancedmix[i] = OT2checkBox.Checked;
+		}
+
+		private void OP1checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 14;
+			Advancedmix[i] = OP1checkBox.Checked;
+
+		}
+
+		private void OP2checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 15;
+			Advancedmix[i] = OP2checkBox.Checked;
+		}
+
+		private void OP3checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 16;
+			Advancedmix[i] = OP3checkBox.Checked;
+		}
+
+		private void OP4checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 17;
+			Advancedmix[i] = OP4checkBox.Checked;
+		}
+
+		private void ODI1checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 18;
+			Advancedmix[i] = ODI1checkBox.Checked;
+		}
+
+		private void ODI2checkBox_CheckedChanged(object sender, System.EventArgs e)
+		{
+			int i;
+			i = MixercomboBox.SelectedIndex * 21 + 19;
+			Advancedmix[i] = ODI2checkBox.Checked;
+		}
+
+		private void UpDownRiseTime1_ValueChanged(object sender, System.EventArgs e)
+		{
+			RiseTime1 = (uint)UpDownRiseTime1.Value ;
+
+		}
+
+		private void UpDownRiseTime2_ValueChanged(object sender, System.EventArgs e)
+		{
+			RiseTime2 = (uint)UpDownRiseTime2.Value ;
+		}
+
+		private void Saveradio2_CheckedChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void Saveradio1_CheckedChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void Tiger1checkedList_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void MixercomboBox_SelectedIndexChanged_1(object sender, System.EventArgs e)
+		{
+			ClearObeject();
+
+			Updateview();
+			if (MixercomboBox.SelectedIndex==0) FixedCurrent1.Enabled=true;
+			else FixedCurrent1.Enabled=false;
+			if (MixercomboBox.SelectedIndex==1) FixedCurrent2.Enabled=true;
+			else FixedCurrent2.Enabled=false;
+		
+		}
+
+		private void groupBox1_Enter_1(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		/// <summary>
+		/// Loads the target's slots first, then hides all detail groups and shows the one for the
+		/// target: currents for targets 0 and 1, rise times for 2 and 3.
+		/// </summary>
+		private void MixercomboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			Updateview();
+
+			Tiger1checkedList.SelectedIndex=-1;
+			Tiger2checkedList.SelectedIndex=-1;
+
+			AdvancedFixedCurrent1.Enabled=false;
+			AdvancedFixedCurrent2.Enabled=false;
+			AdvancedCurrent1.Enabled=false;
+			AdvancedCurrent2.Enabled=false;
+			GroupCurrent1.Visible=false;
+			GroupCurrent2.Visible=false;
+			GroupMechanical1.Visible=false;
+			GroupMechanical2.Visible=false;
+			if (MixercomboBox.SelectedIndex==0) 
+			{
+				GroupCurrent1.Location= new Point(20,170);
+				GroupCurrent1.Visible=true;
+				AdvancedFixedCurrent1.Enabled=true;
+			}
+				
+			if (MixercomboBox.SelectedIndex==1) 
+			{
+				GroupCurrent2.Location= new Point(20,170);
+				GroupCurrent2.Visible=true;
+				AdvancedFixedCurrent2.Enabled=true;
+			}
+			if (MixercomboBox.SelectedIndex==2)
+			{
+				GroupMechanical1.Location= new Point(20,170);
+				GroupMechanical1.Visible=true;
+			}
+
+			if (MixercomboBox.SelectedIndex==3)
+			{
+				GroupMechanical2.Location= new Point(20,170);
+				GroupMechanical2.Visible=true;
+			}
+
+			
+		}
+
+		private void MixercomboBox_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			// Slot 20 of each block records whether the target is checked in this list; it packs
+			// into bit 20.
+			int itemTagListBox = MixercomboBox.SelectedIndex * 21 + 20;
+			if (itemTagListBox >= 0)
+			{
+				if (e.NewValue == CheckState.Checked)  
+				{	Advancedmix[itemTagListBox]= true;
+					
+				}
+				else 
+				{
+					Advancedmix[itemTagListBox]=false;
+				}
+			}
+		}
+
+		private void AdvancedCurrent1_ValueChanged(object sender, System.EventArgs e)
+		{
+			AdvancedCurrentValue[0] = (uint)AdvancedCurrent1.Value;
+		}
+
+		private void AdvancedCurrent2_ValueChanged(object sender, System.EventArgs e)
+		{
+			AdvancedCurrentValue[1] = (uint)AdvancedCurrent2.Value;
+		}
+
+		private void AdvancedRiseTime2_ValueChanged(object sender, System.EventArgs e)
+		{
+			AdvancedRiseTimeValue[1] = (uint)AdvancedRiseTime2.Value ;
+		}
+
+		private void AdvancedRiseTime1_ValueChanged(object sender, System.EventArgs e)
+		{
+			AdvancedRiseTimeValue[0] = (uint)AdvancedRiseTime1.Value ;
+		}
+
+		
+		
+		
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProtocolForm));
+			this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
+			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.OpenMenu = new System.Windows.Forms.MenuItem();
+			this.SaveMenu = new System.Windows.Forms.MenuItem();
+			this.menuItem4 = new System.Windows.Forms.MenuItem();
+			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+			this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+			this.label6 = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.label1 = new System.Windows.Forms.Label();
+			this.Stim1to4 = new System.Windows.Forms.ComboBox();
+			this.label19 = new System.Windows.Forms.Label();
+			this.TrialPeriodNumericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.TrialNumbersNumericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.label16 = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this.NumericUpDown_T1 = new System.Windows.Forms.NumericUpDown();
+			this.label3 = new System.Windows.Forms.Label();
+			this.label21 = new System.Windows.Forms.Label();
+			this.RecordingTimeNumericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.label31 = new System.Windows.Forms.Label();
+			this.label17 = new System.Windows.Forms.Label();
+			this.label22 = new System.Windows.Forms.Label();
+			this.groupBoxd3 = new System.Windows.Forms.GroupBox();
+			this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+			this.UpDownRiseTime1 = new System.Windows.Forms.NumericUpDown();
+			this.label25 = new System.Windows.Forms.Label();
+			this.label14 = new System.Windows.Forms.Label();
+			this.label37 = new System.Windows.Forms.Label();
+			this.ddi32 = new System.Windows.Forms.CheckBox();
+			this.ddi31 = new System.Windows.Forms.CheckBox();
+			this.ds34 = new System.Windows.Forms.CheckBox();
+			this.ds33 = new System.Windows.Forms.CheckBox();
+			this.ds32 = new System.Windows.Forms.CheckBox();
+			this.ds31 = new System.Windows.Forms.CheckBox();
+			this.label27 = new System.Windows.Forms.Label();
+			this.selectd3 = new System.Windows.Forms.CheckBox();
+			this.t4N2_lock = new System.Windows.Forms.CheckBox();
+			this.NumericUpDown_N2 = new System.Windows.Forms.NumericUpDown();
+			this.NumericUpDown_T4 = new System.Windows.Forms.NumericUpDown();
+			this.NumericUpDown_T3 = new System.Windows.Forms.NumericUpDown();
+			this.NumericUpDown_N1 = new System.Windows.Forms.NumericUpDown();
+			this.NumericUpDown_T2 = new System.Windows.Forms.NumericUpDown();
+			this.groupBoxd4 = new System.Windows.Forms.GroupBox();
+			this.label30 = new System.Windows.Forms.Label();
+			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.label28 = new System.Windows.Forms.Label();
+			this.UpDownRiseTime2 = new System.Windows.Forms.NumericUpDown();
+			this.label23 = new System.Windows.Forms.Label();
+			this.label12 = new System.Windows.Forms.Label();
+			this.ddi42 = new System.Windows.Forms.CheckBox();
+			this.ddi41 = new System.Windows.Forms.CheckBox();
+			this.ds44 = new System.Windows.Forms.CheckBox();
+			this.ds43 = new System.Windows.Forms.CheckBox();
+			this.ds42 = new System.Windows.Forms.CheckBox();
+			this.ds41 = new System.Windows.Forms.CheckBox();
+			this.label7 = new System.Windows.Forms.Label();
+			this.selectd4 = new System.Windows.Forms.CheckBox();
+			this.groupBoxi1 = new System.Windows.Forms.GroupBox();
+			this.FixedCurrent1 = new System.Windows.Forms.CheckBox();
+			this.Current1 = new System.Windows.Forms.NumericUpDown();
+			this.label10 = new System.Windows.Forms.Label();
+			this.idi12 = new System.Windows.Forms.CheckBox();
+			this.idi11 = new System.Windows.Forms.CheckBox();
+			this.is14 = new System.Windows.Forms.CheckBox();
+			this.is13 = new System.Windows.Forms.CheckBox();
+			this.is12 = new System.Windows.Forms.CheckBox();
+			this.is11 = new System.Windows.Forms.CheckBox();
+			this.label8 = new System.Windows.Forms.Label();
+			this.selecti1 = new System.Windows.Forms.CheckBox();
+			this.label18 = new System.Windows.Forms.Label();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.groupBox4 = new System.Windows.Forms.GroupBox();
+			this.label39 = new System.Windows.Forms.Label();
+			this.pictureLockT4 = new System.Windows.Forms.PictureBox();
+			this.pictureBox2 = new System.Windows.Forms.PictureBox();
+			this.pictureLockN2 = new System.Windows.Forms.PictureBox();
+			this.groupBox3 = new System.Windows.Forms.GroupBox();
+			this.label32 = new System.Windows.Forms.Label();
+			this.label29 = new System.Windows.Forms.Label();
+			this.label26 = new System.Windows.Forms.Label();
+			this.label24 = new System.Windows.Forms.Label();
+			this.groupBoxi2 = new System.Windows.Forms.GroupBox();
+			this.label11 = new System.Windows.Forms.Label();
+			this.FixedCurrent2 = new System.Windows.Forms.CheckBox();
+			this.Current2 = new System.Windows.Forms.NumericUpDown();
+			this.idi22 = new System.Windows.Forms.CheckBox();
+			this.idi21 = new System.Windows.Forms.CheckBox();
+			this.is24 = new System.Windows.Forms.CheckBox();
+			this.is23 = new System.Windows.Forms.CheckBox();
+			this.is22 = new System.Windows.Forms.CheckBox();
+			this.is21 = new System.Windows.Forms.CheckBox();
+			this.selecti2 = new System.Windows.Forms.CheckBox();
+			this.label9 = new System.Windows.Forms.Label();
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.tabPage1 = new System.Windows.Forms.TabPage();
+			this.tabPage2 = new System.Windows.Forms.TabPage();
+			this.groupBoxSelected = new System.Windows.Forms.GroupBox();
+			this.GroupMechanical2 = new System.Windows.Forms.GroupBox();
+			this.label20 = new System.Windows.Forms.Label();
+			this.label49 = new System.Windows.Forms.Label();
+			this.AdvancedRiseTime2 = new System.Windows.Forms.NumericUpDown();
+			this.label50 = new System.Windows.Forms.Label();
+			this.GroupMechanical1 = new System.Windows.Forms.GroupBox();
+			this.label45 = new System.Windows.Forms.Label();
+			this.label41 = new System.Windows.Forms.Label();
+			this.AdvancedRiseTime1 = new System.Windows.Forms.NumericUpDown();
+			this.label15 = new System.Windows.Forms.Label();
+			this.GroupCurrent1 = new System.Windows.Forms.GroupBox();
+			this.AdvancedCurrent1 = new System.Windows.Forms.NumericUpDown();
+			this.AdvancedFixedCurrent1 = new System.Windows.Forms.CheckBox();
+			this.GroupCurrent2 = new System.Windows.Forms.GroupBox();
+			this.AdvancedCurrent2 = new System.Windows.Forms.NumericUpDown();
+			this.AdvancedFixedCurrent2 = new System.Windows.Forms.CheckBox();
+			this.groupBox15 = new System.Windows.Forms.GroupBox();
+			this.Tiger2checkedList = new System.Windows.Forms.CheckedListBox();
+			this.label46 = new System.Windows.Forms.Label();
+			this.Tiger1checkedList = new System.Windows.Forms.CheckedListBox();
+			this.label47 = new System.Windows.Forms.Label();
+			this.groupBox10 = new System.Windows.Forms.GroupBox();
+			this.groupBox6 = new System.Windows.Forms.GroupBox();
+			this.OT2checkBox = new System.Windows.Forms.CheckBox();
+			this.OT1checkBox = new System.Windows.Forms.CheckBox();
+			this.groupBox7 = new System.Windows.Forms.GroupBox();
+			this.ODI2checkBox = new System.Windows.Forms.CheckBox();
+			this.ODI1checkBox = new System.Windows.Forms.CheckBox();
+			this.OP4checkBox = new System.Windows.Forms.CheckBox();
+			this.OP3checkBox = new System.Windows.Forms.CheckBox();
+			this.OP2checkBox = new System.Windows.Forms.CheckBox();
+			this.OP1checkBox = new System.Windows.Forms.CheckBox();
+			this.label38 = new System.Windows.Forms.Label();
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.MixercomboBox = new System.Windows.Forms.CheckedListBox();
+			this.label13 = new System.Windows.Forms.Label();
+			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.SaveModegroup = new System.Windows.Forms.GroupBox();
+			this.Saveradio2 = new System.Windows.Forms.RadioButton();
+			this.Saveradio1 = new System.Windows.Forms.RadioButton();
+			this.label33 = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.TrialPeriodNumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.TrialNumbersNumericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.RecordingTimeNumericUpDown)).BeginInit();
+			this.groupBoxd3.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.UpDownRiseTime1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_N2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T4)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T3)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_N1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T2)).BeginInit();
+			this.groupBoxd4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.UpDownRiseTime2)).BeginInit();
+			this.groupBoxi1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Current1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+			this.groupBox4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pictureLockT4)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureLockN2)).BeginInit();
+			this.groupBox3.SuspendLayout();
+			this.groupBoxi2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Current2)).BeginInit();
+			this.tabControl1.SuspendLayout();
+			this.tabPage1.SuspendLayout();
+			this.tabPage2.SuspendLayout();
+			this.groupBoxSelected.SuspendLayout();
+			this.GroupMechanical2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedRiseTime2)).BeginInit();
+			this.GroupMechanical1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedRiseTime1)).BeginInit();
+			this.GroupCurrent1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedCurrent1)).BeginInit();
+			this.GroupCurrent2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedCurrent2)).BeginInit();
+			this.groupBox15.SuspendLayout();
+			this.groupBox10.SuspendLayout();
+			this.groupBox6.SuspendLayout();
+			this.groupBox7.SuspendLayout();
+			this.groupBox1.SuspendLayout();
+			this.groupBox2.SuspendLayout();
+			this.SaveModegroup.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// mainMenu1
+			// 
+			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					  this.menuItem1});
+			// 
+			// menuItem1
+			// 
+			this.menuItem1.Index = 0;
+			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					  this.OpenMenu,
+																					  this.SaveMenu,
+																					  this.menuItem4});
+			this.menuItem1.Text = "File";
+			// 
+			// OpenMenu
+			// 
+			this.OpenMenu.Index = 0;
+			this.OpenMenu.Text = "Open";
+			this.OpenMenu.Click += new System.EventHandler(this.OpenMenu_Click);
+			// 
+			// SaveMenu
+			// 
+			this.SaveMenu.Index = 1;
+			this.SaveMenu.Text = "Save";
+			this.SaveMenu.Click += new System.EventHandler(this.SaveMenu_Click);
+			// 
+			// menuItem4
+			// 
+			this.menuItem4.Index = 2;
+			this.menuItem4.Text = "New Protocol";
+			this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click);
+			// 
+			// label6
+			// 
+			this.label6.Location = new System.Drawing.Point(537, 25);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(104, 16);
+			this.label6.TabIndex = 26;
+			this.label6.Text = "N1 (Train)";
+			// 
+			// label4
+			// 
+			this.label4.Location = new System.Drawing.Point(393, 25);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(88, 16);
+			this.label4.TabIndex = 25;
+			this.label4.Text = "T3 (Pulse Cycle)";
+			// 
+			// label2
+			// 
+			this.label2.Location = new System.Drawing.Point(249, 25);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(112, 16);
+			this.label2.TabIndex = 24;
+			this.label2.Text = "T2 (Pulse Duration)";
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(106, 25);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(72, 16);
+			this.label1.TabIndex = 23;
+			this.label1.Text = "T1 (Delay)";
+			// 
+			// Stim1to4
+			// 
+			this.Stim1to4.FormattingEnabled = true;
+			this.Stim1to4.Items.AddRange(new object[] {
+														  "Pattern1",
+														  "Pattern2",
+														  "Pattern3",
+														  "Pattern4"});
+			this.Stim1to4.Location = new System.Drawing.Point(6, 43);
+			this.Stim1to4.Name = "Stim1to4";
+			this.Stim1to4.Size = new System.Drawing.Size(80, 21);
+			this.Stim1to4.TabIndex = 66;
+			this.Stim1to4.Text = "Pattern1";
+			this.Stim1to4.SelectedIndexChanged += new System.EventHandler(this.Stim1to4_SelectedIndexChanged);
+			// 
+			// label19
+			// 
+			this.label19.Location = new System.Drawing.Point(3, 25);
+			this.label19.Name = "label19";
+			this.label19.Size = new System.Drawing.Size(83, 16);
+			this.label19.TabIndex = 67;
+			this.label19.Text = "Pattern (1 .. 4)";
+			// 
+			// TrialPeriodNumericUpDown
+			// 
+			this.TrialPeriodNumericUpDown.Increment = new System.Decimal(new int[] {
+																					   10,
+																					   0,
+																					   0,
+																					   0});
+			this.TrialPeriodNumericUpDown.Location = new System.Drawing.Point(147, 42);
+			this.TrialPeriodNumericUpDown.Maximum = new System.Decimal(new int[] {
+																					 -727379968,
+																					 232,
+																					 0,
+																					 0});
+			this.TrialPeriodNumericUpDown.Name = "TrialPeriodNumericUpDown";
+			this.TrialPeriodNumericUpDown.Size = new System.Drawing.Size(110, 20);
+			this.TrialPeriodNumericUpDown.TabIndex = 75;
+			this.TrialPeriodNumericUpDown.ValueChanged += new System.EventHandler(this.TrialPeriodNumericUpDown_ValueChanged);
+			// 
+			// TrialNumbersNumericUpDown
+			// 
+			this.TrialNumbersNumericUpDown.Location = new System.Drawing.Point(305, 42);
+			this.TrialNumbersNumericUpDown.Maximum = new System.Decimal(new int[] {
+																					  -727379968,
+																					  232,
+																					  0,
+																					  0});
+			this.TrialNumbersNumericUpDown.Name = "TrialNumbersNumericUpDown";
+			this.TrialNumbersNumericUpDown.Size = new System.Drawing.Size(110, 20);
+			this.TrialNumbersNumericUpDown.TabIndex = 76;
+			this.TrialNumbersNumericUpDown.ValueChanged += new System.EventHandler(this.TrialNumbersNumericUpDown_ValueChanged);
+			// 
+			// label16
+			// 
+			this.label16.Location = new System.Drawing.Point(259, 45);
+			this.label16.Name = "label16";
+			this.label16.Size = new System.Drawing.Size(24, 16);
+			this.label16.TabIndex = 22;
+			this.label16.Text = "ms";
+			// 
+			// label5
+			// 
+			this.label5.Location = new System.Drawing.Point(305, 26);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(104, 16);
+			this.label5.TabIndex = 47;
+			this.label5.Text = "Trial Numbers";
+			// 
+			// NumericUpDown_T1
+			// 
+			this.NumericUpDown_T1.Increment = new System.Decimal(new int[] {
+																			   10,
+																			   0,
+																			   0,
+																			   0});
+			this.NumericUpDown_T1.Location = new System.Drawing.Point(106, 43);
+			this.NumericUpDown_T1.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_T1.Name = "NumericUpDown_T1";
+			this.NumericUpDown_T1.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_T1.TabIndex = 68;
+			this.NumericUpDown_T1.ValueChanged += new System.EventHandler(this.NumericUpDown_T1_ValueChanged);
+			this.NumericUpDown_T1.Leave += new System.EventHandler(this.NumericUpDown_T1_ValueChanged);
+			// 
+			// label3
+			// 
+			this.label3.Location = new System.Drawing.Point(147, 26);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(120, 16);
+			this.label3.TabIndex = 46;
+			this.label3.Text = "Trial Period";
+			// 
+			// label21
+			// 
+			this.label21.Location = new System.Drawing.Point(9, 23);
+			this.label21.Name = "label21";
+			this.label21.Size = new System.Drawing.Size(87, 16);
+			this.label21.TabIndex = 45;
+			this.label21.Text = "Recording Time";
+			// 
+			// RecordingTimeNumericUpDown
+			// 
+			this.RecordingTimeNumericUpDown.Increment = new System.Decimal(new int[] {
+																						 10,
+																						 0,
+																						 0,
+																						 0});
+			this.RecordingTimeNumericUpDown.Location = new System.Drawing.Point(8, 42);
+			this.RecordingTimeNumericUpDown.Maximum = new System.Decimal(new int[] {
+																					   -727379968,
+																					   232,
+																					   0,
+																					   0});
+			this.RecordingTimeNumericUpDown.Name = "RecordingTimeNumericUpDown";
+			this.RecordingTimeNumericUpDown.Size = new System.Drawing.Size(110, 20);
+			this.RecordingTimeNumericUpDown.TabIndex = 74;
+			this.RecordingTimeNumericUpDown.ValueChanged += new System.EventHandler(this.RecordingTimeNumericUpDown_ValueChanged);
+			// 
+			// label31
+			// 
+			this.label31.Location = new System.Drawing.Point(673, 29);
+			this.label31.Name = "label31";
+			this.label31.Size = new System.Drawing.Size(120, 16);
+			this.label31.TabIndex = 107;
+			this.label31.Text = "T4 (Trial Period)";
+			// 
+			// label17
+			// 
+			this.label17.Location = new System.Drawing.Point(836, 27);
+			this.label17.Name = "label17";
+			this.label17.Size = new System.Drawing.Size(104, 16);
+			this.label17.TabIndex = 108;
+			this.label17.Text = "N2 (Trial Numbers)";
+			// 
+			// label22
+			// 
+			this.label22.Location = new System.Drawing.Point(117, 46);
+			this.label22.Name = "label22";
+			this.label22.Size = new System.Drawing.Size(28, 16);
+			this.label22.TabIndex = 77;
+			this.label22.Text = "ms";
+			// 
+			// groupBoxd3
+			// 
+			this.groupBoxd3.Controls.Add(this.label33);
+			this.groupBoxd3.Controls.Add(this.numericUpDown2);
+			this.groupBoxd3.Controls.Add(this.UpDownRiseTime1);
+			this.groupBoxd3.Controls.Add(this.label25);
+			this.groupBoxd3.Controls.Add(this.label14);
+			this.groupBoxd3.Controls.Add(this.label37);
+			this.groupBoxd3.Controls.Add(this.ddi32);
+			this.groupBoxd3.Controls.Add(this.ddi31);
+			this.groupBoxd3.Controls.Add(this.ds34);
+			this.groupBoxd3.Controls.Add(this.ds33);
+			this.groupBoxd3.Controls.Add(this.ds32);
+			this.groupBoxd3.Controls.Add(this.ds31);
+			this.groupBoxd3.Controls.Add(this.label27);
+			this.groupBoxd3.Controls.Add(this.selectd3);
+			this.groupBoxd3.Location = new System.Drawing.Point(360, 6);
+			this.groupBoxd3.Name = "groupBoxd3";
+			this.groupBoxd3.Size = new System.Drawing.Size(169, 233);
+			this.groupBoxd3.TabIndex = 134;
+			this.groupBoxd3.TabStop = false;
+			this.groupBoxd3.Text = " Mechanical1";
+			// 
+			// numericUpDown2
+			// 
+			this.numericUpDown2.Increment = new System.Decimal(new int[] {
+																			 10,
+																			 0,
+																			 0,
+																			 0});
+			this.numericUpDown2.Location = new System.Drawing.Point(81, 181);
+			this.numericUpDown2.Maximum = new System.Decimal(new int[] {
+																		   -727379968,
+																		   232,
+																		   0,
+																		   0});
+			this.numericUpDown2.Name = "numericUpDown2";
+			this.numericUpDown2.Size = new System.Drawing.Size(54, 20);
+			this.numericUpDown2.TabIndex = 212;
+			// 
+			// UpDownRiseTime1
+			// 
+			this.UpDownRiseTime1.Increment = new System.Decimal(new int[] {
+																			  10,
+																			  0,
+																			  0,
+																			  0});
+			this.UpDownRiseTime1.Location = new System.Drawing.Point(81, 204);
+			this.UpDownRiseTime1.Maximum = new System.Decimal(new int[] {
+																			-727379968,
+																			232,
+																			0,
+																			0});
+			this.UpDownRiseTime1.Name = "UpDownRiseTime1";
+			this.UpDownRiseTime1.Size = new System.Drawing.Size(54, 20);
+			this.UpDownRiseTime1.TabIndex = 209;
+			this.UpDownRiseTime1.ValueChanged += new System.EventHandler(this.UpDownRiseTime1_ValueChanged);
+			// 
+			// label25
+			// 
+			this.label25.Location = new System.Drawing.Point(6, 183);
+			this.label25.Name = "label25";
+			this.label25.Size = new System.Drawing.Size(87, 16);
+			this.label25.TabIndex = 211;
+			this.label25.Text = "Voltage1";
+			// 
+			// label14
+			// 
+			this.label14.Location = new System.Drawing.Point(141, 201);
+			this.label14.Name = "label14";
+			this.label14.Size = new System.Drawing.Size(20, 18);
+			this.label14.TabIndex = 210;
+			this.label14.Text = "µs";
+			// 
+			// label37
+			// 
+			this.label37.Location = new System.Drawing.Point(6, 206);
+			this.label37.Name = "label37";
+			this.label37.Size = new System.Drawing.Size(87, 16);
+			this.label37.TabIndex = 208;
+			this.label37.Text = "Rise Time1";
+			// 
+			// ddi32
+			// 
+			this.ddi32.AutoSize = true;
+			this.ddi32.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ddi32.Location = new System.Drawing.Point(18, 155);
+			this.ddi32.Name = "ddi32";
+			this.ddi32.Size = new System.Drawing.Size(91, 17);
+			this.ddi32.TabIndex = 168;
+			this.ddi32.Text = "Digital Input 2";
+			this.ddi32.UseVisualStyleBackColor = true;
+			// 
+			// ddi31
+			// 
+			this.ddi31.AutoSize = true;
+			this.ddi31.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ddi31.Location = new System.Drawing.Point(18, 130);
+			this.ddi31.Name = "ddi31";
+			this.ddi31.Size = new System.Drawing.Size(91, 17);
+			this.ddi31.TabIndex = 167;
+			this.ddi31.Text = "Digital Input 1";
+			this.ddi31.UseVisualStyleBackColor = true;
+			// 
+			// ds34
+			// 
+			this.ds34.AutoSize = true;
+			this.ds34.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds34.Location = new System.Drawing.Point(43, 105);
+			this.ds34.Name = "ds34";
+			this.ds34.Size = new System.Drawing.Size(66, 17);
+			this.ds34.TabIndex = 166;
+			this.ds34.Text = "Pattern4";
+			this.ds34.UseVisualStyleBackColor = true;
+			// 
+			// ds33
+			// 
+			this.ds33.AutoSize = true;
+			this.ds33.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds33.Location = new System.Drawing.Point(43, 80);
+			this.ds33.Name = "ds33";
+			this.ds33.Size = new System.Drawing.Size(66, 17);
+			this.ds33.TabIndex = 165;
+			this.ds33.Text = "Pattern3";
+			this.ds33.UseVisualStyleBackColor = true;
+			// 
+			// ds32
+			// 
+			this.ds32.AutoSize = true;
+			this.ds32.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds32.Location = new System.Drawing.Point(43, 55);
+			this.ds32.Name = "ds32";
+			this.ds32.Size = new System.Drawing.Size(66, 17);
+			this.ds32.TabIndex = 164;
+			this.ds32.Text = "Pattern2";
+			this.ds32.UseVisualStyleBackColor = true;
+			// 
+			// ds31
+			// 
+			this.ds31.AutoSize = true;
+			this.ds31.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds31.Location = new System.Drawing.Point(43, 30);
+			this.ds31.Name = "ds31";
+			this.ds31.Size = new System.Drawing.Size(66, 17);
+			this.ds31.TabIndex = 163;
+			this.ds31.Text = "Pattern1";
+			this.ds31.UseVisualStyleBackColor = true;
+			// 
+			// label27
+			// 
+			this.label27.Location = new System.Drawing.Point(27, 19);
+			this.label27.Name = "label27";
+			this.label27.Size = new System.Drawing.Size(31, 16);
+			this.label27.TabIndex = 128;
+			// 
+			// selectd3
+			// 
+			this.selectd3.AutoSize = true;
+			this.selectd3.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.selectd3.Location = new System.Drawing.Point(146, 0);
+			this.selectd3.Name = "selectd3";
+			this.selectd3.Size = new System.Drawing.Size(15, 14);
+			this.selectd3.TabIndex = 145;
+			this.selectd3.UseVisualStyleBackColor = true;
+			this.selectd3.CheckedChanged += new System.EventHandler(this.selectd3_CheckedChanged);
+			// 
+			// t4N2_lock
+			// 
+			this.t4N2_lock.AutoSize = true;
+			this.t4N2_lock.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.t4N2_lock.Location = new System.Drawing.Point(365, -1);
+			this.t4N2_lock.Name = "t4N2_lock";
+			this.t4N2_lock.Size = new System.Drawing.Size(50, 17);
+			this.t4N2_lock.TabIndex = 77;
+			this.t4N2_lock.Text = "Sync";
+			this.t4N2_lock.UseVisualStyleBackColor = true;
+			this.t4N2_lock.CheckedChanged += new System.EventHandler(this.t4TrialPeriod_lock_CheckedChanged);
+			// 
+			// NumericUpDown_N2
+			// 
+			this.NumericUpDown_N2.Location = new System.Drawing.Point(839, 43);
+			this.NumericUpDown_N2.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_N2.Name = "NumericUpDown_N2";
+			this.NumericUpDown_N2.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_N2.TabIndex = 73;
+			this.NumericUpDown_N2.ValueChanged += new System.EventHandler(this.NumericUpDown_N2_ValueChanged_1);
+			this.NumericUpDown_N2.Leave += new System.EventHandler(this.NumericUpDown_N2_ValueChanged_1);
+			// 
+			// NumericUpDown_T4
+			// 
+			this.NumericUpDown_T4.Increment = new System.Decimal(new int[] {
+																			   10,
+																			   0,
+																			   0,
+																			   0});
+			this.NumericUpDown_T4.Location = new System.Drawing.Point(676, 43);
+			this.NumericUpDown_T4.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_T4.Name = "NumericUpDown_T4";
+			this.NumericUpDown_T4.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_T4.TabIndex = 72;
+			this.NumericUpDown_T4.ValueChanged += new System.EventHandler(this.NumericUpDown_T4_ValueChanged_1);
+			this.NumericUpDown_T4.Leave += new System.EventHandler(this.NumericUpDown_T4_ValueChanged_1);
+			// 
+			// NumericUpDown_T3
+			// 
+			this.NumericUpDown_T3.Increment = new System.Decimal(new int[] {
+																			   10,
+																			   0,
+																			   0,
+																			   0});
+			this.NumericUpDown_T3.Location = new System.Drawing.Point(393, 43);
+			this.NumericUpDown_T3.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_T3.Name = "NumericUpDown_T3";
+			this.NumericUpDown_T3.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_T3.TabIndex = 70;
+			this.NumericUpDown_T3.ValueChanged += new System.EventHandler(this.NumericUpDown_T3_ValueChanged);
+			this.NumericUpDown_T3.Leave += new System.EventHandler(this.NumericUpDown_T3_ValueChanged);
+			// 
+			// NumericUpDown_N1
+			// 
+			this.NumericUpDown_N1.Location = new System.Drawing.Point(537, 43);
+			this.NumericUpDown_N1.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_N1.Name = "NumericUpDown_N1";
+			this.NumericUpDown_N1.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_N1.TabIndex = 71;
+			this.NumericUpDown_N1.ValueChanged += new System.EventHandler(this.NumericUpDown_N1_ValueChanged);
+			this.NumericUpDown_N1.Leave += new System.EventHandler(this.NumericUpDown_N1_ValueChanged);
+			// 
+			// NumericUpDown_T2
+			// 
+			this.NumericUpDown_T2.Increment = new System.Decimal(new int[] {
+																			   10,
+																			   0,
+																			   0,
+																			   0});
+			this.NumericUpDown_T2.Location = new System.Drawing.Point(248, 43);
+			this.NumericUpDown_T2.Maximum = new System.Decimal(new int[] {
+																			 -727379968,
+																			 232,
+																			 0,
+																			 0});
+			this.NumericUpDown_T2.Name = "NumericUpDown_T2";
+			this.NumericUpDown_T2.Size = new System.Drawing.Size(110, 20);
+			this.NumericUpDown_T2.TabIndex = 69;
+			this.NumericUpDown_T2.ValueChanged += new System.EventHandler(this.NumericUpDown_T2_ValueChanged);
+			this.NumericUpDown_T2.Leave += new System.EventHandler(this.NumericUpDown_T2_ValueChanged);
+			// 
+			// groupBoxd4
+			// 
+			this.groupBoxd4.Controls.Add(this.label30);
+			this.groupBoxd4.Controls.Add(this.numericUpDown1);
+			this.groupBoxd4.Controls.Add(this.label28);
+			this.groupBoxd4.Controls.Add(this.UpDownRiseTime2);
+			this.groupBoxd4.Controls.Add(this.label23);
+			this.groupBoxd4.Controls.Add(this.label12);
+			this.groupBoxd4.Controls.Add(this.ddi42);
+			this.groupBoxd4.Controls.Add(this.ddi41);
+			this.groupBoxd4.Controls.Add(this.ds44);
+			this.groupBoxd4.Controls.Add(this.ds43);
+			this.groupBoxd4.Controls.Add(this.ds42);
+			this.groupBoxd4.Controls.Add(this.ds41);
+			this.groupBoxd4.Controls.Add(this.label7);
+			this.groupBoxd4.Controls.Add(this.selectd4);
+			this.groupBoxd4.Location = new System.Drawing.Point(536, 6);
+			this.groupBoxd4.Name = "groupBoxd4";
+			this.groupBoxd4.Size = new System.Drawing.Size(169, 233);
+			this.groupBoxd4.TabIndex = 146;
+			this.groupBoxd4.TabStop = false;
+			this.groupBoxd4.Text = " Mechanical2";
+			// 
+			// label30
+			// 
+			this.label30.Location = new System.Drawing.Point(143, 182);
+			this.label30.Name = "label30";
+			this.label30.Size = new System.Drawing.Size(26, 18);
+			this.label30.TabIndex = 214;
+			this.label30.Text = "mV";
+			// 
+			// numericUpDown1
+			// 
+			this.numericUpDown1.Increment = new System.Decimal(new int[] {
+																			 10,
+																			 0,
+																			 0,
+																			 0});
+			this.numericUpDown1.Location = new System.Drawing.Point(84, 181);
+			this.numericUpDown1.Maximum = new System.Decimal(new int[] {
+																		   -727379968,
+																		   232,
+																		   0,
+																		   0});
+			this.numericUpDown1.Name = "numericUpDown1";
+			this.numericUpDown1.Size = new System.Drawing.Size(53, 20);
+			this.numericUpDown1.TabIndex = 213;
+			// 
+			// label28
+			// 
+			this.label28.Location = new System.Drawing.Point(15, 183);
+			this.label28.Name = "label28";
+			this.label28.Size = new System.Drawing.Size(87, 16);
+			this.label28.TabIndex = 212;
+			this.label28.Text = "Voltage2";
+			// 
+			// UpDownRiseTime2
+			// 
+			this.UpDownRiseTime2.Increment = new System.Decimal(new int[] {
+																			  10,
+																			  0,
+																			  0,
+																			  0});
+			this.UpDownRiseTime2.Location = new System.Drawing.Point(84, 204);
+			this.UpDownRiseTime2.Maximum = new System.Decimal(new int[] {
+																			-727379968,
+																			232,
+																			0,
+																			0});
+			this.UpDownRiseTime2.Name = "UpDownRiseTime2";
+			this.UpDownRiseTime2.Size = new System.Drawing.Size(53, 20);
+			this.UpDownRiseTime2.TabIndex = 209;
+			this.UpDownRiseTime2.ValueChanged += new System.EventHandler(this.UpDownRiseTime2_ValueChanged);
+			// 
+			// label23
+			// 
+			this.label23.Location = new System.Drawing.Point(15, 206);
+			this.label23.Name = "label23";
+			this.label23.Size = new System.Drawing.Size(87, 16);
+			this.label23.TabIndex = 211;
+			this.label23.Text = "Rise Time2";
+			// 
+			// label12
+			// 
+			this.label12.Location = new System.Drawing.Point(143, 204);
+			this.label12.Name = "label12";
+			this.label12.Size = new System.Drawing.Size(20, 18);
+			this.label12.TabIndex = 210;
+			this.label12.Text = "µs";
+			// 
+			// ddi42
+			// 
+			this.ddi42.AutoSize = true;
+			this.ddi42.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ddi42.Location = new System.Drawing.Point(6, 155);
+			this.ddi42.Name = "ddi42";
+			this.ddi42.Size = new System.Drawing.Size(91, 17);
+			this.ddi42.TabIndex = 174;
+			this.ddi42.Text = "Digital Input 2";
+			this.ddi42.UseVisualStyleBackColor = true;
+			// 
+			// ddi41
+			// 
+			this.ddi41.AutoSize = true;
+			this.ddi41.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ddi41.Location = new System.Drawing.Point(6, 130);
+			this.ddi41.Name = "ddi41";
+			this.ddi41.Size = new System.Drawing.Size(91, 17);
+			this.ddi41.TabIndex = 173;
+			this.ddi41.Text = "Digital Input 1";
+			this.ddi41.UseVisualStyleBackColor = true;
+			// 
+			// ds44
+			// 
+			this.ds44.AutoSize = true;
+			this.ds44.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds44.Location = new System.Drawing.Point(31, 105);
+			this.ds44.Name = "ds44";
+			this.ds44.Size = new System.Drawing.Size(66, 17);
+			this.ds44.TabIndex = 172;
+			this.ds44.Text = "Pattern4";
+			this.ds44.UseVisualStyleBackColor = true;
+			// 
+			// ds43
+			// 
+			this.ds43.AutoSize = true;
+			this.ds43.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds43.Location = new System.Drawing.Point(31, 80);
+			this.ds43.Name = "ds43";
+			this.ds43.Size = new System.Drawing.Size(66, 17);
+			this.ds43.TabIndex = 171;
+			this.ds43.Text = "Pattern3";
+			this.ds43.UseVisualStyleBackColor = true;
+			// 
+			// ds42
+			// 
+			this.ds42.AutoSize = true;
+			this.ds42.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds42.Location = new System.Drawing.Point(31, 55);
+			this.ds42.Name = "ds42";
+			this.ds42.Size = new System.Drawing.Size(66, 17);
+			this.ds42.TabIndex = 170;
+			this.ds42.Text = "Pattern2";
+			this.ds42.UseVisualStyleBackColor = true;
+			// 
+			// ds41
+			// 
+			this.ds41.AutoSize = true;
+			this.ds41.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ds41.Location = new System.Drawing.Point(31, 30);
+			this.ds41.Name = "ds41";
+			this.ds41.Size = new System.Drawing.Size(66, 17);
+			this.ds41.TabIndex = 169;
+			this.ds41.Text = "Pattern1";
+			this.ds41.UseVisualStyleBackColor = true;
+			this.ds41.CheckedChanged += new System.EventHandler(this.ds41_CheckedChanged);
+			// 
+			// label7
+			// 
+			this.label7.Location = new System.Drawing.Point(27, 19);
+			this.label7.Name = "label7";
+			this.label7.Size = new System.Drawing.Size(31, 16);
+			this.label7.TabIndex = 128;
+			// 
+			// selectd4
+			// 
+			this.selectd4.AutoSize = true;
+			this.selectd4.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.selectd4.Location = new System.Drawing.Point(141, 0);
+			this.selectd4.Name = "selectd4";
+			this.selectd4.Size = new System.Drawing.Size(15, 14);
+			this.selectd4.TabIndex = 145;
+			this.selectd4.UseVisualStyleBackColor = true;
+			this.selectd4.CheckedChanged += new System.EventHandler(this.selectd4_CheckedChanged);
+			// 
+			// groupBoxi1
+			// 
+			this.groupBoxi1.Controls.Add(this.FixedCurrent1);
+			this.groupBoxi1.Controls.Add(this.Current1);
+			this.groupBoxi1.Controls.Add(this.label10);
+			this.groupBoxi1.Controls.Add(this.idi12);
+			this.groupBoxi1.Controls.Add(this.idi11);
+			this.groupBoxi1.Controls.Add(this.is14);
+			this.groupBoxi1.Controls.Add(this.is13);
+			this.groupBoxi1.Controls.Add(this.is12);
+			this.groupBoxi1.Controls.Add(this.is11);
+			this.groupBoxi1.Controls.Add(this.label8);
+			this.groupBoxi1.Controls.Add(this.selecti1);
+			this.groupBoxi1.Location = new System.Drawing.Point(6, 6);
+			this.groupBoxi1.Name = "groupBoxi1";
+			this.groupBoxi1.Size = new System.Drawing.Size(158, 233);
+			this.groupBoxi1.TabIndex = 147;
+			this.groupBoxi1.TabStop = false;
+			this.groupBoxi1.Text = "Electrical Stimulator1";
+			this.groupBoxi1.Enter += new System.EventHandler(this.groupBoxi1_Enter);
+			// 
+			// FixedCurrent1
+			// 
+			this.FixedCurrent1.AutoSize = true;
+			this.FixedCurrent1.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.FixedCurrent1.Location = new System.Drawing.Point(107, 182);
+			this.FixedCurrent1.Name = "FixedCurrent1";
+			this.FixedCurrent1.Size = new System.Drawing.Size(15, 14);
+			this.FixedCurrent1.TabIndex = 195;
+			this.FixedCurrent1.UseVisualStyleBackColor = true;
+			this.FixedCurrent1.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+			// 
+			// Current1
+			// 
+			this.Current1.Enabled = false;
+			this.Current1.Location = new System.Drawing.Point(25, 201);
+			this.Current1.Maximum = new System.Decimal(new int[] {
+																	 4095,
+																	 0,
+																	 0,
+																	 0});
+			this.Current1.Name = "Current1";
+			this.Current1.Size = new System.Drawing.Size(57, 20);
+			this.Current1.TabIndex = 156;
+			// 
+			// label10
+			// 
+			this.label10.Location = new System.Drawing.Point(6, 182);
+			this.label10.Name = "label10";
+			this.label10.Size = new System.Drawing.Size(97, 20);
+			this.label10.TabIndex = 191;
+			this.label10.Text = "Fixed Current(uA)";
+			this.label10.Click += new System.EventHandler(this.label10_Click);
+			// 
+			// idi12
+			// 
+			this.idi12.AutoSize = true;
+			this.idi12.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.idi12.Location = new System.Drawing.Point(31, 155);
+			this.idi12.Name = "idi12";
+			this.idi12.Size = new System.Drawing.Size(91, 17);
+			this.idi12.TabIndex = 155;
+			this.idi12.Text = "Digital Input 2";
+			this.idi12.UseVisualStyleBackColor = true;
+			// 
+			// idi11
+			// 
+			this.idi11.AutoSize = true;
+			this.idi11.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.idi11.Location = new System.Drawing.Point(31, 130);
+			this.idi11.Name = "idi11";
+			this.idi11.Size = new System.Drawing.Size(91, 17);
+			this.idi11.TabIndex = 154;
+			this.idi11.Text = "Digital Input 1";
+			this.idi11.UseVisualStyleBackColor = true;
+			// 
+			// is14
+			// 
+			this.is14.AutoSize = true;
+			this.is14.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is14.Location = new System.Drawing.Point(56, 105);
+			this.is14.Name = "is14";
+			this.is14.Size = new System.Drawing.Size(66, 17);
+			this.is14.TabIndex = 153;
+			this.is14.Text = "Pattern4";
+			this.is14.UseVisualStyleBackColor = true;
+			// 
+			// is13
+			// 
+			this.is13.AutoSize = true;
+			this.is13.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is13.Location = new System.Drawing.Point(56, 80);
+			this.is13.Name = "is13";
+			this.is13.Size = new System.Drawing.Size(66, 17);
+			this.is13.TabIndex = 152;
+			this.is13.Text = "Pattern3";
+			this.is13.UseVisualStyleBackColor = true;
+			// 
+			// is12
+			// 
+			this.is12.AutoSize = true;
+			this.is12.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is12.Location = new System.Drawing.Point(56, 55);
+			this.is12.Name = "is12";
+			this.is12.Size = new System.Drawing.Size(66, 17);
+			this.is12.TabIndex = 151;
+			this.is12.Text = "Pattern2";
+			this.is12.UseVisualStyleBackColor = true;
+			// 
+			// is11
+			// 
+			this.is11.AutoSize = true;
+			this.is11.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is11.Location = new System.Drawing.Point(56, 30);
+			this.is11.Name = "is11";
+			this.is11.Size = new System.Drawing.Size(66, 17);
+			this.is11.TabIndex = 150;
+			this.is11.Text = "Pattern1";
+			this.is11.UseVisualStyleBackColor = true;
+			// 
+			// label8
+			// 
+			this.label8.Location = new System.Drawing.Point(27, 19);
+			this.label8.Name = "label8";
+			this.label8.Size = new System.Drawing.Size(31, 16);
+			this.label8.TabIndex = 128;
+			// 
+			// selecti1
+			// 
+			this.selecti1.AutoSize = true;
+			this.selecti1.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.selecti1.Location = new System.Drawing.Point(137, 0);
+			this.selecti1.Name = "selecti1";
+			this.selecti1.Size = new System.Drawing.Size(15, 14);
+			this.selecti1.TabIndex = 145;
+			this.selecti1.UseVisualStyleBackColor = true;
+			this.selecti1.CheckedChanged += new System.EventHandler(this.selecti1_CheckedChanged);
+			// 
+			// label18
+			// 
+			this.label18.Location = new System.Drawing.Point(3, 240);
+			this.label18.Name = "label18";
+			this.label18.Size = new System.Drawing.Size(87, 16);
+			this.label18.TabIndex = 143;
+			this.label18.Text = "Preview";
+			// 
+			// pictureBox1
+			// 
+			this.pictureBox1.BackColor = System.Drawing.SystemColors.Control;
+			this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.pictureBox1.Location = new System.Drawing.Point(4, 255);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(974, 40);
+			this.pictureBox1.TabIndex = 47;
+			this.pictureBox1.TabStop = false;
+			this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+			// 
+			// groupBox4
+			// 
+			this.groupBox4.Controls.Add(this.pictureBox1);
+			this.groupBox4.Controls.Add(this.label39);
+			this.groupBox4.Controls.Add(this.label18);
+			this.groupBox4.Controls.Add(this.pictureLockT4);
+			this.groupBox4.Controls.Add(this.pictureBox2);
+			this.groupBox4.Controls.Add(this.pictureLockN2);
+			this.groupBox4.Controls.Add(this.groupBox3);
+			this.groupBox4.Controls.Add(this.NumericUpDown_T4);
+			this.groupBox4.Controls.Add(this.label31);
+			this.groupBox4.Controls.Add(this.label6);
+			this.groupBox4.Controls.Add(this.label4);
+			this.groupBox4.Controls.Add(this.label32);
+			this.groupBox4.Controls.Add(this.label2);
+			this.groupBox4.Controls.Add(this.label1);
+			this.groupBox4.Controls.Add(this.label29);
+			this.groupBox4.Controls.Add(this.Stim1to4);
+			this.groupBox4.Controls.Add(this.NumericUpDown_T2);
+			this.groupBox4.Controls.Add(this.label19);
+			this.groupBox4.Controls.Add(this.NumericUpDown_T1);
+			this.groupBox4.Controls.Add(this.label26);
+			this.groupBox4.Controls.Add(this.label17);
+			this.groupBox4.Controls.Add(this.NumericUpDown_N2);
+			this.groupBox4.Controls.Add(this.label24);
+			this.groupBox4.Controls.Add(this.NumericUpDown_T3);
+			this.groupBox4.Controls.Add(this.NumericUpDown_N1);
+			this.groupBox4.Location = new System.Drawing.Point(5, 1);
+			this.groupBox4.Name = "groupBox4";
+			this.groupBox4.Size = new System.Drawing.Size(984, 300);
+			this.groupBox4.TabIndex = 155;
+			this.groupBox4.TabStop = false;
+			this.groupBox4.Text = "Stimulation Parameters";
+			this.groupBox4.Enter += new System.EventHandler(this.groupBox4_Enter);
+			// 
+			// label39
+			// 
+			this.label39.Location = new System.Drawing.Point(848, 149);
+			this.label39.Name = "label39";
+			this.label39.Size = new System.Drawing.Size(83, 16);
+			this.label39.TabIndex = 205;
+			this.label39.Text = "Mixer ";
+			// 
+			// pictureLockT4
+			// 
+			this.pictureLockT4.InitialImage = ((System.Drawing.Image)(resources.GetObject("pictureLockT4.InitialImage")));
+			this.pictureLockT4.Location = new System.Drawing.Point(805, 58);
+			this.pictureLockT4.Name = "pictureLockT4";
+			this.pictureLockT4.Size = new System.Drawing.Size(25, 47);
+			this.pictureLockT4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.pictureLockT4.TabIndex = 139;
+			this.pictureLockT4.TabStop = false;
+			// 
+			// pictureBox2
+			// 
+			this.pictureBox2.BackColor = System.Drawing.SystemColors.Control;
+			this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			this.pictureBox2.Location = new System.Drawing.Point(259, 145);
+			this.pictureBox2.Name = "pictureBox2";
+			this.pictureBox2.Size = new System.Drawing.Size(534, 107);
+			this.pictureBox2.TabIndex = 156;
+			this.pictureBox2.TabStop = false;
+			// 
+			// pictureLockN2
+			// 
+			this.pictureLockN2.ErrorImage = null;
+			this.pictureLockN2.InitialImage = ((System.Drawing.Image)(resources.GetObject("pictureLockN2.InitialImage")));
+			this.pictureLockN2.Location = new System.Drawing.Point(955, 57);
+			this.pictureLockN2.Name = "pictureLockN2";
+			this.pictureLockN2.Size = new System.Drawing.Size(25, 47);
+			this.pictureLockN2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+			this.pictureLockN2.TabIndex = 140;
+			this.pictureLockN2.TabStop = false;
+			this.pictureLockN2.Click += new System.EventHandler(this.pictureLockN2_Click);
+			// 
+			// groupBox3
+			// 
+			this.groupBox3.Controls.Add(this.RecordingTimeNumericUpDown);
+			this.groupBox3.Controls.Add(this.TrialNumbersNumericUpDown);
+			this.groupBox3.Controls.Add(this.label16);
+			this.groupBox3.Controls.Add(this.label5);
+			this.groupBox3.Controls.Add(this.label3);
+			this.groupBox3.Controls.Add(this.label21);
+			this.groupBox3.Controls.Add(this.label22);
+			this.groupBox3.Controls.Add(this.t4N2_lock);
+			this.groupBox3.Controls.Add(this.TrialPeriodNumericUpDown);
+			this.groupBox3.Location = new System.Drawing.Point(536, 70);
+			this.groupBox3.Name = "groupBox3";
+			this.groupBox3.Size = new System.Drawing.Size(425, 71);
+			this.groupBox3.TabIndex = 154;
+			this.groupBox3.TabStop = false;
+			this.groupBox3.Text = "Recording Parameters";
+			this.groupBox3.Enter += new System.EventHandler(this.groupBox3_Enter);
+			// 
+			// label32
+			// 
+			this.label32.Location = new System.Drawing.Point(794, 43);
+			this.label32.Name = "label32";
+			this.label32.Size = new System.Drawing.Size(25, 18);
+			this.label32.TabIndex = 153;
+			this.label32.Text = "µs";
+			// 
+			// label29
+			// 
+			this.label29.Location = new System.Drawing.Point(218, 45);
+			this.label29.Name = "label29";
+			this.label29.Size = new System.Drawing.Size(18, 18);
+			this.label29.TabIndex = 151;
+			this.label29.Text = "µs";
+			// 
+			// label26
+			// 
+			this.label26.Location = new System.Drawing.Point(360, 44);
+			this.label26.Name = "label26";
+			this.label26.Size = new System.Drawing.Size(21, 18);
+			this.label26.TabIndex = 149;
+			this.label26.Text = "µs";
+			// 
+			// label24
+			// 
+			this.label24.Location = new System.Drawing.Point(503, 44);
+			this.label24.Name = "label24";
+			this.label24.Size = new System.Drawing.Size(20, 18);
+			this.label24.TabIndex = 147;
+			this.label24.Text = "µs";
+			// 
+			// groupBoxi2
+			// 
+			this.groupBoxi2.Controls.Add(this.label11);
+			this.groupBoxi2.Controls.Add(this.FixedCurrent2);
+			this.groupBoxi2.Controls.Add(this.Current2);
+			this.groupBoxi2.Controls.Add(this.idi22);
+			this.groupBoxi2.Controls.Add(this.idi21);
+			this.groupBoxi2.Controls.Add(this.is24);
+			this.groupBoxi2.Controls.Add(this.is23);
+			this.groupBoxi2.Controls.Add(this.is22);
+			this.groupBoxi2.Controls.Add(this.is21);
+			this.groupBoxi2.Controls.Add(this.selecti2);
+			this.groupBoxi2.Controls.Add(this.label9);
+			this.groupBoxi2.Location = new System.Drawing.Point(169, 6);
+			this.groupBoxi2.Name = "groupBoxi2";
+			this.groupBoxi2.Size = new System.Drawing.Size(158, 233);
+			this.groupBoxi2.TabIndex = 151;
+			this.groupBoxi2.TabStop = false;
+			this.groupBoxi2.Text = "Electrical Stimulator2";
+			// 
+			// label11
+			// 
+			this.label11.Location = new System.Drawing.Point(10, 179);
+			this.label11.Name = "label11";
+			this.label11.Size = new System.Drawing.Size(97, 20);
+			this.label11.TabIndex = 195;
+			this.label11.Text = "Fixed Current(uA)";
+			// 
+			// FixedCurrent2
+			// 
+			this.FixedCurrent2.AutoSize = true;
+			this.FixedCurrent2.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.FixedCurrent2.Location = new System.Drawing.Point(111, 181);
+			this.FixedCurrent2.Name = "FixedCurrent2";
+			this.FixedCurrent2.Size = new System.Drawing.Size(15, 14);
+			this.FixedCurrent2.TabIndex = 194;
+			this.FixedCurrent2.UseVisualStyleBackColor = true;
+			this.FixedCurrent2.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			// 
+			// Current2
+			// 
+			this.Current2.Location = new System.Drawing.Point(39, 202);
+			this.Current2.Maximum = new System.Decimal(new int[] {
+																	 4095,0,0,0});
+			this.Current2.Name = "Current2";
+			this.Current2.Size = new System.Drawing.Size(57, 20);
+			this.Current2.TabIndex = 163;
+			// 
+			// idi22
+			// 
+			this.idi22.AutoSize = true;
+			this.idi22.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.idi22.Location = new System.Drawing.Point(35, 155);
+			this.idi22.Name = "idi22";
+			this.idi22.Size = new System.Drawing.Size(91, 17);
+			this.idi22.TabIndex = 162;
+			this.idi22.Text = "Digital Input 2";
+			this.idi22.UseVisualStyleBackColor = true;
+			// 
+			// idi21
+			// 
+			this.idi21.AutoSize = true;
+			this.idi21.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.idi21.Location = new System.Drawing.Point(35, 130);
+			this.idi21.Name = "idi21";
+			this.idi21.Size = new System.Drawing.Size(91, 17);
+			this.idi21.TabIndex = 161;
+			this.idi21.Text = "Digital Input 1";
+			this.idi21.UseVisualStyleBackColor = true;
+			// 
+			// is24
+			// 
+			this.is24.AutoSize = true;
+			this.is24.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is24.Location = new System.Drawing.Point(60, 105);
+			this.is24.Name = "is24";
+			this.is24.Size = new System.Drawing.Size(66, 17);
+			this.is24.TabIndex = 160;
+			this.is24.Text = "Pattern4";
+			this.is24.UseVisualStyleBackColor = true;
+			// 
+			// is23
+			// 
+			this.is23.AutoSize = true;
+			this.is23.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is23.Location = new System.Drawing.Point(60, 80);
+			this.is23.Name = "is23";
+			this.is23.Size = new System.Drawing.Size(66, 17);
+			this.is23.TabIndex = 159;
+			this.is23.Text = "Pattern3";
+			this.is23.UseVisualStyleBackColor = true;
+			// 
+			// is22
+			// 
+			this.is22.AutoSize = true;
+			this.is22.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is22.Location = new System.Drawing.Point(60, 55);
+			this.is22.Name = "is22";
+			this.is22.Size = new System.Drawing.Size(66, 17);
+			this.is22.TabIndex = 158;
+			this.is22.Text = "Pattern2";
+			this.is22.UseVisualStyleBackColor = true;
+			// 
+			// is21
+			// 
+			this.is21.AutoSize = true;
+			this.is21.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.is21.Location = new System.Drawing.Point(60, 30);
+			this.is21.Name = "is21";
+			this.is21.Size = new System.Drawing.Size(66, 17);
+			this.is21.TabIndex = 157;
+			this.is21.Text = "Pattern1";
+			this.is21.UseVisualStyleBackColor = true;
+			// 
+			// selecti2
+			// 
+			this.selecti2.AutoSize = true;
+			this.selecti2.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.selecti2.Location = new System.Drawing.Point(137, 0);
+			this.selecti2.Name = "selecti2";
+			this.selecti2.Size = new System.Drawing.Size(15, 14);
+			this.selecti2.TabIndex = 145;
+			this.selecti2.UseVisualStyleBackColor = true;
+			this.selecti2.CheckedChanged += new System.EventHandler(this.selecti2_CheckedChanged);
+			// 
+			// label9
+			// 
+			this.label9.Location = new System.Drawing.Point(27, 19);
+			this.label9.Name = "label9";
+			this.label9.Size = new System.Drawing.Size(31, 16);
+			this.label9.TabIndex = 128;
+			// 
+			// tabControl1
+			// 
+			this.tabControl1.Controls.Add(this.tabPage1);
+			this.tabControl1.Controls.Add(this.tabPage2);
+			this.tabControl1.Location = new System.Drawing.Point(143, 17);
+			this.tabControl1.Name = "tabControl1";
+			this.tabControl1.SelectedIndex = 0;
+			this.tabControl1.Size = new System.Drawing.Size(731, 287);
+			this.tabControl1.TabIndex = 157;
+			this.tabControl1.TabIndexChanged += new System.EventHandler(this.tabControl1_TabIndexChanged);
+			// 
+			// tabPage1
+			// 
+			this.tabPage1.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage1.Controls.Add(this.groupBoxi1);
+			this.tabPage1.Controls.Add(this.groupBoxd3);
+			this.tabPage1.Controls.Add(this.groupBoxd4);
+			this.tabPage1.Controls.Add(this.groupBoxi2);
+			this.tabPage1.Location = new System.Drawing.Point(4, 22);
+			this.tabPage1.Name = "tabPage1";
+			this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+			this.tabPage1.Size = new System.Drawing.Size(723, 261);
+			this.tabPage1.TabIndex = 0;
+			this.tabPage1.Text = "Simple Mixer";
+			// 
+			// tabPage2
+			// 
+			this.tabPage2.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPage2.Controls.Add(this.groupBoxSelected);
+			this.tabPage2.Controls.Add(this.groupBox1);
+			this.tabPage2.Location = new System.Drawing.Point(4, 22);
+			this.tabPage2.Name = "tabPage2";
+			this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+			this.tabPage2.Size = new System.Drawing.Size(723, 261);
+			this.tabPage2.TabIndex = 1;
+			this.tabPage2.Text = "Advanced Mixer";
+			// 
+			// groupBoxSelected
+			// 
+			this.groupBoxSelected.Controls.Add(this.GroupMechanical2);
+			this.groupBoxSelected.Controls.Add(this.GroupMechanical1);
+			this.groupBoxSelected.Controls.Add(this.GroupCurrent1);
+			this.groupBoxSelected.Controls.Add(this.GroupCurrent2);
+			this.groupBoxSelected.Controls.Add(this.groupBox15);
+			this.groupBoxSelected.Controls.Add(this.groupBox10);
+			this.groupBoxSelected.Location = new System.Drawing.Point(190, 12);
+			this.groupBoxSelected.Name = "groupBoxSelected";
+			this.groupBoxSelected.Size = new System.Drawing.Size(491, 243);
+			this.groupBoxSelected.TabIndex = 214;
+			this.groupBoxSelected.TabStop = false;
+			this.groupBoxSelected.Text = "Internal Stimulator 1";
+			// 
+			// GroupMechanical2
+			// 
+			this.GroupMechanical2.Controls.Add(this.label20);
+			this.GroupMechanical2.Controls.Add(this.label49);
+			this.GroupMechanical2.Controls.Add(this.AdvancedRiseTime2);
+			this.GroupMechanical2.Controls.Add(this.label50);
+			this.GroupMechanical2.Location = new System.Drawing.Point(6, 156);
+			this.GroupMechanical2.Name = "GroupMechanical2";
+			this.GroupMechanical2.Size = new System.Drawing.Size(265, 50);
+			this.GroupMechanical2.TabIndex = 162;
+			this.GroupMechanical2.TabStop = false;
+			this.GroupMechanical2.Text = "Mechanical Rise Time2";
+			// 
+			// label20
+			// 
+			this.label20.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(2)));
+			this.label20.Location = new System.Drawing.Point(239, 21);
+			this.label20.Name = "label20";
+			this.label20.Size = new System.Drawing.Size(10, 15);
+			this.label20.TabIndex = 220;
+			this.label20.Text = "m";
+			// 
+			// label49
+			// 
+			this.label49.Location = new System.Drawing.Point(207, 22);
+			this.label49.Name = "label49";
+			this.label49.Size = new System.Drawing.Size(38, 18);
+			this.label49.TabIndex = 214;
+			this.label49.Text = "X100";
+			// 
+			// AdvancedRiseTime2
+			// 
+			this.AdvancedRiseTime2.Increment = new System.Decimal(new int[] {
+																				10,
+																				0,
+																				0,
+																				0});
+			this.AdvancedRiseTime2.Location = new System.Drawing.Point(97, 19);
+			this.AdvancedRiseTime2.Maximum = new System.Decimal(new int[] {
+																			  -727379968,
+																			  232,
+																			  0,
+																			  0});
+			this.AdvancedRiseTime2.Name = "AdvancedRiseTime2";
+			this.AdvancedRiseTime2.Size = new System.Drawing.Size(110, 20);
+			this.AdvancedRiseTime2.TabIndex = 213;
+			this.AdvancedRiseTime2.ValueChanged += new System.EventHandler(this.AdvancedRiseTime2_ValueChanged);
+			// 
+			// label50
+			// 
+			this.label50.Location = new System.Drawing.Point(248, 21);
+			this.label50.Name = "label50";
+			this.label50.Size = new System.Drawing.Size(8, 18);
+			this.label50.TabIndex = 215;
+			this.label50.Text = "s";
+			// 
+			// GroupMechanical1
+			// 
+			this.GroupMechanical1.Controls.Add(this.label45);
+			this.GroupMechanical1.Controls.Add(this.label41);
+			this.GroupMechanical1.Controls.Add(this.AdvancedRiseTime1);
+			this.GroupMechanical1.Controls.Add(this.label15);
+			this.GroupMechanical1.Location = new System.Drawing.Point(20, 171);
+			this.GroupMechanical1.Name = "GroupMechanical1";
+			this.GroupMechanical1.Size = new System.Drawing.Size(265, 50);
+			this.GroupMechanical1.TabIndex = 161;
+			this.GroupMechanical1.TabStop = false;
+			this.GroupMechanical1.Text = "Mechanical Rise Time1";
+			// 
+			// label45
+			// 
+			this.label45.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(2)));
+			this.label45.Location = new System.Drawing.Point(239, 21);
+			this.label45.Name = "label45";
+			this.label45.Size = new System.Drawing.Size(10, 15);
+			this.label45.TabIndex = 220;
+			this.label45.Text = "m";
+			// 
+			// label41
+			// 
+			this.label41.Location = new System.Drawing.Point(207, 22);
+			this.label41.Name = "label41";
+			this.label41.Size = new System.Drawing.Size(38, 18);
+			this.label41.TabIndex = 214;
+			this.label41.Text = "X100";
+			// 
+			// AdvancedRiseTime1
+			// 
+			this.AdvancedRiseTime1.Increment = new System.Decimal(new int[] {
+																				10,
+																				0,
+																				0,
+																				0});
+			this.AdvancedRiseTime1.Location = new System.Drawing.Point(97, 19);
+			this.AdvancedRiseTime1.Maximum = new System.Decimal(new int[] {
+																			  -727379968,
+																			  232,
+																			  0,
+																			  0});
+			this.AdvancedRiseTime1.Name = "AdvancedRiseTime1";
+			this.AdvancedRiseTime1.Size = new System.Drawing.Size(110, 20);
+			this.AdvancedRiseTime1.TabIndex = 213;
+			this.AdvancedRiseTime1.ValueChanged += new System.EventHandler(this.AdvancedRiseTime1_ValueChanged);
+			// 
+			// label15
+			// 
+			this.label15.Location = new System.Drawing.Point(248, 21);
+			this.label15.Name = "label15";
+			this.label15.Size = new System.Drawing.Size(8, 18);
+			this.label15.TabIndex = 215;
+			this.label15.Text = "s";
+			// 
+			// GroupCurrent1
+			// 
+			this.GroupCurrent1.Controls.Add(this.AdvancedCurrent1);
+			this.GroupCurrent1.Controls.Add(this.AdvancedFixedCurrent1);
+			this.GroupCurrent1.Location = new System.Drawing.Point(6, 206);
+			this.GroupCurrent1.Name = "GroupCurrent1";
+			this.GroupCurrent1.Size = new System.Drawing.Size(285, 45);
+			this.GroupCurrent1.TabIndex = 163;
+			this.GroupCurrent1.TabStop = false;
+			// 
+			// AdvancedCurrent1
+			// 
+			this.AdvancedCurrent1.Enabled = false;
+			this.AdvancedCurrent1.Location = new System.Drawing.Point(215, 18);
+			this.AdvancedCurrent1.Maximum = new System.Decimal(new int[] {
+																			 4095,
+																			 0,
+																			 0,
+																			 0});
+			this.AdvancedCurrent1.Name = "AdvancedCurrent1";
+			this.AdvancedCurrent1.Size = new System.Drawing.Size(57, 20);
+			this.AdvancedCurrent1.TabIndex = 207;
+			this.AdvancedCurrent1.ValueChanged += new System.EventHandler(this.AdvancedCurrent1_ValueChanged);
+			// 
+			// AdvancedFixedCurrent1
+			// 
+			this.AdvancedFixedCurrent1.AutoSize = true;
+			this.AdvancedFixedCurrent1.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.AdvancedFixedCurrent1.Location = new System.Drawing.Point(7, 19);
+			this.AdvancedFixedCurrent1.Name = "AdvancedFixedCurrent1";
+			this.AdvancedFixedCurrent1.Size = new System.Drawing.Size(203, 17);
+			this.AdvancedFixedCurrent1.TabIndex = 211;
+			this.AdvancedFixedCurrent1.Text = "Internal Stimulator1 Fixed Current(uA) ";
+			this.AdvancedFixedCurrent1.UseVisualStyleBackColor = true;
+			this.AdvancedFixedCurrent1.CheckedChanged += new System.EventHandler(this.AdvancedFixedCurrent1_CheckedChanged);
+			// 
+			// GroupCurrent2
+			// 
+			this.GroupCurrent2.Controls.Add(this.AdvancedCurrent2);
+			this.GroupCurrent2.Controls.Add(this.AdvancedFixedCurrent2);
+			this.GroupCurrent2.Location = new System.Drawing.Point(6, 105);
+			this.GroupCurrent2.Name = "GroupCurrent2";
+			this.GroupCurrent2.Size = new System.Drawing.Size(285, 45);
+			this.GroupCurrent2.TabIndex = 164;
+			this.GroupCurrent2.TabStop = false;
+			// 
+			// AdvancedCurrent2
+			// 
+			this.AdvancedCurrent2.Enabled = false;
+			this.AdvancedCurrent2.Location = new System.Drawing.Point(215, 18);
+			this.AdvancedCurrent2.Maximum = new System.Decimal(new int[] {
+																			 4095,
+																			 0,
+																			 0,
+																			 0});
+			this.AdvancedCurrent2.Name = "AdvancedCurrent2";
+			this.AdvancedCurrent2.Size = new System.Drawing.Size(57, 20);
+			this.AdvancedCurrent2.TabIndex = 212;
+			this.AdvancedCurrent2.ValueChanged += new System.EventHandler(this.AdvancedCurrent2_ValueChanged);
+			// 
+			// AdvancedFixedCurrent2
+			// 
+			this.AdvancedFixedCurrent2.AutoSize = true;
+			this.AdvancedFixedCurrent2.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.AdvancedFixedCurrent2.Location = new System.Drawing.Point(7, 19);
+			this.AdvancedFixedCurrent2.Name = "AdvancedFixedCurrent2";
+			this.AdvancedFixedCurrent2.Size = new System.Drawing.Size(203, 17);
+			this.AdvancedFixedCurrent2.TabIndex = 213;
+			this.AdvancedFixedCurrent2.Text = "Internal Stimulator2 Fixed Current(uA) ";
+			this.AdvancedFixedCurrent2.UseVisualStyleBackColor = true;
+			this.AdvancedFixedCurrent2.CheckedChanged += new System.EventHandler(this.AdvancedFixedCurrent2_CheckedChanged);
+			// 
+			// groupBox15
+			// 
+			this.groupBox15.Controls.Add(this.Tiger2checkedList);
+			this.groupBox15.Controls.Add(this.label46);
+			this.groupBox15.Controls.Add(this.Tiger1checkedList);
+			this.groupBox15.Controls.Add(this.label47);
+			this.groupBox15.Location = new System.Drawing.Point(21, 19);
+			this.groupBox15.Name = "groupBox15";
+			this.groupBox15.Size = new System.Drawing.Size(265, 147);
+			this.groupBox15.TabIndex = 202;
+			this.groupBox15.TabStop = false;
+			this.groupBox15.Text = "And Mixer";
+			// 
+			// Tiger2checkedList
+			// 
+			this.Tiger2checkedList.FormattingEnabled = true;
+			this.Tiger2checkedList.Items.AddRange(new object[] {
+																   "Pattern 1",
+																   "Pattern 2",
+																   "Pattern 3",
+																   "Pattern 4",
+																   "Digital Input 1",
+																   "Digital Input 2"});
+			this.Tiger2checkedList.Location = new System.Drawing.Point(140, 40);
+			this.Tiger2checkedList.Name = "Tiger2checkedList";
+			this.Tiger2checkedList.Size = new System.Drawing.Size(97, 94);
+			this.Tiger2checkedList.TabIndex = 149;
+			this.Tiger2checkedList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.Tiger2checkedList_ItemCheck);
+			// 
+			// label46
+			// 
+			this.label46.Location = new System.Drawing.Point(137, 23);
+			this.label46.Name = "label46";
+			this.label46.Size = new System.Drawing.Size(97, 20);
+			this.label46.TabIndex = 197;
+			this.label46.Text = "Output Triger 2";
+			// 
+			// Tiger1checkedList
+			// 
+			this.Tiger1checkedList.FormattingEnabled = true;
+			this.Tiger1checkedList.Items.AddRange(new object[] {
+																   "Pattern 1",
+																   "Pattern 2",
+																   "Pattern 3",
+																   "Pattern 4",
+																   "Digital Input 1",
+																   "Digital Input 2"});
+			this.Tiger1checkedList.Location = new System.Drawing.Point(12, 40);
+			this.Tiger1checkedList.Name = "Tiger1checkedList";
+			this.Tiger1checkedList.Size = new System.Drawing.Size(97, 94);
+			this.Tiger1checkedList.TabIndex = 148;
+			this.Tiger1checkedList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.Tiger1checkedList_ItemCheck);
+			this.Tiger1checkedList.SelectedIndexChanged += new System.EventHandler(this.Tiger1checkedList_SelectedIndexChanged);
+			// 
+			// label47
+			// 
+			this.label47.Location = new System.Drawing.Point(12, 23);
+			this.label47.Name = "label47";
+			this.label47.Size = new System.Drawing.Size(97, 20);
+			this.label47.TabIndex = 196;
+			this.label47.Text = "Output Triger 1";
+			// 
+			// groupBox10
+			// 
+			this.groupBox10.Controls.Add(this.groupBox6);
+			this.groupBox10.Controls.Add(this.groupBox7);
+			this.groupBox10.Controls.Add(this.label38);
+			this.groupBox10.Location = new System.Drawing.Point(316, 19);
+			this.groupBox10.Name = "groupBox10";
+			this.groupBox10.Size = new System.Drawing.Size(174, 223);
+			this.groupBox10.TabIndex = 203;
+			this.groupBox10.TabStop = false;
+			this.groupBox10.Text = "Final Output : Add(OR) Mixer";
+			// 
+			// groupBox6
+			// 
+			this.groupBox6.Controls.Add(this.OT2checkBox);
+			this.groupBox6.Controls.Add(this.OT1checkBox);
+			this.groupBox6.Location = new System.Drawing.Point(23, 20);
+			this.groupBox6.Name = "groupBox6";
+			this.groupBox6.Size = new System.Drawing.Size(126, 56);
+			this.groupBox6.TabIndex = 158;
+			this.groupBox6.TabStop = false;
+			// 
+			// OT2checkBox
+			// 
+			this.OT2checkBox.AutoSize = true;
+			this.OT2checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OT2checkBox.Location = new System.Drawing.Point(19, 34);
+			this.OT2checkBox.Name = "OT2checkBox";
+			this.OT2checkBox.Size = new System.Drawing.Size(97, 17);
+			this.OT2checkBox.TabIndex = 151;
+			this.OT2checkBox.Text = "Output Triger 2";
+			this.OT2checkBox.UseVisualStyleBackColor = true;
+			this.OT2checkBox.CheckedChanged += new System.EventHandler(this.OT2checkBox_CheckedChanged);
+			// 
+			// OT1checkBox
+			// 
+			this.OT1checkBox.AutoSize = true;
+			this.OT1checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OT1checkBox.Location = new System.Drawing.Point(19, 11);
+			this.OT1checkBox.Name = "OT1checkBox";
+			this.OT1checkBox.Size = new System.Drawing.Size(97, 17);
+			this.OT1checkBox.TabIndex = 150;
+			this.OT1checkBox.Text = "Output Triger 1";
+			this.OT1checkBox.UseVisualStyleBackColor = true;
+			this.OT1checkBox.CheckedChanged += new System.EventHandler(this.OT1checkBox_CheckedChanged);
+			// 
+			// groupBox7
+			// 
+			this.groupBox7.Controls.Add(this.ODI2checkBox);
+			this.groupBox7.Controls.Add(this.ODI1checkBox);
+			this.groupBox7.Controls.Add(this.OP4checkBox);
+			this.groupBox7.Controls.Add(this.OP3checkBox);
+			this.groupBox7.Controls.Add(this.OP2checkBox);
+			this.groupBox7.Controls.Add(this.OP1checkBox);
+			this.groupBox7.Location = new System.Drawing.Point(23, 76);
+			this.groupBox7.Name = "groupBox7";
+			this.groupBox7.Size = new System.Drawing.Size(126, 139);
+			this.groupBox7.TabIndex = 159;
+			this.groupBox7.TabStop = false;
+			// 
+			// ODI2checkBox
+			// 
+			this.ODI2checkBox.AutoSize = true;
+			this.ODI2checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ODI2checkBox.Location = new System.Drawing.Point(15, 114);
+			this.ODI2checkBox.Name = "ODI2checkBox";
+			this.ODI2checkBox.Size = new System.Drawing.Size(91, 17);
+			this.ODI2checkBox.TabIndex = 157;
+			this.ODI2checkBox.Text = "Digital Input 2";
+			this.ODI2checkBox.UseVisualStyleBackColor = true;
+			this.ODI2checkBox.CheckedChanged += new System.EventHandler(this.ODI2checkBox_CheckedChanged);
+			// 
+			// ODI1checkBox
+			// 
+			this.ODI1checkBox.AutoSize = true;
+			this.ODI1checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.ODI1checkBox.Location = new System.Drawing.Point(15, 93);
+			this.ODI1checkBox.Name = "ODI1checkBox";
+			this.ODI1checkBox.Size = new System.Drawing.Size(91, 17);
+			this.ODI1checkBox.TabIndex = 156;
+			this.ODI1checkBox.Text = "Digital Input 1";
+			this.ODI1checkBox.UseVisualStyleBackColor = true;
+			this.ODI1checkBox.CheckedChanged += new System.EventHandler(this.ODI1checkBox_CheckedChanged);
+			// 
+			// OP4checkBox
+			// 
+			this.OP4checkBox.AutoSize = true;
+			this.OP4checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OP4checkBox.Location = new System.Drawing.Point(37, 72);
+			this.OP4checkBox.Name = "OP4checkBox";
+			this.OP4checkBox.Size = new System.Drawing.Size(69, 17);
+			this.OP4checkBox.TabIndex = 155;
+			this.OP4checkBox.Text = "Pattern 4";
+			this.OP4checkBox.UseVisualStyleBackColor = true;
+			this.OP4checkBox.CheckedChanged += new System.EventHandler(this.OP4checkBox_CheckedChanged);
+			// 
+			// OP3checkBox
+			// 
+			this.OP3checkBox.AutoSize = true;
+			this.OP3checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OP3checkBox.Location = new System.Drawing.Point(37, 52);
+			this.OP3checkBox.Name = "OP3checkBox";
+			this.OP3checkBox.Size = new System.Drawing.Size(69, 17);
+			this.OP3checkBox.TabIndex = 154;
+			this.OP3checkBox.Text = "Pattern 3";
+			this.OP3checkBox.UseVisualStyleBackColor = true;
+			this.OP3checkBox.CheckedChanged += new System.EventHandler(this.OP3checkBox_CheckedChanged);
+			// 
+			// OP2checkBox
+			// 
+			this.OP2checkBox.AutoSize = true;
+			this.OP2checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OP2checkBox.Location = new System.Drawing.Point(37, 32);
+			this.OP2checkBox.Name = "OP2checkBox";
+			this.OP2checkBox.Size = new System.Drawing.Size(69, 17);
+			this.OP2checkBox.TabIndex = 153;
+			this.OP2checkBox.Text = "Pattern 2";
+			this.OP2checkBox.UseVisualStyleBackColor = true;
+			this.OP2checkBox.CheckedChanged += new System.EventHandler(this.OP2checkBox_CheckedChanged);
+			// 
+			// OP1checkBox
+			// 
+			this.OP1checkBox.AutoSize = true;
+			this.OP1checkBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.OP1checkBox.Location = new System.Drawing.Point(37, 13);
+			this.OP1checkBox.Name = "OP1checkBox";
+			this.OP1checkBox.Size = new System.Drawing.Size(69, 17);
+			this.OP1checkBox.TabIndex = 152;
+			this.OP1checkBox.Text = "Pattern 1";
+			this.OP1checkBox.UseVisualStyleBackColor = true;
+			this.OP1checkBox.CheckedChanged += new System.EventHandler(this.OP1checkBox_CheckedChanged);
+			// 
+			// label38
+			// 
+			this.label38.Location = new System.Drawing.Point(27, 19);
+			this.label38.Name = "label38";
+			this.label38.Size = new System.Drawing.Size(31, 16);
+			this.label38.TabIndex = 128;
+			// 
+			// groupBox1
+			// 
+			this.groupBox1.Controls.Add(this.MixercomboBox);
+			this.groupBox1.Controls.Add(this.label13);
+			this.groupBox1.Location = new System.Drawing.Point(11, 12);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(173, 243);
+			this.groupBox1.TabIndex = 206;
+			this.groupBox1.TabStop = false;
+			this.groupBox1.Text = "Mixer Selection";
+			this.groupBox1.Enter += new System.EventHandler(this.groupBox1_Enter_1);
+			// 
+			// MixercomboBox
+			// 
+			this.MixercomboBox.FormattingEnabled = true;
+			this.MixercomboBox.Items.AddRange(new object[] {
+															   "Internal Stimulator 1",
+															   "Internal Stimulator 2",
+															   "Ourput Digital 3",
+															   "Ourput Digital 4"});
+			this.MixercomboBox.Location = new System.Drawing.Point(30, 29);
+			this.MixercomboBox.Name = "MixercomboBox";
+			this.MixercomboBox.Size = new System.Drawing.Size(122, 124);
+			this.MixercomboBox.TabIndex = 210;
+			this.MixercomboBox.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.MixercomboBox_ItemCheck);
+			this.MixercomboBox.SelectedIndexChanged += new System.EventHandler(this.MixercomboBox_SelectedIndexChanged);
+			// 
+			// label13
+			// 
+			this.label13.Location = new System.Drawing.Point(27, 19);
+			this.label13.Name = "label13";
+			this.label13.Size = new System.Drawing.Size(31, 16);
+			this.label13.TabIndex = 128;
+			// 
+			// groupBox2
+			// 
+			this.groupBox2.Controls.Add(this.tabControl1);
+			this.groupBox2.Controls.Add(this.SaveModegroup);
+			this.groupBox2.Location = new System.Drawing.Point(6, 307);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new System.Drawing.Size(984, 308);
+			this.groupBox2.TabIndex = 154;
+			this.groupBox2.TabStop = false;
+			this.groupBox2.Text = "Mixers";
+			this.groupBox2.Enter += new System.EventHandler(this.groupBox2_Enter);
+			// 
+			// SaveModegroup
+			// 
+			this.SaveModegroup.Controls.Add(this.Saveradio2);
+			this.SaveModegroup.Controls.Add(this.Saveradio1);
+			this.SaveModegroup.Enabled = false;
+			this.SaveModegroup.Location = new System.Drawing.Point(10, 35);
+			this.SaveModegroup.Name = "SaveModegroup";
+			this.SaveModegroup.Size = new System.Drawing.Size(127, 103);
+			this.SaveModegroup.TabIndex = 160;
+			this.SaveModegroup.TabStop = false;
+			this.SaveModegroup.Text = "SaveMode";
+			// 
+			// Saveradio2
+			// 
+			this.Saveradio2.AutoSize = true;
+			this.Saveradio2.Location = new System.Drawing.Point(14, 62);
+			this.Saveradio2.Name = "Saveradio2";
+			this.Saveradio2.Size = new System.Drawing.Size(104, 17);
+			this.Saveradio2.TabIndex = 159;
+			this.Saveradio2.Text = "Advanced Mode";
+			this.Saveradio2.UseVisualStyleBackColor = true;
+			this.Saveradio2.CheckedChanged += new System.EventHandler(this.Saveradio2_CheckedChanged);
+			// 
+			// Saveradio1
+			// 
+			this.Saveradio1.AutoSize = true;
+			this.Saveradio1.Checked = true;
+			this.Saveradio1.Location = new System.Drawing.Point(14, 30);
+			this.Saveradio1.Name = "Saveradio1";
+			this.Saveradio1.Size = new System.Drawing.Size(86, 17);
+			this.Saveradio1.TabIndex = 158;
+			this.Saveradio1.TabStop = true;
+			this.Saveradio1.Text = "Simple Mode";
+			this.Saveradio1.UseVisualStyleBackColor = true;
+			this.Saveradio1.CheckedChanged += new System.EventHandler(this.Saveradio1_CheckedChanged);
+			// 
+			// label33
+			// 
+			this.label33.Location = new System.Drawing.Point(141, 182);
+			this.label33.Name = "label33";
+			this.label33.Size = new System.Drawing.Size(26, 18);
+			this.label33.TabIndex = 215;
+			this.label33.Text = "mV";
+			// 
+			// ProtocolForm
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(1028, 662);
+			this.Controls.Add(this.groupBox4);
+			this.Controls.Add(this.groupBox2);
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.MaximizeBox = false;
+			this.Menu = this.mainMenu1;
+			this.Name = "ProtocolForm";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Protocol";
+			this.Load += new System.EventHandler(this.Protocol_Load);
+			((System.ComponentModel.ISupportInitialize)(this.TrialPeriodNumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.TrialNumbersNumericUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.RecordingTimeNumericUpDown)).EndInit();
+			this.groupBoxd3.ResumeLayout(false);
+			this.groupBoxd3.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.UpDownRiseTime1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_N2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T4)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T3)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_N1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.NumericUpDown_T2)).EndInit();
+			this.groupBoxd4.ResumeLayout(false);
+			this.groupBoxd4.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.UpDownRiseTime2)).EndInit();
+			this.groupBoxi1.ResumeLayout(false);
+			this.groupBoxi1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Current1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+			this.groupBox4.ResumeLayout(false);
+			this.groupBox4.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pictureLockT4)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureLockN2)).EndInit();
+			this.groupBox3.ResumeLayout(false);
+			this.groupBox3.PerformLayout();
+			this.groupBoxi2.ResumeLayout(false);
+			this.groupBoxi2.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Current2)).EndInit();
+			this.tabControl1.ResumeLayout(false);
+			this.tabPage1.ResumeLayout(false);
+			this.tabPage2.ResumeLayout(false);
+			this.groupBoxSelected.ResumeLayout(false);
+			this.GroupMechanical2.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedRiseTime2)).EndInit();
+			this.GroupMechanical1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedRiseTime1)).EndInit();
+			this.GroupCurrent1.ResumeLayout(false);
+			this.GroupCurrent1.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedCurrent1)).EndInit();
+			this.GroupCurrent2.ResumeLayout(false);
+			this.GroupCurrent2.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.AdvancedCurrent2)).EndInit();
+			this.groupBox15.ResumeLayout(false);
+			this.groupBox10.ResumeLayout(false);
+			this.groupBox6.ResumeLayout(false);
+			this.groupBox6.PerformLayout();
+			this.groupBox7.ResumeLayout(false);
+			this.groupBox7.PerformLayout();
+			this.groupBox1.ResumeLayout(false);
+			this.groupBox2.ResumeLayout(false);
+			this.SaveModegroup.ResumeLayout(false);
+			this.SaveModegroup.PerformLayout();
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}
