@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Reflection;
-using DataBase;
+using static DataBaseLibrary.DataBase;
 
 namespace DataBaseLibrary
 {
@@ -66,7 +66,7 @@ namespace DataBaseLibrary
         public list_Item[] list_Item = new list_Item[0];
 
         public enum Data_Type
-         : int { String, Numberic, Date, Email, Default, AnyNumberic };
+         : int { String, Numberic, Date, Email, Default, AnyNumberic, Text, NvarChar };
 
         public string Field_Type = "";
 
@@ -91,7 +91,8 @@ namespace DataBaseLibrary
             /// This alias has the same value as RichTextEditor, so a stored or compared value can
             /// never tell the two apart.
             /// </summary>
-            pass = RichTextEditor
+            pass = RichTextEditor,
+            text
         };
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Text;
-using DataBase;
+using static DataBaseLibrary.DataBase;
 namespace DataBaseLibrary
 {
     //浮点数组IO注册

@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using DataBase;
+using static DataBaseLibrary.DataBase;
 namespace DataBaseLibrary
 {
     //字符串数组IO注册

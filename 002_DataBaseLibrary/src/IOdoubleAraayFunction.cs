@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Reflection;
-using DataBase;
+using static DataBaseLibrary.DataBase;
 namespace DataBaseLibrary
 {
     //浮点数组注册

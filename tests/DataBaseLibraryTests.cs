@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.Configuration.Install;
+using System.IO;
+using System.Reflection;
+using DataBaseLibrary;
+using Xunit;
+using static DataBaseLibrary.Field;
+
+namespace Tests
+{
+    // A table shaped like the program's patient table (eBridge.database.UserDatabase).
+    public class PatientTable : DataBase
+    {
+        public My_DB_Record DBRecord = new My_DB_Record();
+
+        public PatientTable()
+        {
+            SetDataBase_Property(DBRecord, "patients", "00019");
+            SetField_Property(nameof(My_DB_Record.FirstName), "03319", "name", Data_Type.Text, viewTypes.TextBox, "", true);
+        }
+
+        public class My_DB_Record : Base_DB_Record
+        {
+            public long telephone;
+            public string FirstName = new string(' ', 30);
+            public int[] drugs = { -1, -1, -1 };
+        }
+    }
+
+    public class DataBaseLibraryTests
+    {
+        static readonly string Folder = Path.Combine(Path.GetTempPath(), "dblib-" + Guid.NewGuid().ToString("N"));
+        static readonly string InitResult = new DataBase().InitAllDataBase(Assembly.GetExecutingAssembly(), Folder + "/");
+
+        [Fact]
+        public void TableAddsReadsUpdatesSearchesAndFinds()
+        {
+            Assert.Equal("", InitResult);
+            var table = new PatientTable();
+            table.DBRecord.FirstName = "Sara".PadRight(30);
+            table.DBRecord.telephone = 9121234567;
+            table.DBRecord.drugs = new[] { 4, -1, -1 };
+            int sara = table.Add();
+            table.DBRecord.FirstName = "Reza".PadRight(30);
+            int reza = table.Add();
+
+            Assert.Equal("", table.Read(sara));
+            Assert.Equal("Sara", table.DBRecord.FirstName.Trim());
+            Assert.Equal(4, table.DBRecord.drugs[0]);
+
+            table.DBRecord.telephone = 9350000000;
+            Assert.Equal("", table.Update(sara));
+            table.Read(reza);
+            table.Read(sara);
+            Assert.Equal(9350000000, table.DBRecord.telephone);
+
+            Assert.Equal(new[] { reza }, table.Search("Rez", nameof(PatientTable.My_DB_Record.FirstName), true));
+            Assert.Equal(sara, table.Find(9350000000L, nameof(PatientTable.My_DB_Record.telephone)));
+            Assert.Equal(-1, table.Find(1L, nameof(PatientTable.My_DB_Record.telephone)));
+            Assert.Equal("Record No Exist", table.Read(500));
+        }
+
+        [Fact]
+        public void InstallerWritesTheSettingFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "inst-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var installer = new ClassLibrary2.Installer1();
+            installer.Context = new InstallContext(null, new[] { "Dir=" + dir + "\\\\", "IsflashInstall=0", "IsUsbInstall=0" });
+            installer.Install(new Hashtable());
+
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "valdeLioSetting.txt"));
+            Assert.Equal(8, lines.Length);
+            Assert.Equal(dir + "\\Protocol", lines[0]);
+            Assert.Equal("Ch1,Ch2,Ch3,Ch4,Ch5,Custom", lines[7]);
+        }
+    }
+}
