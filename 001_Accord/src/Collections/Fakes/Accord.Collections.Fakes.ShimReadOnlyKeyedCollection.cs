@@ -1,5 +1,6 @@
 namespace Accord.Collections.Fakes
 {
+    using Microsoft.QualityTools.Testing.Fakes;
     using Microsoft.QualityTools.Testing.Fakes.Shims;
     using System;
     using System.Collections;

@@ -22,7 +22,7 @@ namespace Accord.MachineLearning.Fakes
         global::Accord.MachineLearning.IMultilabelLikelihoodClassifierBase<TInput, int[]>,
         global::Accord.MachineLearning.IMulticlassScoreClassifier<TInput, int>,
         global::Accord.MachineLearning.IClassifier<TInput, int>,
-        global::Accord.IClassifier,
+        global::Accord.MachineLearning.IClassifier,
         global::Accord.MachineLearning.ITransform<TInput, int>,
         global::Accord.MachineLearning.ICovariantTransform<TInput, int>,
         global::Accord.MachineLearning.ITransform,
