@@ -45,9 +45,6 @@ System.Collections.Generic;
 using
 Microsoft.Toolkit.Forms.UI.Controls;
 using
-static
-calbeRel.Form_Main;
-using
 calbeRel.Properties;
 using
 Experiment;

@@ -1,6 +1,6 @@
 using System;
 
-namespace DalneRia
+namespace SB_Filter
 {
     public class Filter
     {

@@ -63,11 +63,13 @@ namespace eBridge
             {
 
 
-                IntPtr hdc = Graphics.FromHwnd(IntPtr.Zero).GetHdc();
+                Graphics g = Graphics.FromHwnd(IntPtr.Zero);
+                IntPtr hdc = g.GetHdc();
                 
 
                 horizontalSizeInMilliMeters = GetDeviceCaps(hdc, HORZSIZE);
                 vertivalSizeInMilliMeters = GetDeviceCaps(hdc, VERTSIZE);
+                g.ReleaseHdc(hdc);
                 MonitorWidthInPixel =    Screen.PrimaryScreen.Bounds.Width;
                  MonitorHeigthInPixel = Screen.PrimaryScreen.Bounds.Height ;
 
@@ -111,7 +113,8 @@ namespace eBridge
             public int MinBufferCounter;
         }
 
-        public enum calbeRelModes { None, eTrace, eSpike, eSorter, valdeLio, eSpikeFast,eSpikeDemo };
+        public enum calbeRelModes { None, eTrace, eSpike, eSorter, valdeLio, eSpikeFast,eSpikeDemo, SmartePro2, ExtraCellular, eLab, SpikeSorter, ShuttleBox, ShuttleBoxTwoSpout, RZ2_TTL, OrginalCode, RawData_AD_Scope, SpikeSorting_online,
+            eTraceEx = RawData_AD_Scope, eSpikeEx = SpikeSorting_online, eSor = eSorter }; // the menus' names for the acquisition modes
 
         public class InputParam
         {
@@ -333,7 +336,7 @@ namespace eBridge
             if (System.IO.File.Exists(path))
             {
 
-                using (StreamReader sr = File.OpenText(path))
+                using (StreamReader sr = System.IO.File.OpenText(path))
                 {
 
 

@@ -271,13 +271,13 @@ namespace eBridge
 
         public override void Close()
         {
-            // Abort raises ThreadAbortException in the reader thread; Close is also called from
-            // that thread at end of file.
+            // Marked closed first: Close is also called from the reader thread at end of file,
+            // where Abort raises ThreadAbortException at once and ends this call.
+            base.Close();
             if (dataCollectionThread != null)
             {
                 dataCollectionThread.Abort();
             }
-            base.Close();
             // The file stream stays open while sorter mode is on.
             if (SorterModeEnabled == 0)
                 if (DemofileStream != null)

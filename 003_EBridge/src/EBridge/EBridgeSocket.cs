@@ -16,6 +16,8 @@ namespace eBridge
         private int port;
         private string ipAddress;
         public LinkedList<SocketHandler> sockets = new LinkedList<SocketHandler>();
+        /// <summary> The address it listens on: the app setting "EBridgeSocketAddress" (this machine), else 192.168.0.159. </summary>
+        public static string Address = System.Configuration.ConfigurationManager.AppSettings["EBridgeSocketAddress"] ?? "192.168.0.159";
         public EBridgeSocket()
         {
             port = 4001;            
@@ -24,7 +26,7 @@ namespace eBridge
 
         private void Listen()
         {
-            IPAddress ipAddress = System.Net.IPAddress.Parse("192.168.0.159");
+            IPAddress ipAddress = System.Net.IPAddress.Parse(Address);
 
             IPEndPoint endPoint = new IPEndPoint(ipAddress, port);
                         

@@ -29,7 +29,7 @@ namespace eBridge
             IPEndPoint endPoint = new IPEndPoint(IPAddress.Any, port);
             string ipaddress = GetIpAddress();
             
-            while (true)
+            while (Basic.isLinux)
             {
                 if (Basic.isLinux)
                 {

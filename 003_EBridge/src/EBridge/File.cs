@@ -1624,6 +1624,8 @@ namespace eBridge
                 int smpl;
 
                 int SignalPeakTime = (int)(FileParam.SampleRate * 2.0);
+                if (SignalPeakTime > TotalSample)
+                    SignalPeakTime = TotalSample;
                 double[,] buffer = new double[ACCounter, SignalPeakTime];
                 for (smpl = 0; smpl < SignalPeakTime; smpl++)
                 {
@@ -1900,6 +1902,8 @@ namespace eBridge
 
 
                 int SignalPeakTime = (int)(FileParam.SampleRate * 2.0);
+                if (SignalPeakTime > TotalSample)
+                    SignalPeakTime = TotalSample;
                 double[,] buffer = new double[ACCounter, SignalPeakTime];
                 for (smpl = 0; smpl < SignalPeakTime; smpl++)
                 {
@@ -2135,7 +2139,7 @@ namespace eBridge
                     RecordedSignalTypesPos = 3000;
                 }
                 infile.Position = (200 + TimePos);
-                byte IsExtraInformation = MyReader.ReadByte();
+                byte IsExtraInformation = (byte)MyReader.ReadInt32();
                  
                 bufstr = "";
                 bufstr1 = "";
@@ -2220,6 +2224,8 @@ namespace eBridge
 
 
                     int SignalPeakTime = (int)(FileParam.SampleRate * 2.0);
+                    if (SignalPeakTime > TotalSample)
+                        SignalPeakTime = TotalSample;
                     double[,] buffer = new double[ACCounter, SignalPeakTime];
                     for (smpl = 0; smpl < SignalPeakTime; smpl++)
                     {
@@ -2483,7 +2489,7 @@ namespace eBridge
                     RecordedSignalTypesPos = 3000;
                 }
                 infile.Position = (200 + TimePos);
-                byte IsExtraInformation = MyReader.ReadByte();
+                byte IsExtraInformation = (byte)MyReader.ReadInt32();
 
 
                 string[] bufstr1 = new string[ACCounter];
@@ -2556,6 +2562,8 @@ namespace eBridge
 
 
                 int SignalPeakTime = (int)(FileParam.SampleRate * 2.0);
+                if (SignalPeakTime > TotalSample)
+                    SignalPeakTime = TotalSample;
                 double[,] buffer = new double[ACCounter, SignalPeakTime];
                 for (smpl = 0; smpl < SignalPeakTime; smpl++)
                 {

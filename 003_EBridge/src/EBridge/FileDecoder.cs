@@ -6,8 +6,7 @@ using LibUsbDotNet;
 using LibUsbDotNet.Main;
 using csmatio.io;
 using csmatio.types;
-using LibEDF;
-using DataBaseLib;
+using calbeRel;
 using SB_Filter;
 using System.Net.WebSockets;
 using RestSharp;
@@ -115,7 +114,7 @@ namespace eBridge
         public int Open(String FileName, ref int[] DataBuffer, ref bool[] DataLable, double HPFCutoff, double LPFCutoff, SBPanel panel1, ref int[] AnalyzeChannels)
         {
             int Vresult = 0;
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileVersion(FileName);
                 // Versions 1002 and 1003 share one loader, and it always uses channel 0 for
@@ -312,7 +311,7 @@ namespace eBridge
             String FC_list = "";
 
             // 開啟檔案
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileStream fid = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader reader = new BinaryReader(fid);
@@ -382,7 +381,7 @@ namespace eBridge
             // on, it is "Ch1,Ch3".
             TrialNumbersStr = "";
             // 開啟檔案
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileStream fid = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader reader = new BinaryReader(fid);
@@ -494,7 +493,7 @@ namespace eBridge
             double[] headstageS = new double[256];
             TrialNumbersStr = "";
             // 開啟檔案
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileStream fid = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader reader = new BinaryReader(fid);
@@ -625,7 +624,7 @@ namespace eBridge
             double[] headstageS = new double[256];
             TrialNumbersStr = "";
             // 開啟檔案
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileStream fid = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader reader = new BinaryReader(fid);
@@ -755,7 +754,7 @@ namespace eBridge
             double[] headstageS = new double[256];
             TrialNumbersStr = "";
             // 開啟檔案
-            if (File.Exists(FileName) == true)
+            if (System.IO.File.Exists(FileName) == true)
             {
                 FileStream fid = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 BinaryReader reader = new BinaryReader(fid);

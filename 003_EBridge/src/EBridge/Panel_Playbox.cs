@@ -2,14 +2,13 @@ using System.IO;
 using System.Threading;
 using System;
 using System.Windows.Forms;
-using eBridge.Shared;
+using SBPanel = calbeRel.SBPanel;
 using static eBridge.ProcessingCodes;
 using eBridge.database;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using eBridge.eBridgePanels;
-using static eBridge.valdeLioLinux.SB_Panel;
+using eBridge.valdeLioLinux.SB_Panel;
 
 namespace eBridge
 {
@@ -771,7 +770,7 @@ namespace eBridge
             }
 
             EventsList += MyStrArray[Idx] + "=" + eBridgeDAQ.Time_ms.ToString() + "\r\n";
-            using (StreamWriter file = File.CreateText(ProcessingCodes.SaveFileName + ".Event"))
+            using (StreamWriter file = System.IO.File.CreateText(ProcessingCodes.SaveFileName + ".Event"))
             {
                 file.Write(EventsList);
             }

@@ -5,7 +5,8 @@ using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using eBridge.valdeLioLinux;
-using eBridgeDAQ;
+using static eBridge.eBridgeDAQ;
+using SBPanel = calbeRel.SBPanel;
 using eBridge.database;
 
 namespace eBridge
@@ -297,7 +298,7 @@ namespace eBridge
 
                 temp += "\n";
 
-                File.AppendAllText(Basic.savingFileName, temp);
+                System.IO.File.AppendAllText(Basic.savingFileName, temp);
                 firstTimeSavingFile = false;
             }
 
@@ -321,11 +322,11 @@ namespace eBridge
             }
 
             dataLine += "\n";
-            File.AppendAllText(Basic.savingFileName, dataLine);
+            System.IO.File.AppendAllText(Basic.savingFileName, dataLine);
 
         }
 
-        public override void ClientRequest(SB_Panel.ClientRequestData request)
+        public override void ClientRequest(valdeLioLinux.SB_Panel.ClientRequestData request)
         {
             base.ClientRequest(request);
         }

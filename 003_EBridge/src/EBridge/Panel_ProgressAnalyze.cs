@@ -4,7 +4,9 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using eBridge;
-using eBridgeDAQ;
+using static eBridge.eBridgeDAQ;
+using SBPanel = calbeRel.SBPanel;
+using midaTra;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -55,7 +57,7 @@ namespace eBridge
                     int logicPanelCounts = -1;
                     double verticalscale = -1;
 
-                    using (StreamReader file = File.OpenText(Panel_FileManager.fileAddress))
+                    using (StreamReader file = System.IO.File.OpenText(Panel_FileManager.fileAddress))
                     {
                         // The first line is the header and is not counted. Lines starting with two
                         // spaces are skipped from the count.
@@ -74,7 +76,7 @@ namespace eBridge
                         nLines = 1950;
                     }
 
-                    reader = File.OpenText(Panel_FileManager.fileAddress);
+                    reader = System.IO.File.OpenText(Panel_FileManager.fileAddress);
                     line = reader.ReadLine();
 
                     var json = new JObject();

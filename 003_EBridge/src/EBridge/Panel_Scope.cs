@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using eBridge;
+using SBPanel = calbeRel.SBPanel;
 using SB_Filter;
 using System.Threading;
 using System.IO;
@@ -1114,7 +1115,7 @@ namespace eBridge
             {
                 SettingTable1.AddVariable("Pattern", "", Pattern, "pat1,pat2,pat3", false, true);
             }
-            SettingTable1.AddVariable("Signal", "", SignalType, SignalTypeNames, false, false);
+            SettingTable1.AddVariable("Signal", "", SignalType, Basic.SignalTypeNames, false, false);
             SettingTable1.AddVariable("Band", "", MultiSelectBand, BandNames + ",Custom", false, true);
             SettingTable1.AddVariable("V/D", "V", DisplayProperties1.VerticalScale.ToString(), "1µ,2µ,5µ,10µ,20µ,50µ,100µ,200µ,500µ,1m,2m,5m,10m,20m,50m,100m,200m,500m,1,Custom", true, false);
             if (!isPrint)
@@ -2142,7 +2143,7 @@ namespace eBridge
                 deviceDatabase.Read(0);
                 if (Mode != "Filtering")
                 {
-                    DisplayProperties1.InitTime = 0;
+                    DisplayProperties1.InitTime_sample = 0;
                     Artifact = "Remove Off";
 
                     SettingTable1.ChangeValue("Artifact", Artifact);

@@ -18,6 +18,8 @@ using eBridge.database;
 using EBridge;
 using EBridge.database.Sqlite;
 using SQLite;
+using midaTra;
+using SBPanel = calbeRel.SBPanel;
 
 namespace eBridge
 {
@@ -110,7 +112,7 @@ namespace eBridge
             str0 = JsonConvert.SerializeObject(JasonTemplate);
 
 
-            using (StreamWriter file = File.CreateText(ProtocolFileName))
+            using (StreamWriter file = System.IO.File.CreateText(ProtocolFileName))
             {
                 file.Write(str0);
             }
@@ -121,7 +123,7 @@ namespace eBridge
         }
         public static void SaveConfig()
         {
-            using (StreamWriter file = File.CreateText(Basic.working_path + "\\valdeLioSetting.txt"))
+            using (StreamWriter file = System.IO.File.CreateText(Path.Combine(Basic.working_path, "valdeLioSetting.txt")))
             {
                 file.WriteLine(ProtocolPath);
                 file.WriteLine(SavingPath);
@@ -153,9 +155,9 @@ namespace eBridge
                 string text;
                 string address = Basic.working_path;
                 address = ProtocolFileName;
-                if (File.Exists(address))
+                if (System.IO.File.Exists(address))
                 {
-                    using (StreamReader file = File.OpenText(address))
+                    using (StreamReader file = System.IO.File.OpenText(address))
                     {
                         while (!file.EndOfStream)
                         {
@@ -262,11 +264,11 @@ namespace eBridge
         // Main Function when Openning new Expo
         public void NewExperimentLoad()
         {
-            string filename = Basic.working_path + "\\valdeLioSetting.txt";
+            string filename = Path.Combine(Basic.working_path, "valdeLioSetting.txt");
 
-            if (File.Exists(filename))
+            if (System.IO.File.Exists(filename))
             {
-                using (StreamReader file = File.OpenText(filename))
+                using (StreamReader file = System.IO.File.OpenText(filename))
                 {
                     if(!file.EndOfStream)
                         ProtocolPath= file.ReadLine();
@@ -303,13 +305,13 @@ namespace eBridge
 
             if (Basic.PasswordValid[Basic.valdeLio] == 1)
             {
-                if (File.Exists(ProtocolFileName)) 
+                if (System.IO.File.Exists(ProtocolFileName)) 
                 { 
                     OpenTemplate();
                 }
                 else
                 {
-                    ProtocolFileName = ProtocolPath + "\\Baseline";
+                    ProtocolFileName = Path.Combine(ProtocolPath, "Baseline");
                     OpenTemplate();
                 }
             }
@@ -522,7 +524,7 @@ namespace eBridge
                 DatabaseHelper.databasePath = Path.Combine(databasePath,"database.db");
                 SQLiteConnection db = new SQLiteConnection(DatabaseHelper.databasePath, true);
 
-                int n = db.CreateTable<Cal>();
+                var n = db.CreateTable<Cal>();
 
                 n = db.CreateTable<Channel>();
                 n = db.CreateTable<Electrode>();
@@ -549,6 +551,10 @@ namespace eBridge
             {
                 if (Panel[i] != null)
                 {
+                    // called after each protocol load and again at the server start: attach once
+                    Panel[i].SendBinaryData -= SendBinaryData;
+                    Panel[i].SendStringData -= SendStringData;
+                    Panel[i].SendBinaryDataToPatient -= ProcessingCodes_SendBinaryDataToPatient;
                     Panel[i].SendBinaryData += SendBinaryData;
                     Panel[i].SendStringData += SendStringData;
                     Panel[i].SendBinaryDataToPatient += ProcessingCodes_SendBinaryDataToPatient;
@@ -644,7 +650,7 @@ namespace eBridge
                         if (fileID > -1)
                         {
                             string addr = FilesUtility.GetFileAddress(fileID);
-                            if(File.Exists(addr))
+                            if(System.IO.File.Exists(addr))
                             {
                                 PlayBoxPanel.Button1_Click(addr);
                             }
@@ -1061,7 +1067,7 @@ namespace eBridge
             string path = Path.Combine(ProtocolPath,ProtocolFileName);
             bool refresh = bool.Parse(json.GetValue("refresh").ToString());
             string value = json.GetValue("value").ToString();
-            File.WriteAllText(path, value);
+            System.IO.File.WriteAllText(path, value);
             OpenProtocol(ProtocolFileName, ProtocolPath);
 
             SendRawPanelData();
@@ -1094,16 +1100,16 @@ namespace eBridge
             {
                 if (ProtocolFileName != PreviousProtocolFIleName)
                 {
-                    if (File.Exists(ProtocolFileName))
+                    if (System.IO.File.Exists(ProtocolFileName))
                     {
-                        ProtocolFileName = PreviousProtocolFIleName;
+                        PreviousProtocolFIleName = ProtocolFileName;
                         Console.WriteLine("file exists");
                         OpenTemplate();
                     }
                     else
                     {
                         Console.WriteLine("file dont exists");
-                        ProtocolFileName = ProtocolPath + "\\Baseline";
+                        ProtocolFileName = Path.Combine(ProtocolPath, "Baseline");
                         OpenTemplate();
 
                     }
@@ -1231,7 +1237,7 @@ namespace eBridge
         //---------------Send and receive Protocol and token block---------------TCP Function-----
         private void SendPanelData()
         {
-            string fileData = File.ReadAllText(ProtocolFileName);
+            string fileData = System.IO.File.ReadAllText(ProtocolFileName);
             JObject json = JObject.Parse(fileData);
             Newtonsoft.Json.Linq.JObject token1 = (Newtonsoft.Json.Linq.JObject)json.GetValue("PagesNames");
 
@@ -1278,9 +1284,9 @@ namespace eBridge
 
         private void SendRawPanelData()
         {
-            if (File.Exists(ProtocolFileName))
+            if (System.IO.File.Exists(ProtocolFileName))
             {
-                string fileData = File.ReadAllText(ProtocolFileName);
+                string fileData = System.IO.File.ReadAllText(ProtocolFileName);
 
                 SendBinaryData(System.Text.Encoding.UTF8.GetBytes(fileData), SendTypes.sendRawPanelData);
                 SaveActive = "Disable";

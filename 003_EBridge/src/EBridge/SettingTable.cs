@@ -45,6 +45,10 @@ namespace eBridge
             public int Length = 0;
             public bool ShortCutEnable = false;
             public bool IsAdvance = true;
+            /// <summary>
+            /// Shown in volt units (µ, m) in the settings window.
+            /// </summary>
+            public bool IsVoltVD = false;
             public SettingVariable(string DefaultGroup){ Group = DefaultGroup; }
 
         }
@@ -162,6 +166,10 @@ namespace eBridge
 
             Array.Resize<SettingVariable>(ref VariablePoint, VariablePoint.Length + 1);
 
+        }
+        public void AddVariable(string VarName, string Unit, string IntitialValue, string DefaultValues, bool IsaNumber)
+        {
+            AddVariable(VarName, Unit, IntitialValue, DefaultValues, IsaNumber, false);
         }
         public void AddVariable(ref string VarObject, string VarName, string Unit, string IntitialValue, string DefaultValues, bool IsaNumber, bool SlectionMode)
         {
@@ -339,6 +347,151 @@ namespace eBridge
                     VariablePoint[i].Value = Value;
                 }
             }
+        }
+
+        /// <summary>
+        /// New choices for VarName (and its unit and selection mode); Redraw shows them at once in
+        /// an open settings window.
+        /// </summary>
+        public void ChangeDefaultValues(string VarName, string Unit, string DefaultValues, bool MultiSelect, bool Redraw)
+        {
+            for (int i = 0; i < MemoryAllocationNumber; i++)
+                if (VariablePoint[i].Name.ToUpper() == VarName.ToUpper())
+                    VariablePoint[i].Unit = Unit;
+            ChangeDefaultValues(VarName, DefaultValues, MultiSelect);
+            if (Redraw)
+            {
+                ParameterList1Init();
+                ParameterList1[0].DrawList();
+            }
+        }
+
+        /// <summary>
+        /// A list of the settings window: Items[0] is its title, the entries follow. Box is the
+        /// window's list box while a window exists.
+        /// </summary>
+        public class ParameterList
+        {
+            public string[] Items = { "" };
+            public System.Windows.Forms.ListBox Box;
+            public int Length { get { return Items.Length; } set { Array.Resize(ref Items, value); } }
+            public void Add(string Item) { Length++; Items[Length - 1] = Item; }
+            public void DrawList()
+            {
+                if (Box == null || Box.IsDisposed) return;
+                Box.Items.Clear();
+                Box.Items.AddRange(Items);
+            }
+        }
+        /// <summary>
+        /// [0] lists the settings ("name = value"), [1] the choices of the selected one.
+        /// </summary>
+        public ParameterList[] ParameterList1 = { new ParameterList(), new ParameterList() };
+        public calbeRel.SBPanel Panel;
+
+        public void ParameterList1Init()
+        {
+            ParameterList1[0].Length = 1;
+            ParameterList1[0].Items[0] = Name;
+            for (int i = 0; i < MemoryAllocationNumber; i++)
+            {
+                SettingVariable v = VariablePoint[i];
+                string value = v.ShowValue != "" ? v.ShowValue : v.ValueString;
+                if (v.IsaNumber) value = (v.IsVoltVD ? NumberToUnit(v.Value) : Convert.ToString(v.Value)) + v.Unit;
+                ParameterList1[0].Add(v.Name + " = " + value);
+            }
+        }
+
+        /// <summary>
+        /// The settings window. Choosing a setting on the left lists its choices on the right;
+        /// choosing one ("Custom" asks for a value, a multi-select setting toggles the entry)
+        /// stores it, marks it changed, lets the panel apply it and saves the template.
+        /// </summary>
+        public class SettingForm : System.Windows.Forms.Form
+        {
+            public int Opened = 0;
+            public SettingForm(SettingTable Table)
+            {
+                StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+                Size = new System.Drawing.Size(420, 360);
+                for (int k = 1; k >= 0; k--)
+                {
+                    var Box = new System.Windows.Forms.ListBox { Dock = k == 0 ? System.Windows.Forms.DockStyle.Left : System.Windows.Forms.DockStyle.Fill, Width = 220 };
+                    Table.ParameterList1[k].Box = Box;
+                    Controls.Add(Box);
+                }
+                Table.ParameterList1[0].Box.Click += (s, e) => Table.SelectParameter(Table.ParameterList1[0].Box.SelectedIndex - 1);
+                Table.ParameterList1[1].Box.Click += (s, e) => Table.SelectValue(Table.ParameterList1[1].Box.SelectedIndex);
+                Shown += (s, e) => Opened = 1;
+                FormClosed += (s, e) => Opened = 0;
+            }
+        }
+        SettingForm settingForm;
+        public SettingForm SettingForm1
+        {
+            get
+            {
+                if (settingForm == null || settingForm.IsDisposed) settingForm = new SettingForm(this);
+                return settingForm;
+            }
+        }
+
+        public void ShowVariableWindow(int X, int Y, calbeRel.SBPanel Panel)
+        {
+            this.Panel = Panel;
+            SettingForm1.Text = Name;
+            SettingForm1.Location = new System.Drawing.Point(X, Y);
+            ParameterList1Init();
+            ParameterList1[0].DrawList();
+            ParameterList1[1].DrawList();
+            SettingForm1.Show();
+            SettingForm1.BringToFront();
+        }
+
+        public void SelectParameter(int Index)
+        {
+            if (Index < 0 || Index >= MemoryAllocationNumber) return;
+            SelectedParam = Index;
+            ParameterList1[1].Length = 1;
+            ParameterList1[1].Items[0] = VariablePoint[Index].Name;
+            foreach (string Value in VariablePoint[Index].SplitedDefaultValues)
+                ParameterList1[1].Add(Value);
+            ParameterList1[1].DrawList();
+        }
+
+        public void SelectValue(int Index)
+        {
+            if (Index < 1 || Index >= ParameterList1[1].Length) return;
+            SettingVariable v = VariablePoint[SelectedParam];
+            string Value = ParameterList1[1].Items[Index];
+            if (Value == "Custom")
+                Value = Microsoft.VisualBasic.Interaction.InputBox(v.Name + " (" + v.Unit + ")", Name, v.ValueString);
+            else if (v.MultiSelect)
+            {
+                var Values = new System.Collections.Generic.List<string>(v.ValueString.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+                if (!Values.Remove(Value)) Values.Add(Value);
+                Value = string.Join(",", Values);
+            }
+            if (Value == "") return;
+            SetValue(SelectedParam, Value);
+            ParameterList1Init();
+            ParameterList1[0].DrawList();
+            calbeRel.Program.valdeLioForm1.BioFeedBack1.AutomaticSave();
+        }
+
+        /// <summary>
+        /// Stores Value (numbers may carry a unit prefix, "50m" is 0.05), marks it changed and
+        /// lets the panel apply it.
+        /// </summary>
+        public void SetValue(int Index, string Value)
+        {
+            SettingVariable v = VariablePoint[Index];
+            v.ValueString = Value;
+            v.ShowValue = "";
+            if (v.IsaNumber) double.TryParse(UnitToNumber(Value), out v.Value);
+            v.Changed = true;
+            ChangeSetting = 1;
+            if (Panel != null) Panel.SettingTableProcess();
         }
 
     }

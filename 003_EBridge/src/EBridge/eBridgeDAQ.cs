@@ -7,7 +7,7 @@ using System.Linq;
 using System.Management;
 
 using System.Threading;
-using eBridge.Device;
+using Device;
 using System.Net.NetworkInformation;
 
 namespace eBridge
@@ -450,14 +450,17 @@ namespace eBridge
                     }
                     else if (ConnectionPort.Contains("Network"))
                     {
-                        if (SellectedDeviceName == "192.168.12.1")
+                        // "Network@<address>" names the device (192.168.12.1 on its hotspot); a
+                        // bare "Network" connects to 192.168.0.1 without the start request.
+                        if (words.Length > 1)
                         {
                             JObject k1 = new JObject();
-                            k1.Add("IP", "192.168.12.1");
+                            k1.Add("IP", SellectedDeviceName);
+                            valdeLio.Devices.DEV_eBridge_API.HotSpotBaseURL = SellectedDeviceName;
                             string res = valdeLio.Devices.DEV_eBridge_API.PostApi(k1, 2, "api/application/start");
                             // This network device is created only if the start request answers
                             // with text containing "200".
-                            if (res.Contains("200")) SBDAQ1 = new DEV_eWave_WIFI("192.168.12.1", wifiPort);
+                            if (res.Contains("200")) SBDAQ1 = new DEV_eWave_WIFI(SellectedDeviceName, wifiPort);
                             else return "Network is Offline\n select another eDevice";
                         }
                         else

@@ -4,7 +4,7 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using DalneRia;
+using SB_Filter;
 using System.Threading;
 
 namespace FiFo

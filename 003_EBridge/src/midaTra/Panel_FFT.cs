@@ -2,6 +2,9 @@ using System;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using SB_Filter;
+using eBridge;
+using SBPanel = calbeRel.SBPanel;
+using midaTraDAQ = eBridge.eBridgeDAQ;
 
 namespace midaTra
 {
@@ -25,9 +28,9 @@ namespace midaTra
             string Source1 = DataStream;
             int skipCounter = 1;
 
-            if (midaTraDAQ.midaTraProperties.sampleRate != 1000)
+            if (midaTraDAQ.eBridgeProperties.sampleRate != 1000)
 
-                skipCounter = (int)midaTraDAQ.midaTraProperties.sampleRate / 1000;
+                skipCounter = (int)midaTraDAQ.eBridgeProperties.sampleRate / 1000;
 
             while (midaTraDAQ.SBDAQ1.DaqIsClosed == 0)
             {
@@ -56,7 +59,7 @@ namespace midaTra
                         for (TempStartBand = StartBand; TempStartBand <= StopBand; TempStartBand++)
                         {
                             ByteSignal = (byte)(FFTout[TempStartBand] / (DisplayProperties1.VerticalScale *
-                              midaTraDAQ.midaTraProperties.verticalScale));
+                              midaTraDAQ.eBridgeProperties.verticalScale));
 
                             Send[TempStartBand + 6 - StartBand] = ByteSignal;
                         }//for
@@ -86,9 +89,9 @@ namespace midaTra
             string Source1 = DataStream;
             int skipCounter = 1;
 
-            if (midaTraDAQ.midaTraProperties.sampleRate != 1000)
+            if (midaTraDAQ.eBridgeProperties.sampleRate != 1000)
 
-                skipCounter = (int)midaTraDAQ.midaTraProperties.sampleRate / 1000;
+                skipCounter = (int)midaTraDAQ.eBridgeProperties.sampleRate / 1000;
 
             while (midaTraDAQ.SBDAQ1.DaqIsClosed == 0)
             {
@@ -109,7 +112,7 @@ namespace midaTra
                         {
                         
                             ByteSignal = (byte)(FFTout[f] / (DisplayProperties1.VerticalScale *
-                              midaTraDAQ.midaTraProperties.verticalScale));
+                              midaTraDAQ.eBridgeProperties.verticalScale));
 
                             Send[f + 6 - StartBand] = ByteSignal;
                         }
@@ -131,9 +134,9 @@ namespace midaTra
             string Source1 = DataStream;
             int skipCounter = 1;
 
-            if (midaTraDAQ.midaTraProperties.sampleRate != 1000)
+            if (midaTraDAQ.eBridgeProperties.sampleRate != 1000)
 
-                skipCounter = (int)midaTraDAQ.midaTraProperties.sampleRate / 1000;
+                skipCounter = (int)midaTraDAQ.eBridgeProperties.sampleRate / 1000;
 
             while (midaTraDAQ.SBDAQ1.DaqIsClosed == 0)
             {
@@ -156,7 +159,7 @@ namespace midaTra
                         {
 
                             ByteSignal = (byte)(FFTout[f] / (DisplayProperties1.VerticalScale *
-                              midaTraDAQ.midaTraProperties.verticalScale));
+                              midaTraDAQ.eBridgeProperties.verticalScale));
 
                             Send[f + 6 - StartBand] = ByteSignal;
                         }
@@ -177,7 +180,7 @@ namespace midaTra
             else
                 SettingTable1.AddVariable("DataStream", "", DataStream, "", false, false);
 
-            SettingTable1.AddVariable("Signal", "", SignalType, SignalTypeNames, false, false);
+            SettingTable1.AddVariable("Signal", "", SignalType, Basic.SignalTypeNames, false, false);
 
             SettingTable1.AddVariable("V/D", "V", DisplayProperties1.VerticalScale.ToString(), "1µ,2µ,5µ,10µ,20µ,50µ,100µ,200µ,500µ,1m,2m,5m,10m,20m,50m,100m,200m,500m,1,Custom", true, false);
 

@@ -1,5 +1,8 @@
-using midaTra.database;
-using midaTra.valdeLioLinux.SB_Panel;
+using eBridge.database;
+using eBridge.valdeLioLinux.SB_Panel;
+using eBridge;
+using SBPanel = calbeRel.SBPanel;
+using midaTraDAQ = eBridge.eBridgeDAQ;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -32,7 +35,7 @@ namespace midaTra
             {
                 switch (msgType)
                 {
-                    case (int)ClientRequestTypes.GetUserFiles:
+                    case (int)ClientRequestTypes.getUserFiles:
                         GetUserFiles(json);
                         break;
 

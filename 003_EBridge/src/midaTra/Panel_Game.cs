@@ -2,6 +2,10 @@ using System;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using System.IO;
+using eBridge;
+using SBPanel = calbeRel.SBPanel;
+using midaTraDAQ = eBridge.eBridgeDAQ;
+using MidatraProgram = eBridge.EbridgeProgram;
 
 namespace midaTra
 {
@@ -365,7 +369,7 @@ namespace midaTra
                                 // number of ticks in RewardTime, e.g. 2 s at 250 samples/s gives
                                 // 2*250/50 = 10, so a point is added every 10th tick. If that
                                 // product is under 1 the cast gives 0 and the modulo throws.
-                                if (Score % (int)(RewardTime * midaTraDAQ.midaTraProperties.sampleRate / 50d) == 0)
+                                if (Score % (int)(RewardTime * midaTraDAQ.eBridgeProperties.sampleRate / 50d) == 0)
                                     ScoreCounter++;
                             }
                             else
@@ -410,7 +414,7 @@ namespace midaTra
             PanelThread = new System.Threading.Thread(LogicProcess);
         }
 
-        public override void ClientRequest(valdeLioLinux.SB_Panel.ClientRequestData request)
+        public override void ClientRequest(eBridge.valdeLioLinux.SB_Panel.ClientRequestData request)
         {
             // An empty value is a request for choices: each Logic entry is offered "None" plus
             // every BAR panel whose existence status is not 2.

@@ -1,8 +1,11 @@
 using System;
 using System.Text;
-using midaTra.valdeLioLinux.SB_Panel;
+using eBridge.valdeLioLinux.SB_Panel;
 using Newtonsoft.Json.Linq;
 using SB_Filter;
+using eBridge;
+using SBPanel = calbeRel.SBPanel;
+using midaTraDAQ = eBridge.eBridgeDAQ;
 
 namespace midaTra
 {
@@ -44,16 +47,16 @@ namespace midaTra
             if (SignalType == "Respiration-Rate" || SignalType == "Respiration-Depth")
             {
                 HPF = new Filter(0.1 /
-                   midaTraDAQ.midaTraProperties.sampleRate, 2, "Highpass", 0);
+                   midaTraDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
                 LPF = new Filter(40 /
-                     midaTraDAQ.midaTraProperties.sampleRate, 2, "Lowpass", 0);
+                     midaTraDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
             }
             else
             {
                 HPF = new Filter(1 /
-                    midaTraDAQ.midaTraProperties.sampleRate, 2, "Highpass", 0);
+                    midaTraDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
                 LPF = new Filter(5 /
-                     midaTraDAQ.midaTraProperties.sampleRate, 2, "Lowpass", 0);
+                     midaTraDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
             }
 
             ScoreCounter = 0;
@@ -61,9 +64,9 @@ namespace midaTra
             int skipCounter = 1;
             int tempSample = 0;
             int tempSampleRate = 0;
-            if (midaTraDAQ.midaTraProperties.sampleRate != 1000)
+            if (midaTraDAQ.eBridgeProperties.sampleRate != 1000)
            
-                skipCounter = (int)midaTraDAQ.midaTraProperties.sampleRate / 1000;
+                skipCounter = (int)midaTraDAQ.eBridgeProperties.sampleRate / 1000;
             
            if (SignalType == "TEMP")
             {
@@ -141,10 +144,10 @@ namespace midaTra
                     else
                     {
                         SignalValue1 = BarAmp *
-                        midaTraDAQ.midaTraProperties.voltageScale;
+                        midaTraDAQ.eBridgeProperties.voltageScale;
                         ApparentRaw = BarAmp /
                     (DisplayProperties1.VerticalScale *
-                    midaTraDAQ.midaTraProperties.verticalScale);
+                    midaTraDAQ.eBridgeProperties.verticalScale);
 
                     }//if
 
@@ -184,14 +187,14 @@ namespace midaTra
 
 
 
-                    if (Time >= ThresholdTime * midaTraDAQ.midaTraProperties.sampleRate)
+                    if (Time >= ThresholdTime * midaTraDAQ.eBridgeProperties.sampleRate)
                         PanelStatus = 1;
                     else
                         PanelStatus = 0;
 
 
                     if (Time != 0 && (Time % (RewardTime *
-                            midaTraDAQ.midaTraProperties.sampleRate)) == 0)
+                            midaTraDAQ.eBridgeProperties.sampleRate)) == 0)
                     {
                         ScoreCounter++;
                     }//if
@@ -205,7 +208,7 @@ namespace midaTra
                         HistVest[(int)SignalTemp]++;
 
                         if (midaTraDAQ.SBDAQ1.DecodeFIFO.ReadPointer[PanelNumber] % (int)(5 *
-                            midaTraDAQ.midaTraProperties.sampleRate) == 0)
+                            midaTraDAQ.eBridgeProperties.sampleRate) == 0)
                         {
                             double AreaTemp = 0;
                             double TempPercent = 0;
@@ -306,7 +309,7 @@ namespace midaTra
             else
                 SettingTable1.AddVariable("DataStream", "", DataStream, "", false, false);
 
-            SettingTable1.AddVariable("Signal", "", SignalType, SignalTypeNames, false, false);
+            SettingTable1.AddVariable("Signal", "", SignalType, Basic.SignalTypeNames, false, false);
             SettingTable1.AddVariable("Band", "", MultiSelectBand, BandNames + ",Custom", false, true);
             SettingTable1.AddVariable("Threshold Time", "S", Convert.ToString(ThresholdTime), "50m,100m,200m,500m,1,2,3,4,5,10,15,Custom", true, false);
             SettingTable1.AddVariable("Invert", "", Inverted, "No,Yes", false, false);

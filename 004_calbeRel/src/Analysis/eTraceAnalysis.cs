@@ -2,6 +2,7 @@ using eBridge;
 using System;
 using System.Drawing;
 using System.IO;
+using File = System.IO.File;
 
 namespace Analysis
 {

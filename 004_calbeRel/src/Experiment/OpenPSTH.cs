@@ -94,6 +94,8 @@ namespace Experiment {
 		private System.Windows.Forms.HScrollBar hScrollBar1;
 		private System.Windows.Forms.PictureBox PSTHpictureBox;
 		private System.Windows.Forms.TabControl tabControl1;
+		private System.Windows.Forms.TabPage ISI = new System.Windows.Forms.TabPage("ISI Analysis");
+		private System.Windows.Forms.PictureBox ISIpictureBox = new System.Windows.Forms.PictureBox();
 
 		public string PicObj;
 		string SaveResultFileName;
@@ -857,6 +859,14 @@ namespace Experiment {
 
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e) {
 			SaveResultbutton.Enabled=true;
+			// The ISI page: intervals over the whole recording (seconds), drawn for 0 to 1000 ms as SaveISI saves them.
+			if (tabControl1.SelectedIndex == 1) {
+				PSTHControl1.Timefrom = 0;
+				PSTHControl1.TimeTo = PSTHControl1.FileBuffer.RecoringTime / 1000;
+				PSTHControl1.ISITo = 1000;
+				PSTHControl1.ISIRefresh(ref bISI, ref PSTHControl1.FileBuffer);
+				ISIpictureBox.Image = bISI;
+			}
 		}
 
 		private void PSTHChannelComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -1710,6 +1720,9 @@ namespace Experiment {
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.PSTH);
+            this.tabControl1.Controls.Add(this.ISI);
+            this.ISI.Controls.Add(this.ISIpictureBox);
+            this.ISIpictureBox.SetBounds(3, 5, 960, 405);
             this.tabControl1.Location = new System.Drawing.Point(12, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;

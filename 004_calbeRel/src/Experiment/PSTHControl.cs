@@ -965,6 +965,7 @@ namespace Experiment
 
             for (j = FileBuffer.TrialFrom; j <= FileBuffer.TrialTo; j++)
             {
+                LastTime = 0; // intervals stay within a trial (the previous trial's last spike would give a negative one)
                 for (Time = From1; Time < To1; Time++)
                 {
                     if ((FileBuffer.CurrentChannelNumber & FileBuffer.Data[j][Time]) > 0)

@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Media;
-using System.Windows.Controls;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;

@@ -1,5 +1,3 @@
-using AForge.Video.DirectShow;
-using DataBaseLib;
 using eBridge;
 using calbeRel;
 using Experiment;
@@ -12,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using System.Windows.Media.TextFormatting;
 using static eBridge.Basic;
 using Control = System.Windows.Forms.Control;
 using Font = System.Drawing.Font;

@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using File = System.IO.File;
 using System.Threading;
 using eBridge;
 using static eBridge.Basic;
-using static eBridge.EAB_Command_Definition;
-using static eBridge.DAButility;
-using static eBridge.EMUtility;
-using static eBridge.AD_CheckTime_Struct;
-using Server;
 using System.Collections.Generic;
 
 namespace Experiment

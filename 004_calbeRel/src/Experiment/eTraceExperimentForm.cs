@@ -4,18 +4,10 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using Accord;
-using Accord.MachineLearning;
-using Accord.Math;
-using Accord.Statistics;
-using Accord.Statistics.Distributions.Univariate;
-using Accord.Statistics.Distributions.DensityKernels;
-using Accord.Statistics.Models.Fields;
-using Accord.Statistics.Models.Fields.Functions;
+using File = System.IO.File;
 using System.Runtime.CompilerServices;
 
 using eBridge;
-using DataBaseLib;
 
 namespace Experiment
 {

@@ -27,7 +27,7 @@ namespace calbeRel
 		public int NoiseTimer = 0;
 		public int Status = 0;
 		// Pointers
-		public nint[] AudioData = new nint[100];
+		public IntPtr[] AudioData = new IntPtr[100];
         public SBPanel.DataMixer[] DataMixer1 = new SBPanel.DataMixer[0];
 
         public Audio(int sampleRate = 50000)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using eBridge;
+using File = System.IO.File;
 using System.Drawing;
 using System.Threading;
 using Newtonsoft.Json;

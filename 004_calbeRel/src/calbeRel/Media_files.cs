@@ -11,6 +11,7 @@ namespace calbeRel
     using AxWMPLib;
     using AxShockwaveFlashObjects;
     using eBridge;
+    using File = System.IO.File;
     using calbeRel;
 
     public class Flash : SB_Media

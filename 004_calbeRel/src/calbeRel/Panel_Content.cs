@@ -6,9 +6,9 @@ using System.Media;
 using System.IO;
 
 using Newtonsoft.Json.Linq;
-using DataBaseLib;
 using System.Drawing.Imaging;
 using eBridge;
+using File = System.IO.File;
 using System.Drawing;
 using calbeRel.Properties;
 

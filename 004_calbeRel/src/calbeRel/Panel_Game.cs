@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using AxShockwaveFlashObjects;
 using eBridge;
+using File = System.IO.File;
 using Accord.Video.FFMPEG;
 using Accord.Math;
 using AxWMPLib;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using eBridge;
+using File = System.IO.File;
 using AxWMPLib;
 using Newtonsoft.Json.Linq;
 using AxShockwaveFlashObjects;

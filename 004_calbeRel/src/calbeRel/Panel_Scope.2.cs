@@ -16,21 +16,15 @@ using System.Net.Sockets;
 using NAudio.Wave;
 using NAudio.Wave.SampleProviders;
 using NAudio.Dsp;
-using System.Windows.Media;
-using static calbeRel.SettingTable;
+using static eBridge.SettingTable;
 using System.Diagnostics.Eventing.Reader;
 using eBridge;
-using static calbeRel.Form_TrialTitle;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
-using System.Windows.Media.Media3D;
 using System.Net.NetworkInformation;
-using System.Windows.Media.TextFormatting;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Resources;
-using static calbeRel.FileEncoder;
 using static calbeRel.FileDecoder;
-using DataBaseLib;
 
 namespace calbeRel
 {

@@ -15,6 +15,12 @@ namespace calbeRel
 {
     public partial class Panel_Scope : SBPanel
     {
+        /// <summary>
+        /// An empty scope, for subclasses (HospitalEEG) that set it up themselves.
+        /// </summary>
+        public Panel_Scope()
+        {
+        }
         public Panel_Scope(Form form, Form form2, JObject JData): base()
         {
             PanelData = JData;

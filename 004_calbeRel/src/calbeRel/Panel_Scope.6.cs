@@ -4,9 +4,6 @@ using System.IO;
 using MathNet.Numerics.IntegralTransforms;
 
 
-using DataBase;
-using SB_Format;
-using MatrixV5Format;
 using eBridge;
 using static eBridge.Basic;
 using static eBridge.eBridgeDAQ;

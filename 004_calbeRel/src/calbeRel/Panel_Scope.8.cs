@@ -6,7 +6,6 @@ using calbeRel;
 using csmatio.types;
 using csmatio.io;
 using System.IO;
-using DataBaseLib;
 using MathNet;
 using MathNet.Numerics;
 

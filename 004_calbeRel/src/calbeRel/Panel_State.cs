@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using eBridge;
 
 namespace calbeRel
 {
@@ -25,6 +26,7 @@ namespace calbeRel
             // Placeholder number. If the loaded data never sets StateNumber, it stays 1000 and the
             // renumbering prompt below will fire.
             State1.StateNumber = 1000;
+            if (SBPanel.StateFolders == null) Panel_Scene.FindStateFolders();
             Init(this.PanelData);
             ThreadStatus = false;
             // The counter is incremented before the comparison, so a new state is expected to
@@ -77,6 +79,18 @@ namespace calbeRel
             TotalStates++;
 
             this.Init0(Command);
+        }
+
+        public override void Init(JObject JData)
+        {
+            foreach (var property in JData)
+                State1.DecodeCommand(property.Key + "=" + property.Value);
+            if (State1.TimeOut == "")
+            {
+                State1.TimeOut = "2000-1";
+            }
+            TotalStates++;
+            base.Init(JData);
         }
 
         public override void Clear()

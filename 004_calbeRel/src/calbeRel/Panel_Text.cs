@@ -22,6 +22,22 @@ namespace calbeRel
         /// Compiled report expressions. Only index 0 is used by the shown report code.
         /// </summary>
         public QExpression[] Qexpression1 = new QExpression[100]; // index is inside of Text panel
+        /// <summary>
+        /// Off Windows PDFsharp has no system fonts: every face is drawn with DejaVu Sans (bold and
+        /// italic simulated).
+        /// </summary>
+        class PdfFontResolver : PdfSharp.Fonts.IFontResolver
+        {
+            public PdfSharp.Fonts.FontResolverInfo ResolveTypeface(string familyName, bool bold, bool italic)
+            { return new PdfSharp.Fonts.FontResolverInfo("DejaVuSans", bold, italic); }
+            public byte[] GetFont(string faceName)
+            { return File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf"); }
+        }
+        static Panel_Text()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix && PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfFontResolver();
+        }
         public Panel_Text(Form form, Form form2, JObject JData)
         {
             PanelMode = "Text";
@@ -521,8 +537,8 @@ namespace calbeRel
             page.TrimMargins.Left = 50; 
 
             XGraphics xgrph = XGraphics.FromPdfPage(page);
-            XFont TitleFont = new XFont("Verdana", 10, XFontStyle.Bold);
-            XFont ResultFont = new XFont("Verdana", 10, XFontStyle.Regular);
+            XFont TitleFont = new XFont("Verdana", 10, XFontStyleEx.Bold);
+            XFont ResultFont = new XFont("Verdana", 10, XFontStyleEx.Regular);
             XPen xbrush = new XPen(XColors.DarkGray);
             XPen xbrush1 = new XPen(XColor.FromArgb(255, 214, 106));
             XPen xbrush2 = new XPen(XColor.FromArgb(253, 194, 0));
@@ -608,8 +624,8 @@ namespace calbeRel
                 PdfPage page;
                 XGraphics xgrph;
                 XFont Font;
-                XFont ResultFont = new XFont("Verdana", 7.5, XFontStyle.Regular);
-                XFont ResultFont1 = new XFont("Verdana", 5, XFontStyle.Regular);
+                XFont ResultFont = new XFont("Verdana", 7.5, XFontStyleEx.Regular);
+                XFont ResultFont1 = new XFont("Verdana", 5, XFontStyleEx.Regular);
                 // This starts as one null entry. If the functions file is missing or empty, the
                 // page loop only sees that null and skips it, so the pages are saved with no
                 // values.
@@ -736,8 +752,8 @@ namespace calbeRel
                     XGraphics xgrph = XGraphics.FromPdfPage(page);
 
                     XFont Font;
-                    XFont TitleFont = new XFont("Verdana", 10, XFontStyle.Bold);
-                    XFont ResultFont1 = new XFont("Verdana", 7.5, XFontStyle.Regular);
+                    XFont TitleFont = new XFont("Verdana", 10, XFontStyleEx.Bold);
+                    XFont ResultFont1 = new XFont("Verdana", 7.5, XFontStyleEx.Regular);
                     Sum = 0;
                     for (int j = 0; j < 4; j++)
                     {
@@ -802,7 +818,7 @@ namespace calbeRel
                     XGraphics xgrph = XGraphics.FromPdfPage(page);
 
                     XFont Font;
-                    XFont ResultFont1 = new XFont("Verdana", 7.5, XFontStyle.Regular);
+                    XFont ResultFont1 = new XFont("Verdana", 7.5, XFontStyleEx.Regular);
                     int cn = 0;
                     // Only the first event column is read. With three bands per channel, rows 0-5
                     // cover the first two channels and go in the left column, and rows 6-11 cover

@@ -7,7 +7,6 @@ using Accord.Video.FFMPEG;
 using System.Drawing;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using DataBaseLib;
 using eBridge;
 using calbeRel.Properties;
 

@@ -11,6 +11,7 @@ namespace calbeRel
         #region Private Variables
 
         private static System.Threading.Mutex Mutex1;
+        private static FileStream InstanceLock;
 
         #endregion
 
@@ -42,6 +43,10 @@ namespace calbeRel
             Boolean FirstInstance;
             // The named mutex, keyed by product name, detects a second copy of the program.
             Mutex1 = new System.Threading.Mutex(true, Application.ProductName.ToString(), out FirstInstance);
+            // Mono keeps named mutexes inside one process, so a lock on a file in the temp folder,
+            // held while the program runs, is what other processes see.
+            InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try { InstanceLock.Lock(0, 1); } catch (IOException) { FirstInstance = false; }
             if (!FirstInstance)
             {
                 MessageBox.Show(Application.ProductName.ToString() + " is already running");

@@ -1,10 +1,9 @@
 using System;
-using BioFeedback;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using eBridge;
-using eBridge.Addons;
+using File = System.IO.File;
 using System.Diagnostics;
 using System.Threading;
 using System.Net.Sockets;
@@ -54,9 +53,9 @@ namespace calbeRel
 
 			ScoreBmp = new Bitmap(Width, Height0);
 			ScoreGraph = Graphics.FromImage(ScoreBmp);
-			if (Directory.Exists(BioFeedback.BioFeedback.ProtocolPath + @"\RubyGame\"))
+			if (Directory.Exists(BioFeedback.ProtocolPath + @"\RubyGame\"))
 			{
-				string[] files = Directory.GetDirectories(BioFeedback.BioFeedback.ProtocolPath + @"\RubyGame\");
+				string[] files = Directory.GetDirectories(BioFeedback.ProtocolPath + @"\RubyGame\");
 				for (int ijk = 0; ijk < files.Length; ijk++)
 				{
 						
@@ -71,9 +70,9 @@ namespace calbeRel
 		public void LoadFile(string FolderName)
 		{
 			string fils = "";
-			if (Directory.Exists(Path.Combine(BioFeedback.BioFeedback.ProtocolPath, Path.Combine("RubyGame",  FolderName))))
+			if (Directory.Exists(Path.Combine(BioFeedback.ProtocolPath, Path.Combine("RubyGame",  FolderName))))
 			{
-				string[] file = Directory.GetFiles(Path.Combine(BioFeedback.BioFeedback.ProtocolPath, Path.Combine("RubyGame",FolderName)));
+				string[] file = Directory.GetFiles(Path.Combine(BioFeedback.ProtocolPath, Path.Combine("RubyGame",FolderName)));
 				for (int iter = 0; iter < file.Length; iter++)
 				{
 					// The first file whose path contains ".exe" is launched; if none matches, fils
@@ -100,7 +99,7 @@ namespace calbeRel
 		}
 		public void Remove()
 		{
-			if (BioFeedback.BioFeedback.RunningPlay)
+			if (BioFeedback.RunningPlay)
 			{
 				ThreadAbort = true;
 				System.Threading.Thread.Sleep(500);
@@ -120,7 +119,7 @@ namespace calbeRel
 			Listenerreadthread.Start();
 		    while (eBridgeDAQ.DaqIsClosed == 0 && !ThreadAbort)
 			{
-				if (BioFeedback.BioFeedback.RunningPlay)
+				if (BioFeedback.RunningPlay)
                 {
 					// Channels are checked in turn with a 200 ms sleep each, so one full pass
 					// takes 600 ms; a later channel overwrites the input set by an earlier one.

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AxWMPLib;
 using System.Data.SqlClient;
-using System.Configuration.Install;
 using System.Drawing;
 using System.Drawing.Imaging;
 
@@ -14,13 +13,6 @@ using InTheHand.Net.Sockets;
 
 using Microsoft.Win32;
 
-using eACalibrate;
-using eDataEditor;
-using eReview;
-using eScope;
-using eSorter;
-using CBV;
-using KDatabase;
 
 namespace calbeRel
 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Drawing;
 using static calbeRel.SBPanel;
 
 namespace calbeRel
@@ -28,6 +29,366 @@ namespace calbeRel
         public virtual void StartButtonClick()
         {
 
+        }
+
+        public virtual void Refresh()
+        {
+            // A failed redraw is ignored and leaves the last image shown.
+            if (PicBox != null)
+            {
+                try
+                {
+                    PicBox.Image = BMP;
+                    PicBox.Refresh();
+                }
+                catch { }
+            }
+        }
+
+        /// <summary>
+        /// The default background: the horizontal gradient, kept in Anim[0] for Clear0.
+        /// </summary>
+        public virtual void BackgroundColoring()
+        {
+            Backgroudncoloring0();
+            Bitmap OriginalBMPH = new Bitmap(Width, Height);
+            using (Graphics g = Graphics.FromImage(OriginalBMPH))
+                for (int c = 0; c < Width; c++)
+                    g.DrawLine(new Pen(HorizontalLineStyle[c]), c, 0, c, Height);
+            Anim[0] = OriginalBMPH;
+        }
+
+        /// <summary>
+        /// Blue gradients across the height and the width (dark at the edges), and a new BMP and
+        /// Graph of the panel size. Width and Height must be at least 2.
+        /// </summary>
+        public void Backgroudncoloring0()
+        {
+            VerticalLineStyle = new Color[Height];
+            HorizontalLineStyle = new Color[Width];
+            double B = 409.6 / Height;
+            for (int i = 0; i < (Height / 2); i++)
+            {
+                int Clr = (int)(B * i);
+                VerticalLineStyle[i] = Color.FromArgb(0, Clr / 8, Clr);
+                VerticalLineStyle[Height - i - 1] = Color.FromArgb(0, Clr / 8, Clr);
+            }
+            VerticalLineStyle[Height / 2] = VerticalLineStyle[(Height / 2) - 1];
+            B = 409.6 / Width;
+            for (int i = 0; i < (Width / 2); i++)
+            {
+                int Clr = (int)(B * i);
+                HorizontalLineStyle[i] = Color.FromArgb(0, Clr / 8, Clr);
+                HorizontalLineStyle[Width - i - 1] = Color.FromArgb(0, Clr / 8, Clr);
+            }
+            HorizontalLineStyle[Width / 2] = HorizontalLineStyle[(Width / 2) - 1];
+            BMP = new Bitmap(Width, Height);
+            Graph = Graphics.FromImage(BMP);
+        }
+
+        /// <summary>
+        /// Draws the background image back; on failure it waits 1 ms and tries once more.
+        /// </summary>
+        public virtual void Clear0()
+        {
+            if (Anim[0] != null)
+            {
+                try { Graph.DrawImage(Anim[0], 0, 0); }
+                catch
+                {
+                    System.Threading.Thread.Sleep(1);
+                    Graph.DrawImage(Anim[0], 0, 0);
+                }
+            }
+        }
+
+        public virtual void Clear(bool IsThreadSender)
+        {
+            Clear0();
+            IsRefreshNeeded = false;
+        }
+
+        /// <summary>
+        /// While playback runs the worker thread draws, so nothing is cleared here.
+        /// </summary>
+        public virtual void Clear()
+        {
+            if (!BioFeedback.RunningPlay)
+                Clear(true);
+        }
+
+        public virtual void Remove()
+        {
+            if (PicBox != null && PicBox.Parent != null)
+                PicBox.Parent.Controls.Remove(PicBox);
+        }
+
+        /// <summary>
+        /// Negative sizes become 0. BMP keeps its size until BackgroundColoring runs.
+        /// </summary>
+        public virtual void Resize(int W, int H)
+        {
+            Width = W > 0 ? W : 0;
+            Height = H > 0 ? H : 0;
+            PicBox.Size = new Size(Width, Height);
+        }
+
+        public virtual void SaveSetting(ref Newtonsoft.Json.Linq.JObject AllPanelsData, int index)
+        {
+            SaveSetting0(ref AllPanelsData, index);
+        }
+
+        public virtual void SettingTableProcess()
+        {
+            SettingTableProcess0();
+        }
+
+        /// <summary>
+        /// Applies the changed settings that every panel shares (those Init0 reads and
+        /// AddVariable0 adds). A value equal to the current one is skipped, so a panel that
+        /// handled it first is not disturbed. All change marks are cleared at the end.
+        /// </summary>
+        public void SettingTableProcess0()
+        {
+            bool SignalChanged = false;
+            for (int i = 0; i < SettingTable1.MemoryAllocationNumber; i++)
+            {
+                eBridge.SettingTable.SettingVariable v = SettingTable1.VariablePoint[i];
+                if (!v.Changed) continue;
+                string name = v.Name.ToUpper();
+                if (name == "NAME") Name = v.ValueString;
+                else if (name == "SCRIPT") Content = v.ValueString;
+                // Place and size apply to a window; a headless panel (eBridge server) has none.
+                else if ((name == "X" || name == "Y") && PicBox != null)
+                    Move(name == "X" ? (int)v.Value : Xposition, name == "Y" ? (int)v.Value : Yposition);
+                else if (PicBox != null && ((name == "W" && (int)v.Value != Width) || (name == "H" && (int)v.Value != Height)))
+                {
+                    Resize(name == "W" ? (int)v.Value : Width, name == "H" ? (int)v.Value : Height);
+                    BackgroundColoring();
+                }
+                else if (name == "DATASTREAM" && PanelMode != "File" && ScopeType != "HospitalEEG" && DataStream != v.ValueString)
+                {
+                    DataStreamReset = true;
+                    DataStream = v.ValueString;
+                    if (!BioFeedback.RunningPlay) DataStreamProcess();
+                }
+                else if (name == "BAND" && Band != v.ValueString)
+                {
+                    Band = MultiSelectBand = v.ValueString;
+                    BandProcess(MultiSelectBand.Split(',')[0]);
+                }
+                else if (name == "SIGNAL" && SignalType != v.ValueString)
+                {
+                    SignalType = v.ValueString;
+                    SignalChanged = true;
+                }
+                else if (name == "WINDOW TIME" && FFTtime != v.Value)
+                {
+                    FFTtime = v.Value;
+                    ClearFFTBuffer();
+                }
+                else if (name == "INVERT")
+                {
+                    Inverted = v.ValueString;
+                    Invert = Inverted == "Yes" ? -1 : 1;
+                }
+                else if (name == "THRESHOLD")
+                {
+                    LevelPercent = v.ValueString;
+                    if (LevelPercent != "Manual") Percent = Convert.ToDouble(LevelPercent.Replace('%', ' ')) / 100;
+                }
+                else if (name == "THRESHOLDA") Threshold[0] = v.Value;
+                else if (name == "THRESHOLDB") Threshold[1] = v.Value;
+                else if (name == "THRESHOLD TIME") ThresholdTime = v.Value;
+                else if (name == "REWARD TIME") RewardTime = v.Value;
+                else if (name == "V/D") DisplayProperties1.VerticalScale = v.Value;
+                else if (name == "T/D") DisplayProperties1.HorizentalScale = v.Value;
+                else if (name == "OFFSET") DisplayProperties1.SignalVerticalOffset = v.Value;
+                else if (name == "HPF" || name == "TC") HPFCutoff = v.Value;
+                else if (name == "LPF" || name == "HF") LPFCutoff = v.Value;
+                v.Changed = false;
+            }
+            SettingTable1.ChangeSetting = 0;
+            IsRefreshNeeded = true;
+            if (SignalChanged) FixDefaultSettings();
+        }
+
+        /// <summary>
+        /// The choice lists of the settings (V/D steps, units…) depend on SignalType, so the
+        /// table is built again by AddVariable for the current values.
+        /// </summary>
+        public void FixDefaultSettings()
+        {
+            SettingTable1.MemoryAllocationNumber = 0;
+            SettingTable1.VariablePoint = new eBridge.SettingTable.SettingVariable[1];
+            AddVariable();
+        }
+
+        /// <summary>
+        /// Reads a band such as "Alpha(8-12)" into StartBand/StopBand and returns 0. A name
+        /// without a range (the formula "AlphaTheta", or an HRV band) goes to BandFormula and
+        /// returns 1.
+        /// </summary>
+        public int BandProcess(string BandStr)
+        {
+            string[] parts = BandStr.Split('(', '-', ')');
+            int a, b;
+            if (parts.Length > 2 && int.TryParse(parts[1], out a) && int.TryParse(parts[2], out b))
+            {
+                StartBand = a;
+                StopBand = b;
+                BandFormula = "";
+                return 0;
+            }
+            BandFormula = BandStr.Trim();
+            return 1;
+        }
+
+        /// <summary>
+        /// Clears the sums and amplitudes of the first 500 bins and restarts the window fill.
+        /// </summary>
+        public virtual void ClearFFTBuffer()
+        {
+            FFTStartTimer = -1;
+            for (int i = 0; i < 500; i++)
+            {
+                SumReal[i] = 0;
+                SumImg[i] = 0;
+                FFTout[i] = 0;
+            }
+            FFTStartTimer = 0;
+        }
+
+        /// <summary>
+        /// Sliding DFT of one FIFO channel over DelayTime seconds, as DataMixer.SimpleFFTVolt:
+        /// FFTout[i] holds the amplitude (in counts) of i Hz for StartBand..StopBand.
+        /// </summary>
+        public void SimpleFFTVolt(int n, int Channel, int StartBand, int StopBand, double DelayTime, int DownSample)
+        {
+            double rate = eBridge.eBridgeDAQ.eBridgeProperties.sampleRate;
+            SlidingFFT(eBridge.eBridgeDAQ.DecodeFIFO, n, Channel, StartBand, StopBand, (int)(DelayTime * rate), DownSample, 2.0d * Math.PI / rate);
+        }
+
+        /// <summary>
+        /// The same on the beat-rate channel of the HRV FIFO, over HRVWindowSize beats: bin k is
+        /// k cycles per window, the bins HRVProperties.HRVFreqBinIndex groups into VLF/LF/HF.
+        /// </summary>
+        public void HRVFFTVolt(int n)
+        {
+            int N = (int)HRVProperties.HRVWindowSize;
+            SlidingFFT(eBridge.eBridgeDAQ.SBDAQ1.HRVDecodeFifo, n, 0, 0, HRVProperties.HRVFreqBinIndex[3], N, 1, 2.0d * Math.PI / N);
+        }
+
+        /// <summary>
+        /// Adds the newest sample to the sums of each bin and, once the window (Window samples,
+        /// read every DownSample) is full, removes the one that leaves; W is the phase step per
+        /// sample and bin.
+        /// </summary>
+        void SlidingFFT(FiFo.DecodeFIFOs fifo, int n, int ch, int StartBand, int StopBand, int Window, int DownSample, double W)
+        {
+            if (FFTStartTimer == -1) return;
+            int Xhalf = n - Window;
+            if (Xhalf < 0) Xhalf += fifo.FIFOSize;
+            double Out = fifo.DataChannel[ch, n], HalfOut = fifo.DataChannel[ch, Xhalf];
+            for (int i = StartBand; i <= StopBand; i++)
+            {
+                SumReal[i] += Math.Cos(W * i * n) * Out;
+                SumImg[i] += Math.Sin(W * i * n) * Out;
+                if (FFTStartTimer == Window / DownSample)
+                {
+                    SumReal[i] -= Math.Cos(W * i * Xhalf) * HalfOut;
+                    SumImg[i] -= Math.Sin(W * i * Xhalf) * HalfOut;
+                    FFTout[i] = Math.Sqrt(SumReal[i] * SumReal[i] + SumImg[i] * SumImg[i]) * 2 * DownSample / Window;
+                    if (i == 0) FFTout[i] /= 2;
+                }
+            }
+            if (FFTStartTimer != Window / DownSample) FFTStartTimer++;
+        }
+
+        /// <summary>
+        /// Running mean (DC level, sign kept) of buf over the Window samples up to n; until
+        /// Window samples are in, the mean of those so far. ClearFFTBuffer restarts it.
+        /// </summary>
+        public double FastDCValue2(int[] buf, int n, int Window, double SampleRate)
+        {
+            SumReal[0] += buf[n];
+            if (FFTStartTimer == Window) SumReal[0] -= buf[n - Window];
+            else FFTStartTimer++;
+            return SumReal[0] / FFTStartTimer;
+        }
+
+        public virtual void Object_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                if (BioFeedback.EditMode)
+                {
+                    X1 = e.X; Y1 = e.Y;
+                    BioFeedback.AllowChange = true;
+                    BioFeedback.SelectedObjectNumber = PanelNumber - 1;
+                }
+            }
+            if (e.Button == MouseButtons.Right)
+            {
+                SettingTable1.ShowVariableWindow(MenuXposition, MenuYposition, this);
+            }
+        }
+
+        public virtual void Object_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (BioFeedback.EditMode)
+                EditPanel(e);
+        }
+
+        /// <summary>
+        /// Edit mode: with no drag the pointer picks the zone (CheckMouseLocation) into
+        /// BioFeedback.Location; a left drag then moves the panel or the picked edges. e is
+        /// relative to the panel, so each step uses its offset from the press point.
+        /// </summary>
+        public void EditPanel(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || !BioFeedback.AllowChange)
+            {
+                BioFeedback.Location = CheckMouseLocation(e.X, e.Y);
+                return;
+            }
+            string L = BioFeedback.Location.ToUpper();
+            int dx = e.X - X1, dy = e.Y - Y1;
+            int X = Xposition, Y = Yposition, W = Width, H = Height;
+            if (L == "MOVE") { X += dx; Y += dy; }
+            if (L.StartsWith("RIGHT")) W = e.X;
+            if (L.StartsWith("LEFT")) { X += dx; W -= dx; }
+            if (L.EndsWith("DOWN")) H = e.Y;
+            if (L.EndsWith("UP")) { Y += dy; H -= dy; }
+            if (X != Xposition || Y != Yposition) Move(X, Y);
+            if (W != Width || H != Height) Resize(W, H);
+        }
+
+        /// <summary>
+        /// Ends an edit drag: the new place and size go into the settings (SaveSetting0 reads
+        /// them), the panel is redrawn at its size and the template is saved.
+        /// </summary>
+        public virtual void Object_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (BioFeedback.EditMode && BioFeedback.AllowChange)
+            {
+                SettingTable1.ChangeValue("X", Xposition);
+                SettingTable1.ChangeValue("Y", Yposition);
+                SettingTable1.ChangeValue("W", Width);
+                SettingTable1.ChangeValue("H", Height);
+                BackgroundColoring();
+                Clear();
+                Refresh();
+                Program.valdeLioForm1.BioFeedBack1.AutomaticSave();
+            }
+            BioFeedback.AllowChange = false;
+            BioFeedback.Location = "";
+            form1.Cursor = Cursors.Default;
+        }
+
+        public virtual void Object_MouseLeave(object sender, EventArgs e)
+        {
+            form1.Cursor = Cursors.Default;
         }
 
         /// <summary>

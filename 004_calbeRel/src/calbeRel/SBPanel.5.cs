@@ -12,7 +12,7 @@ namespace calbeRel
         /// MaxPosition and LastMaxPosition between samples, so one instance must stay with one
         /// signal.
         /// </summary>
-        public class SpikeWindow
+        public partial class SpikeWindow
         {
             public byte Triger = 0;
             public byte Level2Crossed = 0;

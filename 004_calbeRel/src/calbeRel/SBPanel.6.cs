@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using eBridge;
 using SB_Filter;
 using calbeRel;
-using static eBridge.eBridgeDAQ.eBridgeProperties;
 
 
 namespace calbeRel
@@ -164,7 +163,7 @@ namespace calbeRel
                 // equals the first sample, and with k = 1, old = 10 and x = 20 it becomes 15. Once
                 // ReadPointer reaches sampleRate, the offset is frozen until the pointer wraps
                 // around.
-                if (ReadPointer < sampleRate)
+                if (ReadPointer < eBridgeDAQ.eBridgeProperties.sampleRate)
                     AsecDCOffset = Data / (ReadPointer + 1) + ReadPointer * AsecDCOffset / (ReadPointer + 1);
 
                 // The offset is cast to int before it is subtracted, so a fractional part of it
@@ -187,7 +186,7 @@ namespace calbeRel
             public double GSRMix(int ReadPointer, int Invert, string Type)
             {
                 SimpleFFTVolt(ReadPointer, 0, 0, 1, 1);
-                double Volt = FFTValue * voltageScale;
+                double Volt = FFTValue * eBridgeDAQ.eBridgeProperties.voltageScale;
                  Data = 0;
                 // A zero reading leaves Data at 0 to avoid dividing by zero.
                 if (Volt != 0)
@@ -468,11 +467,11 @@ namespace calbeRel
 
                 // DelayTime is converted from seconds to samples. With sampleRate 1000 and
                 // DelayTime 1, the window holds 1000 samples.
-                DelayTime = (int)(DelayTime * sampleRate);
+                DelayTime = (int)(DelayTime * eBridgeDAQ.eBridgeProperties.sampleRate);
 
                 if (FFTStartTimer != -1)
                 {
-                    double W = 2.0d * Math.PI * DownSample / sampleRate;
+                    double W = 2.0d * Math.PI * DownSample / eBridgeDAQ.eBridgeProperties.sampleRate;
 
 
                     // Index of the sample that leaves the window, wrapped around the circular
@@ -563,7 +562,7 @@ namespace calbeRel
 
                 if (IMPFFTStartTimer != -1)
                 {
-                    double W = 2.0d * Math.PI * DownSample / sampleRate;
+                    double W = 2.0d * Math.PI * DownSample / eBridgeDAQ.eBridgeProperties.sampleRate;
 
 
                     int Xhalf = n - DelayTime;
@@ -615,7 +614,7 @@ namespace calbeRel
 
                 // The reading is recomputed on every call. Before the window first fills, it is
                 // based on IMPFFTout's previous value.
-                ImpedanceValue  = IMPFFTout * voltageScale * Math.Pow(10, 9) * 0.038 - 5132;
+                ImpedanceValue  = IMPFFTout * eBridgeDAQ.eBridgeProperties.voltageScale * Math.Pow(10, 9) * 0.038 - 5132;
             }
 
             /// <summary>
@@ -630,11 +629,11 @@ namespace calbeRel
 
                 int TargetFrequency = 50;
 
-                DelayTime = (int)(DelayTime*sampleRate);
+                DelayTime = (int)(DelayTime*eBridgeDAQ.eBridgeProperties.sampleRate);
 
                 if (NoiseStartTimer != -1)
                 {
-                    double W = 2.0d * Math.PI * DownSample / sampleRate;
+                    double W = 2.0d * Math.PI * DownSample / eBridgeDAQ.eBridgeProperties.sampleRate;
 
 
                     int Xhalf = n - (int)DelayTime;
@@ -686,7 +685,7 @@ namespace calbeRel
 
 
 
-                Noise50Value= FFTout * voltageScale * Math.Pow(10, 6); ;
+                Noise50Value= FFTout * eBridgeDAQ.eBridgeProperties.voltageScale * Math.Pow(10, 6); ;
            
             }
 
@@ -747,8 +746,8 @@ namespace calbeRel
                 TrialLength = TrialLength0;
                 // Cutoffs are given in Hz and normalised by sampleRate. For example, 1 Hz at 1000
                 // Hz becomes 0.001.
-                HPF = new SB_Filter.Filter((double)HPFCutoff / sampleRate, 2, "Highpass", 0);
-                LPF = new SB_Filter.Filter((double)LPFCutoff / sampleRate, 2, "Lowpass", 0);
+                HPF = new SB_Filter.Filter((double)HPFCutoff / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
+                LPF = new SB_Filter.Filter((double)LPFCutoff / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
                 ERPdataSum = new double[TrialLength];
                 for (int i = 0; i < ERPdataSum.Length; i++)
                 {
@@ -774,8 +773,8 @@ namespace calbeRel
                     // The buffer index is mapped to pixels through Hscale * horizentalScale.
                     // Several indices can fall on one pixel, and then their range is drawn as a
                     // bar.
-                    int x1 = (int)(i / (Hscale * horizentalScale));
-                    int x2 = (int)((i+1) / (Hscale * horizentalScale));
+                    int x1 = (int)(i / (Hscale * eBridgeDAQ.eBridgeProperties.horizentalScale));
+                    int x2 = (int)((i+1) / (Hscale * eBridgeDAQ.eBridgeProperties.horizentalScale));
                     // Divides by trialCounter. That counter is raised after every Draw call, not
                     // once per trial, and a value of 0 gives infinity or NaN.
                     double val = ERPdataSum[i]/trialCounter;
@@ -876,8 +875,8 @@ namespace calbeRel
               
             public DataMixer_Spike(double HPFCutoff, double LPFCutoff )
             {
-                HPF = new SB_Filter.Filter((double)HPFCutoff / sampleRate, 2, "Highpass", 0);
-                LPF = new SB_Filter.Filter((double)LPFCutoff / sampleRate, 2, "Lowpass", 0);
+                HPF = new SB_Filter.Filter((double)HPFCutoff / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
+                LPF = new SB_Filter.Filter((double)LPFCutoff / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
 
                 // Only the first four level colours are set. LevelColor[4] stays as the default
                 // empty Color.
@@ -1162,8 +1161,8 @@ namespace calbeRel
             public DataMixer_RatHRV()
             {
                 IsRatRRI = true;
-                HPF = new SB_Filter.Filter((double)50 / sampleRate, 2, "Highpass", 0);
-                LPF = new SB_Filter.Filter((double)170 / sampleRate, 2, "Lowpass", 0);
+                HPF = new SB_Filter.Filter((double)50 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
+                LPF = new SB_Filter.Filter((double)170 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
 
                 ThresholdSum = 0;
                 ThresholdSqr = 0;
@@ -1196,8 +1195,8 @@ namespace calbeRel
          
             public DataMixer_HRV()
             {
-                HPF = new SB_Filter.Filter((double)5 / sampleRate, 2, "Highpass", 0);
-                LPF = new SB_Filter.Filter((double)17 / sampleRate, 2, "Lowpass", 0);
+                HPF = new SB_Filter.Filter((double)5 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
+                LPF = new SB_Filter.Filter((double)17 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
 
                 ThresholdSum = 0;
                 ThresholdSqr = 0;
@@ -1278,7 +1277,7 @@ namespace calbeRel
             /// One second's worth of samples. It uses sampleRate as it is when the object is
             /// constructed.
             /// </summary>
-            private double TimeWindow = 1 * sampleRate;
+            private double TimeWindow = 1 * eBridgeDAQ.eBridgeProperties.sampleRate;
             private int Time = 0;
             private int RealTime = 0;
             public bool IsRatRRI = false;
@@ -1289,8 +1288,8 @@ namespace calbeRel
             public double ThresholdSqr = 0;
             public DataMixer_RRI()
             {
-                HPF = new SB_Filter.Filter((double)5 / sampleRate, 2, "Highpass", 0);
-                LPF = new SB_Filter.Filter((double)17 / sampleRate, 2, "Lowpass", 0);
+                HPF = new SB_Filter.Filter((double)5 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Highpass", 0);
+                LPF = new SB_Filter.Filter((double)17 / eBridgeDAQ.eBridgeProperties.sampleRate, 2, "Lowpass", 0);
 
                 ThresholdSum = 0;
                 ThresholdSqr = 0;

@@ -9,8 +9,6 @@ using System.Numerics;
 using csmatio.types;
 using csmatio.io;
 using Evaluant.Calculator;
-using SB_Signal_Processing;
-using Server;
 using System.Windows;
 
 namespace calbeRel
@@ -469,7 +467,7 @@ namespace calbeRel
             public static int[] HRVFreqBinIndex = { 1, 3, 10 ,26};
         }
 
-        public class LineSettings
+        public partial class LineSettings
         {
             public Color[] ColorList = new Color[100];
             public int mode;
@@ -516,7 +514,7 @@ namespace calbeRel
                 ColorList[13] = Color.DarkOliveGreen;
             }
         }
-        public class Instruction
+        public partial class Instruction
         {
             public enum Type
             {
@@ -534,7 +532,7 @@ namespace calbeRel
                 InVars[1] = 0;
             }
         }
-        public class Functions
+        public partial class Functions
         {
             public int n = 0;
             public string Name = "";
@@ -544,7 +542,7 @@ namespace calbeRel
                 
             }
         }
-        public class calbeRelExpression : Expression
+        public partial class calbeRelExpression : Evaluant.Calculator.Expression
         {
             public int ReadPointer = 0;
             public string var = "";

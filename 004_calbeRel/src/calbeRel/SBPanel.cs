@@ -92,7 +92,7 @@ namespace calbeRel
         public Bitmap cropped;
         public calbeRelExpression Offline_Experssion;
         public int OffsetCounter = 0;
-        public EventInfo EventInfo1 = new EventInfo();
+        public calbeRel.EventInfo EventInfo1 = new calbeRel.EventInfo();
 
         /// <summary>
         /// Constructor
@@ -481,9 +481,11 @@ namespace calbeRel
                 string Temp1 = LevelPercent.Replace('%', ' ');
                 Percent = Convert.ToDouble(Temp1) / 100;
             }
-            if (MenuXposition > form1.Width || MenuXposition < 0)
+            // a headless panel (eBridge server) has no form: its size is a part of the client screen
+            Size FormSize = form1 == null ? new Size((int)Basic.Width, (int)Basic.Height) : form1.Size;
+            if (MenuXposition > FormSize.Width || MenuXposition < 0)
                 MenuXposition = 100;
-            if (MenuYposition > form1.Height || MenuYposition < 0)
+            if (MenuYposition > FormSize.Height || MenuYposition < 0)
                 MenuYposition = 100;
 
             // Values above 1 are halved until they are at most 1, so they can never exceed the
@@ -506,10 +508,10 @@ namespace calbeRel
             }
             // For example W = 0.25 on an 800-pixel form gives Width = 200. The form must already
             // be sized before this runs.
-            Width = (int)(PropotionalW * form1.Width);
-            Height = (int)(PropotionalH * form1.Height);
-            Xposition = (int)(PropotionalX * form1.Width);
-            Yposition = (int)(PropotionalY * form1.Height);
+            Width = (int)(PropotionalW * FormSize.Width);
+            Height = (int)(PropotionalH * FormSize.Height);
+            Xposition = (int)(PropotionalX * FormSize.Width);
+            Yposition = (int)(PropotionalY * FormSize.Height);
 
             if (Inverted == "Yes")
                 Invert = -1;
@@ -546,6 +548,7 @@ namespace calbeRel
             }
             // Converts the channel from 1-based to 0-based, as in the text format.
             SignalChannel--;
+            if (form1 == null) return; // a headless panel (eBridge server) has no window
             //--- PictureBox Generation-----------
             //------------
             PicBox = new PictureBox();
@@ -752,10 +755,49 @@ namespace calbeRel
                 }//if oo
             }//if oo
         }//DecodeComand
+        /// <summary>
+        /// Text entry: a missing key leaves OutValue unchanged.
+        /// </summary>
+        public void DecodeComand(JObject JData, string Category, ref string OutValue)
+        {
+            if (JData.GetValue(Category) != null)
+                OutValue = JData.GetValue(Category).ToString();
+        }
+        /// <summary>
+        /// The old "Key=Value" text entries (Init0(string[])), compared without case. Only CONTENT
+        /// keeps the text after a further '='.
+        /// </summary>
+        public void DecodeComand(string Command, string Category, ref string OutValue)
+        {
+            string[] strRowTemp = Command.Split('=');
+            if (strRowTemp.Length > 1 && strRowTemp[0].ToUpper() == Category.ToUpper())
+            {
+                if (strRowTemp[0].ToUpper() == "CONTENT")
+                {
+                    OutValue = "";
+                    for (int i = 1; i < strRowTemp.Length; i++)
+                        OutValue = OutValue + strRowTemp[i];
+                }
+                else
+                    OutValue = strRowTemp[1];
+            }
+        }
+        public void DecodeComand(string Command, string Category, ref int OutValue)
+        {
+            string[] strRowTemp = Command.Split('=');
+            if (strRowTemp.Length > 1 && strRowTemp[0].ToUpper() == Category.ToUpper())
+                OutValue = Convert.ToInt32(strRowTemp[1]);
+        }
+        public void DecodeComand(string Command, string Category, ref double OutValue)
+        {
+            string[] strRowTemp = Command.Split('=');
+            if (strRowTemp.Length > 1 && strRowTemp[0].ToUpper() == Category.ToUpper())
+                OutValue = Convert.ToDouble(strRowTemp[1]);
+        }
 
         //--Variables--
         public int[] ChannelNumbers = new int[130];
-        public class calbeRelExpression
+        public partial class calbeRelExpression
         {
             public string Formula = "";
             public bool IsConverted = false;
@@ -784,7 +826,7 @@ namespace calbeRel
         /// These entries start as null and must be created before use.
         /// </summary>
         public calbeRelExpression[] Pre_expression = new calbeRelExpression[100];
-        public class SpikeWindow
+        public partial class SpikeWindow
         {
             public int isUsed = 0;
             public int CalculationRange;
@@ -802,7 +844,6 @@ namespace calbeRel
             public int Duration = 700;
             public int FetchTime = 2;
             public int SpikeAmplitude;
-            public int Level = 10;
             public int LevelPercent = 10;
             public int StopTime = 10;
             public string LastStage = "STOP";
@@ -968,7 +1009,7 @@ namespace calbeRel
         public StringFormat RightFormat = new StringFormat(StringFormatFlags.NoClip);
         public int psthOffset = 0;
         public int psthDuraton = 2000;
-        public class LineSettings
+        public partial class LineSettings
         {
             public Color LineColor = Color.White;
             public double Xpos = 0;
@@ -984,20 +1025,20 @@ namespace calbeRel
         public double VStep = 20;
         public int Height2 = 10;
         public int Width2 = 10;
-        public class Instruction
+        public partial class Instruction
         {
             public string Action="";
         }
         public Instruction[] Instruction1= new Instruction[100];
         public int TotalInstructionNumber = 0;
-        public class Functions
+        public partial class Functions
         {
             public string FuncName;
             public string localVariables;
             public string Lines;
         }
         public Functions[] Codes = new Functions[0];
-        public class DataMixer
+        public partial class DataMixer
         {
             public string NewSignal;
             public string Expression;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.IO.Compression;
 using System.Drawing.Imaging;
 using System.Web;
- using Server;
 
 namespace calbeRel
 {

@@ -1,5 +1,4 @@
 using System;
-using BioFeedback;
 
 using System.IO;
 using System.Drawing;
@@ -9,7 +8,7 @@ using System.Xml.XPath;
 using AxWMPLib;
 using Microsoft.Win32;
 using eBridge;
-using eBridge.Addons;
+using File = System.IO.File;
 using System.Media;
 using System.Net.Sockets;
 using System.IO.Ports;
@@ -66,14 +65,14 @@ namespace calbeRel
 		{
 			if (!axWindowsMediaPlayer1.IsDisposed)
 			{
-				axWindowsMediaPlayer1.URL = BioFeedback.BioFeedback.ProtocolPath + @"\Music\" + FileName;
+				axWindowsMediaPlayer1.URL = BioFeedback.ProtocolPath + @"\Music\" + FileName;
 
 				// Any previous load thread is aborted before the player is stopped so it cannot
 				// act on the new file.
 				if (LoadStopThread != null)
 					LoadStopThread.Abort();
 				if (!axWindowsMediaPlayer1.IsDisposed) axWindowsMediaPlayer1.Ctlcontrols.stop();
-				if (BioFeedback.BioFeedback.RunningPlay)//starting in train or calibrate
+				if (BioFeedback.RunningPlay)//starting in train or calibrate
 					axWindowsMediaPlayer1.Ctlcontrols.play();
 			}
 		}
@@ -88,7 +87,7 @@ namespace calbeRel
 		}
 		public void Remove()
 		{
-			if (BioFeedback.BioFeedback.RunningPlay)
+			if (BioFeedback.RunningPlay)
 			{
 				ThreadAbort = true;
 				// Setting ThreadAbort lets the loop in MovieAction end; the 500 ms wait gives it

@@ -1,5 +1,4 @@
 using System;
-using BioFeedback;
 
 using System.IO;
 using System.Drawing;
@@ -9,7 +8,7 @@ using System.Xml.XPath;
 using AxWMPLib;
 using Microsoft.Win32;
 using eBridge;
-using eBridge.Addons;
+using File = System.IO.File;
 using System.Media;
 using System.Net.Sockets;
 using System.IO.Ports;
@@ -82,7 +81,7 @@ namespace calbeRel
 		}
 		public void Remove()
 		{
-			if (BioFeedback.BioFeedback.RunningPlay)
+			if (BioFeedback.RunningPlay)
 			{
 				ThreadAbort = true;
 				System.Threading.Thread.Sleep(500);

@@ -1509,7 +1509,7 @@ namespace calbeRel
             if (eBridge.Basic.PasswordValid[eBridge.Basic.eTraceEx] == 1)
             {
                 eBridge.Basic.calbeRelMode = eBridge.Basic.calbeRelModes.eTraceEx;
-                eTraceExperimentForm1 = new Experiment.eTraceExperimentForm();
+                eTraceExperimentForm1 = new global::Experiment.eTraceExperimentForm();
                 eTraceExperimentForm1.Show();
             }
             else
@@ -1523,7 +1523,7 @@ namespace calbeRel
             if (eBridge.Basic.PasswordValid[eBridge.Basic.eSpikeEx] == 1)
             {
                 eBridge.Basic.calbeRelMode = eBridge.Basic.calbeRelModes.eSpikeEx;
-                eSpike1 = new Experiment.eSpike();
+                eSpike1 = new global::Experiment.eSpike();
                 eSpike1.Show();
             }
             else
@@ -1538,7 +1538,7 @@ namespace calbeRel
         private void eSorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             eBridge.Basic.calbeRelMode = eBridge.Basic.calbeRelModes.eSor;
-            Program.eSorter1 = new Experiment.OldeSorter2();
+            Program.eSorter1 = new global::Experiment.OldeSorter2();
             Program.eSorter1.Show();
         }
 

@@ -35,7 +35,7 @@ namespace Evaluant.Calculator
 			ECalcParser parser = new ECalcParser(new CommonTokenStream(lex));
 			try
 			{
-				RuleReturnScope rule = parser.expression();
+				AstParserRuleReturnScope<CommonTree, IToken> rule = parser.expression();
 
 				// The parser reports syntax errors through HasError instead of throwing, so this
 				// check is needed to surface them.

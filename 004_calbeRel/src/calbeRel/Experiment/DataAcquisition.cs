@@ -4,11 +4,14 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using eBridge;
-using calbeRel.Forms;
+using calbeRel;
+using calbeRel.Experiment;
+using File = System.IO.File;
+using Sorting = calbeRel.Experiment.Sorting;
 using System.Runtime.InteropServices;
 using SB_Filter;
 
-namespace calbeRel.Experiment
+namespace Experiment
 {
     class DataAcquisition
     {
@@ -473,7 +476,7 @@ namespace calbeRel.Experiment
                     int j;
 
                     string X = RFNTextBox.Text;
-                    string[] Path = X.Split('\\');
+                    string[] Path = X.Split('\\', '/');
                     string destpath = "";
 
                     // The folder is rebuilt from the RFN path minus its last component. The
@@ -807,14 +810,17 @@ namespace calbeRel.Experiment
                         }
 
                         int i2 = 0;
+                        // Demo mode reads the samples the demo timer has already filtered into DecodeFIFO.
+                        if (Basic.Simulation == 1) DecodeFIFO.DecoderReadNext(0, 1); else
                         eBridgeDAQ.DecodeFIFO.DecoderReadNext(0, 1);
                         int[] A = new int[4];
                         int[] BB = new int[4];
                         for (k = 0; k < ScopeNumbers; k++)
                         {
+                            if (Basic.Simulation == 1) A[k] = DecodeFIFO.AnalogChannel[Scope[k].Setting.ChannelNumber, DecodeFIFO.ReadPointer[0]]; else {
                             A[k] = eBridgeDAQ.DecodeFIFO.DataChannel[Scope[k].Setting.ChannelNumber, eBridgeDAQ.DecodeFIFO.ReadPointer[0]];
                             double TempData = Scope[k].HPF.OnLineFilter(A[k]);
-                            A[k] = (int)Scope[k].LPF.OnLineFilter(TempData); 
+                            A[k] = (int)Scope[k].LPF.OnLineFilter(TempData); }
                             if (i % Scope[k].Setting.ScopeDownSample == 0)
                             {
                                 if (Scope[k].Setting.SaveChannel == 1)

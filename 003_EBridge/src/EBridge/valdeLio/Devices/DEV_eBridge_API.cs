@@ -37,6 +37,7 @@ namespace eBridge.valdeLio.Devices
             else if (Connection == 2)
             {
                 HotSpot_RestClient.Timeout = 500;
+                HotSpot_RestClient.BaseUrl = new System.Uri("http://" + HotSpotBaseURL + ":3478/");
                 response = HotSpot_RestClient.Execute(request);
             }
             else

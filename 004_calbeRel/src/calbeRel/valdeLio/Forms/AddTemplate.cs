@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using DataBaseLib;
 using Newtonsoft.Json.Linq;
 using System.Drawing;
 using System.Windows.Forms;

@@ -29,7 +29,8 @@ namespace calbeRel.com.evritor.api {
         
         /// <remarks/>
         public webser() {
-            this.Url = "http://api.labservice.example/webser.asmx";
+            // The service address is the "webser" setting in calbeRel.exe.config, else this default.
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["webser"] ?? "http://api.labservice.example/webser.asmx";
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

@@ -1,0 +1,42 @@
+// The eSpike Experiment window, written from its caller (valdeLioForm's eSpike Experiment menu, mode eSpikeEx):
+// a scope, two PSTH pictures, the cluster picture, stimulus currents, event, recording and protocol file boxes,
+// and the Scope/Sample/Start/Stop buttons of DataAcquisition in online spike sorting mode.
+using System.Drawing;
+using System.Windows.Forms;
+using calbeRel;
+using Sorting = calbeRel.Experiment.Sorting;
+
+namespace Experiment
+{
+    public class eSpike : Form
+    {
+        private SBscope[] Scope = new SBscope[1];
+
+        public eSpike()
+        {
+            Text = "eSpike";
+            Size = new Size(1000, 720);
+            PictureBox Psth1 = new PictureBox { Location = new Point(5, 300), Size = new Size(724, 140) };
+            PictureBox Psth2 = new PictureBox { Location = new Point(5, 445), Size = new Size(724, 140) };
+            PictureBox Pcluster = new PictureBox { Location = new Point(740, 5), Size = new Size(240, 240), BackColor = Color.Gray };
+            PictureBox Elapsed = new PictureBox { Location = new Point(5, 590), Size = new Size(975, 15) };
+            NumericUpDown Stim1 = new NumericUpDown { Location = new Point(740, 300), Maximum = 1000 };
+            NumericUpDown Stim2 = new NumericUpDown { Location = new Point(740, 330), Maximum = 1000 };
+            TextBox EventBox = new TextBox { Location = new Point(740, 360), Text = "Event1" };
+            TextBox RFN = new TextBox { Location = new Point(740, 390), Width = 240, Text = "eSpike" };
+            TextBox SFN = new TextBox { Location = new Point(740, 420), Width = 240 };
+            TextBox Message = new TextBox { Location = new Point(110, 615), Width = 600 };
+            Controls.AddRange(new Control[] { Psth1, Psth2, Pcluster, Elapsed, Stim1, Stim2, EventBox, RFN, SFN, Message });
+
+            if (eBridge.Basic.working_path == "") eBridge.Basic.working_path = System.IO.Directory.GetCurrentDirectory();
+            Message.Text = eBridge.eBridgeDAQ.Init();
+            Program.DataAq = new DataAcquisition(1, Scope, this, Stim1, Stim2, EventBox, Message, RFN, SFN, Elapsed, 740, 450, Psth1, Psth2, new Sorting(Pcluster));
+            Program.DataAq.ScopeNumbers = 1;
+            Scope[0] = new SBscope(this, 7, 1, 730, 270, 0, 5, 0, 10, 50000);
+            Scope[0].LoadSettingBar("V/D:10µv,0.00001,100µv,0.0001,1mv,0.001");
+            Scope[0].LoadSettingBar("T/D:10ms,0.010,100ms,0.100,1S,1");
+            for (int i = 0; i < Program.DataAq.Protocol.Length; i++)
+                System.Array.Resize(ref Program.DataAq.Protocol[i].Stimulator, 1000);
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using calbeRel;
+using eBridge;
+using eWaveDevice;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using Panel_Playbox = calbeRel.Panel_Playbox;
+using Panel_Scope = calbeRel.Panel_Scope;
+
+/// <summary>
+/// Devices (jobs 4 and 5): the Playbox records from the network device stand-in on 127.0.0.1 through
+/// a Scope panel, Offline Play replays that recording; the BT and USB searches find nothing here.
+/// </summary>
+[Collection("calbeRel statics")]
+public class DevicesTests
+{
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "devices-" + Guid.NewGuid().ToString("N"));
+    static readonly Lazy<string> Recording = new Lazy<string>(Record);
+    static Panel_Playbox playbox;
+    static Panel_Scope scope;
+
+    /// <summary>
+    /// Opens the licence gate in this test process only: Init runs Activation first, which without
+    /// its toolbox names cannot reset PasswordValid, so the value set here stays.
+    /// </summary>
+    static void Gate(bool open)
+    {
+        Basic.ToolBoxNames = open ? null : new string[5];
+        Basic.PasswordValid[Basic.valdeLio] = open ? 1 : 0;
+    }
+
+    /// <summary>The Playbox and a Scope on Ch1, from a template the main window opens.</summary>
+    static void Panels()
+    {
+        // The main window without its own start-up (which reads settings and runs Init): only its
+        // Form part, for the title and cursor.
+        var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
+        typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+        main.PicBox = new PictureBox();
+        Program.valdeLioForm1 = main;
+        var form = new Form { Width = 1000, Height = 800 };
+        var bio = new BioFeedback(form, new Form());
+        main.BioFeedBack1 = bio;
+        BioFeedback.ProtocolFileName = Path.Combine(Dir, "Devices.SBT");
+        System.IO.File.WriteAllText(BioFeedback.ProtocolFileName, "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'}," +
+            "SBPanel1:{Type:'SCOPE',Name:'Scope1',X:0,Y:0,W:0.6,H:0.4,DataStream:'Ch1'},PagesNames:{P1Name:'P1'},Version:'96'}");
+        Basic.NumberofMachineActiveChannels = 5;   // the start-up default without a settings file
+        main.OpenTemplate();
+        playbox = (Panel_Playbox)BioFeedback.PlayBoxPanel;
+        scope = (Panel_Scope)bio.Panel[0];
+    }
+
+    /// <summary>Presses the Playbox start/stop button (on a worker, so a message box fails the test instead of hanging it).</summary>
+    static void Press()
+    {
+        Exception fault = null;
+        var press = new Thread(() => { try { playbox.Button1_Click(); } catch (Exception e) { fault = e; } });
+        press.Start();
+        Assert.True(press.Join(20000), "Playbox button did not return");
+        Assert.Null(fault);
+    }
+
+    /// <summary>Records about three seconds from the network device stand-in with saving on (animal research mode).</summary>
+    static string Record()
+    {
+        Directory.CreateDirectory(Path.Combine(Dir, "w"));
+        Basic.working_path = Path.Combine(Dir, "w");   // the program joins its files with '\'
+        Basic.IsAnimalResearch = true;
+        BioFeedback.SaveFileName = Path.Combine(Dir, "w") + "\\rec";
+        eBridgeDAQ.SBDAQ1 = new SBDAQ();
+        eBridgeDAQ.eDevice = "Network@127.0.0.1";
+        eBridgeDAQ.ConnectionPort = "Network";
+        Panels();
+        playbox.StimulatorRunningMode = "Save";
+        Gate(true);
+        try
+        {
+            using (var device = new EWaveDevice(IPAddress.Loopback))
+            {
+                Press();
+                Assert.IsType<Device.DEV_eWave_WIFI>(eBridgeDAQ.SBDAQ1);
+                Assert.True(BioFeedback.RunningPlay);
+                Thread.Sleep(3000);
+                Press();
+                Assert.True(BioFeedback.PanelThreadSave.Join(5000));
+                Assert.False(BioFeedback.RunningPlay);
+                Assert.Equal(1, eBridgeDAQ.DaqIsClosed);
+                Assert.Contains("\"IP\":\"127.0.0.1\"", device.RestRequests.Single().Replace(" ", ""));
+                Assert.Equal(new byte[] { 2, 9, 3 }, device.Ops.Where(op => op != 20).ToArray());
+                Assert.Contains("NetOff", device.Texts);
+                Assert.InRange(scope.DataMixer1.Length, 1, 1);
+            }
+        }
+        finally { Gate(false); Basic.IsAnimalResearch = false; }
+        return BioFeedback.SaveFileName + ".sbd";
+    }
+
+    /// <summary>The samples of the active channels stored after the 5050-byte header of an "SBC " 3.7 recording.</summary>
+    static int[] Samples(string path)
+    {
+        byte[] file = System.IO.File.ReadAllBytes(path);
+        Assert.Equal("SBC ", System.Text.Encoding.ASCII.GetString(file, 0, 4));
+        Assert.Equal(7, BitConverter.ToInt32(file, 8));
+        Assert.Equal(EWaveDevice.SampleRate, BitConverter.ToInt32(file, 12));
+        return Enumerable.Range(0, (file.Length - 5050) / 4).Select(i => BitConverter.ToInt32(file, 5050 + 4 * i)).ToArray();
+    }
+
+    [Fact]
+    public void PlayboxRecordsTheNetworkDeviceThroughTheScope()
+    {
+        int[] saved = Samples(Recording.Value);
+        // Ch1 only, from the first sample after the start, one per millisecond of the run.
+        Assert.InRange(saved.Length, 2000, 4000);
+        for (int k = 0; k < saved.Length - 1; k++) Assert.Equal(EWaveDevice.Sample(0, k + 1), saved[k]);
+    }
+
+    [Fact]
+    public void OfflinePlayReplaysTheRecordingIntoTheScope()
+    {
+        int[] saved = Samples(Recording.Value);
+        eBridgeDAQ.eDevice = "Offline Play@" + Recording.Value;
+        eBridgeDAQ.ConnectionPort = "Offline Play";
+        BioFeedback.SaveActive = "Disable";
+        Panels();
+        Gate(true);
+        try
+        {
+            Press();
+            Assert.IsType<DAQ_Simulation>(eBridgeDAQ.SBDAQ1);
+            // the file ends after about three seconds and the simulation closes itself
+            for (int t = 0; t < 600 && eBridgeDAQ.DaqIsClosed == 0; t++) Thread.Sleep(10);
+            Assert.Equal(1, eBridgeDAQ.DaqIsClosed);
+        }
+        finally { Gate(false); }
+        var fifo = eBridgeDAQ.DecodeFIFO;
+        Assert.InRange(fifo.WritePointer, saved.Length - 2, saved.Length);
+        for (int k = 0; k < fifo.WritePointer - 1; k++) Assert.Equal(saved[k], fifo.DataChannel[0, k]);
+        Assert.InRange(fifo.ReadPointer[scope.PanelNumber], fifo.WritePointer - 300, fifo.WritePointer);
+    }
+
+    [Fact]
+    public void SearchesFindNoDevice_NetworkWithoutAnswerIsOffline()
+    {
+        Assert.Equal("", eBridgeDAQ.SearchBT("eWave"));
+        Assert.Equal("", eBridgeDAQ.SearchUSB());
+        Basic.working_path = Dir;
+        eBridgeDAQ.eDevice = "Network@127.0.0.1";   // nothing listens there now
+        Gate(true);
+        try { Assert.StartsWith("Network is Offline", eBridgeDAQ.Init()); }
+        finally { Gate(false); }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using calbeRel;
+using eBridge;
+using Experiment;
+using Xunit;
+
+/// <summary>
+/// The analysis and experiment tools as the main menu opens them (jobs 15-18); the test opens the licence gate itself.
+/// </summary>
+[Collection("calbeRel statics")]
+public class ExperimentTests
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "exp-" + Guid.NewGuid().ToString("N"));
+
+    public ExperimentTests()
+    {
+        // The shipped templates and demo recording, in a working folder of the test's own.
+        Directory.CreateDirectory(dir);
+        foreach (var f in new[] { "eTraceTemplate.txt", "eSorterTemplate.txt", "Comet-orexin.bin" })
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(dir, f));
+        Basic.working_path = dir;
+        Directory.SetCurrentDirectory(dir);
+        Control.CheckForIllegalCrossThreadCalls = false;
+    }
+
+    static valdeLioForm Menu(string handler)
+    {
+        var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
+        typeof(valdeLioForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+        return main;
+    }
+
+    /// <summary>Answers the next file dialog as a user would: types the file name and presses Open or Save.</summary>
+    static void Answer(string file)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in new ArrayList(Application.OpenForms))
+                if (f.Modal)
+                {
+                    timer.Stop();
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                }
+        };
+        timer.Start();
+    }
+
+    static void MenuClick(Form form, string text)
+    {
+        if (form.Menu != null)
+            foreach (MenuItem item in form.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).Where(i => i.Text == text)) item.PerformClick();
+        if (form.MainMenuStrip != null)
+            foreach (ToolStripItem item in form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Where(i => i.Text == text)) item.PerformClick();
+    }
+
+    static void Press(Control form, string name) => ((Button)form.Controls.Find(name, true)[0]).PerformClick();
+
+    [Fact]
+    public void ETraceAnalysisAveragesTheTrialsAndSavesThemAsText()
+    {
+        // A WSI3 recording: 2 trials of 10 ms at 10 samples/ms on one channel; trial t holds t*n at sample n.
+        string rec = Path.Combine(dir, "rat.dat");
+        using (var w = new BinaryWriter(File.Create(rec)))
+        {
+            w.Write("WSI3".ToCharArray());
+            w.Seek(97, SeekOrigin.Begin);
+            foreach (int v in new[] { 100, 10, 0, 10, 2 }) w.Write(v);
+            w.Write((byte)10); w.Write((byte)1);
+            w.Seek(250, SeekOrigin.Begin);
+            for (int t = 1; t <= 2; t++)
+            {
+                w.Write((byte)1);
+                for (int n = 0; n < 100; n++) { w.Write((short)(t * n)); if (n % 10 == 0) w.Write((byte)0); }
+            }
+        }
+        Basic.PasswordValid[Basic.valdeLio] = 1;
+        Answer(rec);
+        Menu("eTraceToolStripMenuItem_Click");
+        var form = Program.eTraceAnalysisForm1;
+        Assert.Contains("Trial Numbers: 2", form.AnalysisTextBox.Text);
+        Press(form, "SaveResultbutton");
+        string txt = Path.Combine(dir, "rat.txt");
+        Answer(txt);
+        MenuClick(form, "Save As Text");
+        form.Close();
+        string[] cells = File.ReadAllLines(txt)[0].Split('\t');
+        Assert.Equal("rat-Tr.1-2-Ch.1-", cells[0]);
+        // Sample 40 is the trials' mean, 60 counts, at 10 V / 2^12 per count in µV.
+        Assert.Equal(string.Format("{0:#.#}", 60 * 1e7 / 4096), cells[41]);
+    }
+
+    [Fact]
+    public void ETraceExperimentRecordsTheDemoSignal()
+    {
+        string rfn = Path.Combine(dir, "exp1"), sfn = Path.Combine(dir, "p.stm");
+        // A stimulation protocol ("SBC ", mode 5, version 1): words 31..33 are recording time and trial period in ms and the trial count.
+        var words = new uint[100]; words[31] = 20; words[32] = 30; words[33] = 2;
+        using (var w = new BinaryWriter(File.Create(sfn))) { w.Write("SBC ".ToCharArray()); w.Write(5); w.Write(1); foreach (var x in words) w.Write(x); }
+        // The last session's settings: recording and protocol files, an event, currents 0, scope 1 in "One Trace" mode.
+        File.WriteAllLines(Path.Combine(dir, "eTraceExperiment.cfg"), new[] { rfn, sfn, "Drug", "0", "0", "0", "1" });
+        Basic.PasswordValid[Basic.eTraceEx] = 1;
+        Basic.Simulation = 1;
+        var main = Menu("eTraceExperimentToolStripMenuItem_Click");
+        var form = (Form)typeof(valdeLioForm).GetField("eTraceExperimentForm1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        Press(form, "Startbutton");
+        for (int t = 0; t < 1000 && Basic.Simulation == 1; t++) { Application.DoEvents(); Thread.Sleep(10); }
+        form.Close();
+        byte[] trace = File.ReadAllBytes(rfn + ".Trace");
+        Assert.Equal("SBC ", Encoding.ASCII.GetString(trace, 0, 4));
+        // 2 trials of 20 ms kept at 10 points/ms, one int32 each, after the 200-byte header and a byte per trial.
+        Assert.Equal(202 + 2 * 200 * 4, trace.Length);
+        Assert.Contains(Enumerable.Range(0, 400), i => BitConverter.ToInt32(trace, 202 + 4 * i) != 0);
+        Assert.StartsWith("Time(ms)\tComment", File.ReadAllText(rfn + ".Event"));
+    }
+
+    [Fact]
+    public void ESpikeAnalysisBuildsPsthAndIsiAndSavesThem()
+    {
+        // One byte per ms, bit 0 a spike of channel 1: a spike at 5 ms and then every 10 ms, for 3 s.
+        string spikes = Path.Combine(dir, "cell-Spike.bin");
+        File.WriteAllBytes(spikes, Enumerable.Range(0, 3000).Select(i => (byte)(i % 10 == 5 ? 1 : 0)).ToArray());
+        Basic.PasswordValid[Basic.valdeLio] = 1;
+        Answer(spikes);
+        Menu("eSpikeToolStripMenuItem_Click");
+        var form = Application.OpenForms.OfType<OpenPSTH>().Last();
+        string psth = Path.Combine(dir, "psth.txt"), isi = Path.Combine(dir, "isi.txt");
+        Answer(psth);
+        MenuClick(form, "Save As Text");
+        Assert.Equal(new[] { "100", "100", "100", "0" }, File.ReadAllLines(psth).Take(4));
+        form.Controls.Find("ResultFileNametextBox", true)[0].Text = isi;
+        ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+        Press(form, "SaveResultbutton");
+        form.Close();
+        // File, comment, channel mask, then the counts for 0..1000 ms.
+        string[] row = File.ReadAllLines(isi)[2].Split('\t');
+        Assert.Equal("1", row[3 + 5]);
+        Assert.Equal("299", row[3 + 10]);
+        Assert.Equal(1 + 299, row.Skip(3).Where(c => c != "").Sum(int.Parse));
+    }
+
+    [Fact]
+    public void IsiCountsIntervalsWithinEachTrial()
+    {
+        // Two trials of 2 s with spikes at 100 and 300 ms: each gives 100 and 200 ms, none across trials.
+        var buffer = new PSTHControl.SpikeFileBuffer { RecoringTime = 2000, TrialFrom = 0, TrialTo = 1, CurrentChannelNumber = 1 };
+        buffer.Data = new byte[2][];
+        for (int t = 0; t < 2; t++) { buffer.Data[t] = new byte[3000]; buffer.Data[t][100] = buffer.Data[t][300] = 1; }
+        var control = new PSTHControl { Timefrom = 0, TimeTo = 2, ISITo = 1000 };
+        var bmp = new Bitmap(960, 405);
+        control.ISIRefresh(ref bmp, ref buffer);
+        Assert.Equal(2, buffer.ISI[100]);
+        Assert.Equal(2, buffer.ISI[200]);
+    }
+
+    [Fact]
+    public void ESorterOpensItsPanelsFromTheTemplate()
+    {
+        Menu("eSorToolStripMenuItem_Click");
+        var sorter = Program.eSorter1;
+        var lab = sorter.eLab1;
+        Assert.Equal(new[] { "PSTH", "ISIH", "CLUSTERSCOPE" }, lab.HistogramPannel.Take(lab.CurrentPanelNumber).Select(p => p.Name));
+        Assert.Equal("Histograms", sorter.tabControl1.TabPages[2].Text);
+        Assert.Equal(3, sorter.tabControl1.TabPages[2].Controls.Count);
+        Assert.NotEmpty(sorter.Controls.Find("Runbutton", true));
+        sorter.Close();
+    }
+
+    [Fact]
+    public void ESpikeOpensWithItsAcquisitionButtons()
+    {
+        Basic.PasswordValid[Basic.eSpikeEx] = 1;
+        var main = Menu("eSpikeExperimentToolStripMenuItem_Click");
+        var form = (Form)typeof(valdeLioForm).GetField("eSpike1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        Assert.Equal(Basic.calbeRelModes.SpikeSorting_online, Basic.calbeRelMode);
+        Assert.All(new[] { "Scopebutton", "Samplebutton", "Startbutton", "Stopbutton" }, b => Assert.NotEmpty(form.Controls.Find(b, true)));
+        form.Close();
+    }
+}

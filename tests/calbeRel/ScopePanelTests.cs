@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using calbeRel;
+using eBridge;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+/// <summary>
+/// The Scope panel as BioFeedback builds it from a template (job 6), and the SBPanel parts all
+/// panels share: band names and the settings path.
+/// </summary>
+[Collection("calbeRel statics")]
+public class ScopePanelTests
+{
+    static SBPanel Make(string json)
+    {
+        if (Program.valdeLioForm1 == null)
+        {
+            var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
+            main.PicBox = new PictureBox();
+            Program.valdeLioForm1 = main;
+        }
+        SBPanel.ChannelsString = "Ch1,Ch2";
+        var bio = new BioFeedback(new Form { Width = 1000, Height = 800 }, new Form());
+        Program.valdeLioForm1.BioFeedBack1 = bio;
+        bio.Panel = new SBPanel[1];
+        Assert.Equal(0, bio.MakeSubClasses(JObject.Parse(json), 0));
+        return bio.Panel[0];
+    }
+
+    /// <summary>A device stand-in at 1000 Hz: the panels read channel 0 of a fresh decode FIFO.</summary>
+    static FiFo.DecodeFIFOs Device()
+    {
+        eBridgeDAQ.SBDAQ1 = new SBDAQ();
+        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = 1000;
+        eBridgeDAQ.SBDAQ1.DecodeFIFO = new FiFo.DecodeFIFOs(4000, 200, 4, true);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 0;
+        return eBridgeDAQ.SBDAQ1.DecodeFIFO;
+    }
+
+    [Fact]
+    public void Scope_DrawsSineOfItsChannel_AcrossThePeakToPeakRows()
+    {
+        const int count = 3000;
+        var fifo = Device();
+        var names = Basic.ChannelsStringArray;
+        Basic.ChannelsStringArray = new[] { "Ch1", "Ch2" };   // the device's channel names
+        var scope = (calbeRel.Panel_Scope)Make("{Type:'SCOPE',Name:'Scope1',X:0,Y:0,W:0.6,H:0.4,DataStream:'Ch1'}");
+        Basic.ChannelsStringArray = names;
+        var mixer = scope.DataMixer1.Single();
+        Assert.Equal(new[] { 0 }, mixer.Channel);
+        // 10 Hz, 30 pixels of amplitude at the mixer's scale: the trace spans about 60 rows.
+        for (int i = 0; i < count; i++) fifo.DataChannel[0, i] = (int)(30 * mixer.Vscale * Math.Sin(2 * Math.PI * 10 * i / 1000.0));
+        fifo.WritePointer = count - 1;
+
+        var thread = new Thread(scope.ThreadFunction);
+        thread.Start();
+        for (int t = 0; t < 3000 && fifo.ReadPointer[scope.PanelNumber] < count - 30; t++) Thread.Sleep(10);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 1;
+        Assert.True(thread.Join(5000));
+
+        var rows = Enumerable.Range(0, scope.Height2).Where(y => Enumerable.Range(1, 100)
+            .Any(x => scope.Bitmap2.GetPixel(x, y).ToArgb() == mixer.Color1.ToArgb())).ToList();
+        Assert.InRange(rows.Max() - rows.Min(), 50, 66);
+        Assert.InRange((rows.Max() + rows.Min()) / 2.0, mixer.YLocation - 4, mixer.YLocation + 4);
+    }
+
+    [Fact]
+    public void BandProcess_ReadsRangeOrKeepsFormula()
+    {
+        var panel = new SBPanel();
+        Assert.Equal(0, panel.BandProcess("LowBeta2(16-21)"));
+        Assert.Equal(16, panel.StartBand);
+        Assert.Equal(21, panel.StopBand);
+        Assert.Equal("", panel.BandFormula);
+        Assert.Equal(1, panel.BandProcess("AlphaTheta"));
+        Assert.Equal("AlphaTheta", panel.BandFormula);
+        Assert.Equal(16, panel.StartBand);
+    }
+
+    [Fact]
+    public void SettingsWindowChoice_WithUnitPrefix_ReachesThePanel()
+    {
+        Device();
+        var bar = Make("{Type:'BAR',Name:'Bar1',X:0,Y:0,W:0.2,H:0.3,DataStream:'Ch1',Band:'Alpha(8-12)','Window Time':1}");
+        var table = bar.SettingTable1;
+        table.ShowVariableWindow(0, 0, bar);
+        Action<string, string> choose = (name, value) =>
+        {
+            table.SelectParameter(table.MemoryPosition(name));
+            table.SelectValue(Array.IndexOf(table.ParameterList1[1].Items, value));
+        };
+        choose("Window Time", "4");
+        choose("Threshold Time", "500m");
+        choose("Band", "Theta(4-8)");
+        table.SettingForm1.Close();
+        Assert.Equal(4, bar.FFTtime);
+        Assert.Equal(0.5, bar.ThresholdTime, 6);
+        Assert.Equal(4, bar.StartBand);
+        Assert.Equal(8, bar.StopBand);
+        Assert.Contains("Threshold Time = 0.5S", table.ParameterList1[0].Items);
+        Assert.Equal(0, table.ChangeSetting);
+        Assert.DoesNotContain(table.VariablePoint.Take(table.MemoryAllocationNumber), v => v.Changed);
+    }
+}

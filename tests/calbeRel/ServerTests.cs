@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using eBridge;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+/// <summary>
+/// The eBridge server as a web client meets it: EbridgeProgram.Run(2) (as `mono eBridgeServer.exe 2`)
+/// in a folder of its own, a WebSocket client on 127.0.0.1:4000. The server runs once per process.
+/// </summary>
+[Collection("calbeRel statics")]
+public class ServerTests
+{
+    const string Protocol = "{\"SBPanel0\":{\"Type\":\"PLAYBOX\",\"Name\":\"Config\"},\"SBPanel1\":{\"Type\":\"SCOPE\",\"Name\":\"Scope\",\"W\":\"1\",\"H\":\"0.5\"},"
+        + "\"SBPanel2\":{\"Type\":\"BAR\",\"Name\":\"Bar\",\"Band\":\"Alpha(8-12)\"},\"SBPanel3\":{\"Type\":\"FILEMANAGER\",\"Name\":\"Files\"},"
+        + "\"PagesNames\":{\"P1Name\":\"Baseline\"},\"Version\":\"96\"}";
+    static readonly string Dir = Start();
+
+    static string Start()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "ebridge-server-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "js"));
+        Directory.CreateDirectory(Path.Combine(dir, "Protocol"));
+        System.IO.File.WriteAllText(Path.Combine(dir, "js", "constants.js"), "var webSocketIPAddress = '';\n");
+        System.IO.File.WriteAllText(Path.Combine(dir, "Protocol", "Test.SBT"), Protocol);
+        Directory.SetCurrentDirectory(dir);
+        Basic.working_path = dir;
+        Basic.PasswordValid[Basic.valdeLio] = 0;
+        EbridgeProgram.Run(2);
+        return dir;
+    }
+
+    public ServerTests() { Directory.SetCurrentDirectory(Dir); }
+
+    /// <summary> Connects and, as the operator screen does, first sends its time (a message with a "6"). </summary>
+    static async Task<ClientWebSocket> Connect()
+    {
+        var ws = new ClientWebSocket();
+        await ws.ConnectAsync(new Uri("ws://127.0.0.1:4000"), CancellationToken.None);
+        await Send(ws, "{\"type\":6,\"time\":0}");
+        await Task.Delay(300);
+        return ws;
+    }
+
+    static Task Send(ClientWebSocket ws, string text) =>
+        ws.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text, true, CancellationToken.None);
+
+    /// <summary>
+    /// Sends the requests one by one (the server reads one message per read), then a request that
+    /// answers "set tech" (an unknown technician) and returns the text replies up to that one.
+    /// </summary>
+    static async Task<List<JObject>> Ask(ClientWebSocket ws, params string[] requests)
+    {
+        foreach (string request in requests.Concat(new[] { "{\"type\":12,\"id\":\"-5\"}" }))
+        {
+            await Send(ws, request);
+            await Task.Delay(400);
+        }
+        var replies = new List<JObject>();
+        var timeout = new CancellationTokenSource(15000);
+        var buffer = new byte[1 << 16];
+        while (true)
+        {
+            var message = new MemoryStream();
+            WebSocketReceiveResult r;
+            do
+            {
+                r = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
+                message.Write(buffer, 0, r.Count);
+            } while (!r.EndOfMessage);
+            if (r.MessageType != WebSocketMessageType.Text) continue;
+            var json = JObject.Parse(Encoding.UTF8.GetString(message.ToArray()));
+            if ((string)json["msgtype"] == "set tech") return replies;
+            replies.Add(json);
+        }
+    }
+
+    static IEnumerable<JObject> Of(List<JObject> replies, string msgtype) => replies.Where(j => (string)j["msgtype"] == msgtype);
+
+    /// <summary> Behind the licence gate (set here, in the test process only) a protocol is chosen and its panels listed. </summary>
+    static Task<List<JObject>> OpenProtocol(ClientWebSocket ws)
+    {
+        Basic.PasswordValid[Basic.valdeLio] = 1;
+        return Ask(ws, "{\"type\":19,\"value\":\"Test.SBT\",\"path\":\"\"}", "get all data");
+    }
+
+    [Fact]
+    public async Task ServerListensOnBothPorts()
+    {
+        using (var ws = await Connect())
+        {
+            Assert.Single(Of(await Ask(ws, "{\"type\":13}"), "techlist sent"));
+        }
+        // the plain TCP server (type 1): framed as [length][1 = text][text]
+        EBridgeSocket.Address = "127.0.0.1";
+        var server = new EBridgeSocket();
+        string received = null;
+        server.DataReceived += (data, stream) => received = data;
+        using (var client = new TcpClient("127.0.0.1", 4001))
+        {
+            client.GetStream().Write(Encoding.UTF8.GetBytes("get users"), 0, 9);
+            for (int i = 0; i < 50 && received == null; i++) Thread.Sleep(100);
+            Assert.Equal("get users", received);
+            server.SendToSocket(ProcessingCodes.SendTypes.nothing, Encoding.UTF8.GetBytes("ok"), ProcessingCodes.MessageType.Text, false);
+            var frame = new byte[7];
+            for (int n = 0; n < 7;) n += client.GetStream().Read(frame, n, 7 - n);
+            Assert.Equal(new byte[] { 3, 0, 0, 0, 1, (byte)'o', (byte)'k' }, frame);
+        }
+    }
+
+    [Fact]
+    public async Task ProtocolPanelsUsersAndPatterns()
+    {
+        using (var ws = await Connect())
+        {
+            var all = await OpenProtocol(ws);
+            Assert.Equal("Baseline", (string)Of(all, "pagenames").Single()["pagenames"][0]);
+            Assert.Equal(new[] { "PLAYBOX", "SCOPE", "BAR", "FILEMANAGER" }, Of(all, "createpanel").Select(j => (string)j["paneltype"]));
+            Assert.Single(Of(all, "all panels created"));
+
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var replies = await Ask(ws, "{\"type\":11,\"name\":\"" + name + "\"}",
+                "{\"type\":2,\"userID\":\"" + DateTime.Now.Ticks % 1000000 + "\",\"tech\":\"" + name + "\",\"fname\":\"Sara\",\"lname\":\"" + name
+                + "\",\"address\":\"x\",\"chief\":\"c\",\"tel\":\"123\",\"age\":\"30\",\"gender\":\"f\",\"drugs\":\"\",\"medicalhistory\":\"\",\"hand\":\"r\"}",
+                "{\"type\":7,\"isUserID\":\"false\",\"value\":\"" + name + "\"}",
+                "{\"type\":26}");
+            Assert.Equal("done", (string)Of(replies, "tech add").Single()["value"]);
+            Assert.Equal("true", (string)Of(replies, "useradd").Single()["value"]);
+            Assert.Equal("Sara " + name, (string)Of(replies, "tempusers").Single()["name"]);
+            Assert.Equal(new[] { "clearpatterndata", "channels", "hfs", "tcs", "cals", "sensibilities" },
+                Of(replies, "patterncommand").Select(j => (string)j["command"]));
+        }
+    }
+
+    [Fact]
+    public async Task PanelRequestsReachTheirPanelAndAnswerOnce()
+    {
+        using (var ws = await Connect())
+        {
+            var panels = Of(await OpenProtocol(ws), "createpanel").ToList();
+            int files = (int)panels.First(j => (string)j["paneltype"] == "FILEMANAGER")["panelid"];
+            int bar = (int)panels.First(j => (string)j["paneltype"] == "BAR")["panelid"];
+
+            var replies = await Ask(ws,
+                "{\"type\":100,\"panelID\":" + files + ",\"msgtype\":\"7\",\"key\":\"fname\",\"value\":\"nobody\"}",
+                "{\"type\":0,\"ID\":" + bar + ",\"command\":\"Threshold Time\",\"value\":\"2\"}");
+            Assert.Equal("user not exists", (string)Of(replies, "userlist").Single()["value"]);
+            var update = Of(replies, "updatevariable").Single();
+            Assert.Equal(bar, (int)update["panelid"]);
+            Assert.Equal("2", (string)update["svalue"]);
+        }
+    }
+}
