@@ -32,6 +32,7 @@ public class DevicesTests
     static void Gate(bool open)
     {
         Basic.ToolBoxNames = open ? null : new string[5];
+        Basic.isLinux = false; // the desktop program's mode; the server tests switch it
         Basic.PasswordValid[Basic.valdeLio] = open ? 1 : 0;
     }
 
@@ -78,6 +79,7 @@ public class DevicesTests
         eBridgeDAQ.ConnectionPort = "Network";
         Panels();
         playbox.StimulatorRunningMode = "Save";
+        BioFeedback.PanelThreadSave = null;
         Gate(true);
         try
         {
@@ -86,18 +88,27 @@ public class DevicesTests
                 Press();
                 Assert.IsType<Device.DEV_eWave_WIFI>(eBridgeDAQ.SBDAQ1);
                 Assert.True(BioFeedback.RunningPlay);
+                Assert.NotNull(BioFeedback.PanelThreadSave);
                 Thread.Sleep(3000);
                 Press();
-                Assert.True(BioFeedback.PanelThreadSave.Join(5000));
+                Assert.True(BioFeedback.PanelThreadSave.Join(5000) && playbox.PanelThread.Join(5000) && scope.PanelThread.Join(5000));
                 Assert.False(BioFeedback.RunningPlay);
                 Assert.Equal(1, eBridgeDAQ.DaqIsClosed);
                 Assert.Contains("\"IP\":\"127.0.0.1\"", device.RestRequests.Single().Replace(" ", ""));
+                // start, stimulator off once the properties are in, keep-alives, stop, then NetOff
                 Assert.Equal(new byte[] { 2, 9, 3 }, device.Ops.Where(op => op != 20).ToArray());
+                Assert.Contains((byte)20, device.Ops);
                 Assert.Contains("NetOff", device.Texts);
-                Assert.InRange(scope.DataMixer1.Length, 1, 1);
+                var fifo = eBridgeDAQ.DecodeFIFO;
+                Assert.InRange(fifo.ReadPointer[scope.PanelNumber], fifo.WritePointer - 300, fifo.WritePointer);
             }
         }
-        finally { Gate(false); Basic.IsAnimalResearch = false; }
+        finally
+        {
+            if (BioFeedback.RunningPlay) eBridgeDAQ.Stop();
+            Gate(false);
+            Basic.IsAnimalResearch = false;
+        }
         return BioFeedback.SaveFileName + ".sbd";
     }
 
@@ -133,9 +144,10 @@ public class DevicesTests
         {
             Press();
             Assert.IsType<DAQ_Simulation>(eBridgeDAQ.SBDAQ1);
-            // the file ends after about three seconds and the simulation closes itself
-            for (int t = 0; t < 600 && eBridgeDAQ.DaqIsClosed == 0; t++) Thread.Sleep(10);
+            // the file ends after about three seconds: the simulation closes and the Playbox stops
+            Assert.True(playbox.PanelThread.Join(8000) && scope.PanelThread.Join(5000));
             Assert.Equal(1, eBridgeDAQ.DaqIsClosed);
+            Assert.False(BioFeedback.RunningPlay);
         }
         finally { Gate(false); }
         var fifo = eBridgeDAQ.DecodeFIFO;

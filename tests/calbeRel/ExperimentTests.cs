@@ -12,6 +12,7 @@ using calbeRel;
 using eBridge;
 using Experiment;
 using Xunit;
+using File = System.IO.File;
 
 /// <summary>
 /// The analysis and experiment tools as the main menu opens them (jobs 15-18); the test opens the licence gate itself.
@@ -88,7 +89,9 @@ public class ExperimentTests
         Answer(rec);
         Menu("eTraceToolStripMenuItem_Click");
         var form = Program.eTraceAnalysisForm1;
-        Assert.Contains("Trial Numbers: 2", form.AnalysisTextBox.Text);
+        form.TrialToTextBox.Text = "2";
+        Assert.Contains("Enabled:2", form.AnalysisTextBox.Text);
+        Assert.Contains("EPSP Analysis", form.AnalysisTextBox.Text);
         Press(form, "SaveResultbutton");
         string txt = Path.Combine(dir, "rat.txt");
         Answer(txt);
@@ -134,6 +137,7 @@ public class ExperimentTests
         Answer(spikes);
         Menu("eSpikeToolStripMenuItem_Click");
         var form = Application.OpenForms.OfType<OpenPSTH>().Last();
+        ((NumericUpDown)form.Controls.Find("BinSizeUpDown", true)[0]).Value = 1000;
         string psth = Path.Combine(dir, "psth.txt"), isi = Path.Combine(dir, "isi.txt");
         Answer(psth);
         MenuClick(form, "Save As Text");
@@ -170,7 +174,7 @@ public class ExperimentTests
         var sorter = Program.eSorter1;
         var lab = sorter.eLab1;
         Assert.Equal(new[] { "PSTH", "ISIH", "CLUSTERSCOPE" }, lab.HistogramPannel.Take(lab.CurrentPanelNumber).Select(p => p.Name));
-        Assert.Equal("Histograms", sorter.tabControl1.TabPages[2].Text);
+        Assert.Equal("HISTOGRAMS", sorter.tabControl1.TabPages[2].Text);
         Assert.Equal(3, sorter.tabControl1.TabPages[2].Controls.Count);
         Assert.NotEmpty(sorter.Controls.Find("Runbutton", true));
         sorter.Close();

@@ -33,6 +33,7 @@ public class PanelsTests
         var bio = new BioFeedback(new Form { Width = 1000, Height = 800 }, new Form());
         ((valdeLioForm)typeof(valdeLioForm).Assembly.GetType("calbeRel.Program").GetField("valdeLioForm1").GetValue(null)).BioFeedBack1 = bio;
         bio.Panel = new SBPanel[1];
+        BioFeedback.TotalPanelNumbers = 1;   // a template of one panel, counted before it is made
         Assert.Equal(0, bio.MakeSubClasses(JObject.Parse(json), 0));
         return bio.Panel[0];
     }
@@ -126,7 +127,7 @@ public class PanelsTests
             var active = new byte[130]; active[0] = 1; w.Write(active);    // channel 1 only
             w.Write(0);                                                     // its signal type
             w.Write((long)samples);
-            w.BaseStream.Position = 200; w.Write((byte)0); w.Write("Fz\0\0\0\0\0".ToCharArray());
+            w.BaseStream.Position = 200; w.Write(0); w.Write("Fz\0\0\0\0\0".ToCharArray());
             w.BaseStream.Position = 850;
             for (int i = 0; i < samples; i++) w.Write(i % 50);
         }

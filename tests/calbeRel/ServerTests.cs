@@ -33,7 +33,8 @@ public class ServerTests
         Directory.SetCurrentDirectory(dir);
         Basic.working_path = dir;
         Basic.PasswordValid[Basic.valdeLio] = 0;
-        EbridgeProgram.Run(2);
+        // on Linux the server first waits for a network address of this machine
+        if (!Task.Run(() => EbridgeProgram.Run(2)).Wait(60000)) throw new TimeoutException("the server did not start");
         return dir;
     }
 

@@ -1374,7 +1374,7 @@ namespace eBridge
                 }
 
                 EDFHeader MyEDFHeader = new EDFHeader();
-                MyEDFHeader.DurationOfDataRecord.Value = TotalSample/FileParam.SampleRate;
+                MyEDFHeader.DurationOfDataRecord.Value = (double)TotalSample/FileParam.SampleRate;
                 MyEDFHeader.Version.Value = "0";
                 MyEDFHeader.PatientID.Value = "";
                 MyEDFHeader.RecordID.Value = "TEST RECORD ID";
@@ -1997,7 +1997,7 @@ namespace eBridge
                 }
 
                 EDFHeader MyEDFHeader = new EDFHeader();
-                MyEDFHeader.DurationOfDataRecord.Value = TotalSample / FileParam.SampleRate;
+                MyEDFHeader.DurationOfDataRecord.Value = (double)TotalSample / FileParam.SampleRate;
                 MyEDFHeader.Version.Value = "0";
                 MyEDFHeader.PatientID.Value = PatientID;
                 MyEDFHeader.RecordID.Value = "TEST RECORD ID";
@@ -2660,7 +2660,7 @@ namespace eBridge
                 }
 
                 EDFHeader MyEDFHeader = new EDFHeader();
-                MyEDFHeader.DurationOfDataRecord.Value = TotalSample / FileParam.SampleRate;
+                MyEDFHeader.DurationOfDataRecord.Value = (double)TotalSample / FileParam.SampleRate;
                 MyEDFHeader.Version.Value = "0";
                 MyEDFHeader.PatientID.Value = PatientID;
                 MyEDFHeader.RecordID.Value = "TEST RECORD ID";

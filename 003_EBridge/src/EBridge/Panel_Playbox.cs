@@ -46,13 +46,13 @@ namespace eBridge
 
         public override void Init(JObject JData)
         {
-            // Blank channel names default to "Ch1", "Ch2", and so on. The choice list always ends
+            // Blank (or never set) channel names default to "Ch1", "Ch2", and so on. The choice list always ends
             // with "Custom".
             ChannelsString = "";
             for (int i = 0; i < Basic.ChannelsStringArray.Length; i++)
             {
                 DecodeComand(JData, "Channel" + Convert.ToString(i + 1), ref Basic.ChannelsStringArray[i]);
-                if (Basic.ChannelsStringArray[i] == "")
+                if (string.IsNullOrEmpty(Basic.ChannelsStringArray[i]))
                     Basic.ChannelsStringArray[i] = "Ch" + Convert.ToString(i + 1);
                 ChannelsString += Basic.ChannelsStringArray[i] + ",";
             }
@@ -618,9 +618,9 @@ namespace eBridge
                                     EbridgeProgram.Process1.Panel[i].PanelThread.Start();
                             }
                         }
-                        // The save thread starts only for eWave or WiFi devices with saving
+                        // The save thread starts only for eWave, WiFi or Network devices with saving
                         // enabled. It starts after the other panel threads.
-                        if (eBridgeDAQ.eDevice.Contains("eWave") || eBridgeDAQ.eDevice.Contains("WiFi"))
+                        if (eBridgeDAQ.eDevice.Contains("eWave") || eBridgeDAQ.eDevice.Contains("WiFi") || eBridgeDAQ.eDevice.Contains("Network"))
                             if (ProcessingCodes.SaveActive == "Enable")
                             {
                                 ProcessingCodes.PanelThreadSave = new Thread(eWaveSaveThread);

@@ -58,17 +58,18 @@ namespace eBridge
                         {
 
                             //This is the handshake sent back to the client to accept the WebSocket connection
-                            Byte[] toSend = System.Text.Encoding.UTF8.GetBytes("HTTP/1.1 101 Switching Protocols" + Environment.NewLine
-                                + "Connection: Upgrade" + Environment.NewLine
-                                + "Upgrade: websocket" + Environment.NewLine
+                            // (HTTP lines end in CR LF on every system, not in Environment.NewLine)
+                            Byte[] toSend = System.Text.Encoding.UTF8.GetBytes("HTTP/1.1 101 Switching Protocols" + "\r\n"
+                                + "Connection: Upgrade" + "\r\n"
+                                + "Upgrade: websocket" + "\r\n"
                                 + "Sec-WebSocket-Accept: " + Convert.ToBase64String(
                                     System.Security.Cryptography.SHA1.Create().ComputeHash(
                                         System.Text.Encoding.UTF8.GetBytes(
                                             new Regex("Sec-WebSocket-Key: (.*)").Match(dataAsString).Groups[1].Value.Trim() + "258EAFA5-E914-47DA-95CA-C5AB0DC85B11"
                                         )
                                     )
-                                ) + Environment.NewLine
-                                + Environment.NewLine);                                
+                                ) + "\r\n"
+                                + "\r\n");                                
 
 
                             NetStream.Write(toSend, 0, toSend.Length);

@@ -31,9 +31,12 @@ namespace Experiment
             TemplateBox.DropDownStyle = ComboBoxStyle.DropDownList;
             Page.Controls.AddRange(new Control[] { Pcluster, Elapsed, Message, TemplateBox });
 
+            if (eBridge.Basic.working_path == "") eBridge.Basic.working_path = System.IO.Directory.GetCurrentDirectory();
+            Message.Text = eBridge.eBridgeDAQ.Init();
             Program.DataAq = new DataAcquisition(1, Scope, Page, null, null, null, Message, null, null, Elapsed, 5, 470, null, null, new Sorting(Pcluster));
             Program.DataAq.ScopeNumbers = 1;
-            Scope[0] = new SBscope(Page, 7, 1, 650, 380, 0, 5, 0, 10, 50000);
+            Scope[0] = new SBscope(Page, 3, 1, 650, 380, 0, 5, 0, 10, 50000);
+            Scope[0].LoadSettingBar("Mode:Off,0,One Trace,1,Free Run,2");
             Scope[0].LoadSettingBar("V/D:10µv,0.00001,100µv,0.0001,1mv,0.001");
             Scope[0].LoadSettingBar("T/D:10ms,0.010,100ms,0.100,1S,1");
 

@@ -32,7 +32,8 @@ namespace Experiment
             Message.Text = eBridge.eBridgeDAQ.Init();
             Program.DataAq = new DataAcquisition(1, Scope, this, Stim1, Stim2, EventBox, Message, RFN, SFN, Elapsed, 740, 450, Psth1, Psth2, new Sorting(Pcluster));
             Program.DataAq.ScopeNumbers = 1;
-            Scope[0] = new SBscope(this, 7, 1, 730, 270, 0, 5, 0, 10, 50000);
+            Scope[0] = new SBscope(this, 3, 1, 730, 270, 0, 5, 0, 10, 50000);
+            Scope[0].LoadSettingBar("Mode:Off,0,One Trace,1,Free Run,2");
             Scope[0].LoadSettingBar("V/D:10µv,0.00001,100µv,0.0001,1mv,0.001");
             Scope[0].LoadSettingBar("T/D:10ms,0.010,100ms,0.100,1S,1");
             for (int i = 0; i < Program.DataAq.Protocol.Length; i++)

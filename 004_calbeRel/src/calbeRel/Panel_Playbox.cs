@@ -17,7 +17,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using calbeRel;
 using calbeRel.valdeLio;
-using CrazyEbridge.database;
+using eBridge.database;
 namespace calbeRel
 {
     public class Panel_Playbox : SBPanel
@@ -1607,7 +1607,7 @@ namespace calbeRel
             Code[0][0] = eBridge.Basic.MontageSettings.MontageCode;
             Code[1][0] = 0;
             FileStream SaveStream;
-            CrazyEbridge.database.ReportDatabase db = new CrazyEbridge.database.ReportDatabase();
+            eBridge.database.ReportDatabase db = new eBridge.database.ReportDatabase();
             // Patient recordings get their path from the database row about to be added. Animal
             // research recordings use SaveFileName + ".sbd".
             if (!eBridge.Basic.IsAnimalResearch)
@@ -1618,7 +1618,7 @@ namespace calbeRel
                 if (EventInfo1.Event != "") db.DBRecord.HaveEvent = 1;
                 string[] ProtIndex = BioFeedback.ProtocolFileName.Split('\\');
                 db.DBRecord.protocol = ProtIndex[ProtIndex.Length - 1];
-                BioFeedback.SaveFileName = FilesUtility.GetFileAddress(eBridge.Basic.userID, db.GetCurrentRow());
+                BioFeedback.SaveFileName = FilesUtility.GetFileAddress(db.GetCurrentRow());
                 SaveStream = new FileStream(BioFeedback.SaveFileName, FileMode.Create, FileAccess.Write);
             }
             else SaveStream = new FileStream(BioFeedback.SaveFileName + RecordingFileNameList[0], FileMode.Create, FileAccess.Write);
@@ -2064,9 +2064,9 @@ namespace calbeRel
                                 if (Program.valdeLioForm1.BioFeedBack1.Panel[cnt].PanelThread != null) Program.valdeLioForm1.BioFeedBack1.Panel[cnt].PanelThread.Start();
                             }
                         }
-                        // The file writer thread runs only for eWave or WiFi devices with saving
-                        // enabled, and not for the HospitalEEG scope type.
-                        if(eBridge.eBridgeDAQ.eDevice.Contains("eWave") || eBridge.eBridgeDAQ.eDevice.Contains("WiFi"))
+                        // The file writer thread runs only for eWave, WiFi or Network devices with
+                        // saving enabled, and not for the HospitalEEG scope type.
+                        if(eBridge.eBridgeDAQ.eDevice.Contains("eWave") || eBridge.eBridgeDAQ.eDevice.Contains("WiFi") || eBridge.eBridgeDAQ.eDevice.Contains("Network"))
                         if (BioFeedback.SaveActive == "Enable")
                         {
                             if (ScopeType != "HospitalEEG")
@@ -2311,7 +2311,7 @@ namespace calbeRel
         public override void SetUserFile(string SelectedUserFile)
         {
 
-            CrazyEbridge.database.UserDatabase db1 = new UserDatabase();
+            eBridge.database.UserDatabase db1 = new UserDatabase();
             db1.Read(eBridge.Basic.userID);
 
             string[] FileIndex = SelectedUserFile.Split('-');

@@ -31,8 +31,8 @@ namespace calbeRel
             form1 = form;
             PanelData = JData;
             ObjectType = PanelData.GetValue("Type").ToString();
-            Init(PanelData);
             QEEGPoints = new EEGPoints(numberOfERPEEGPoints);
+            Init(PanelData);
             AddVariable();
             Clear();
             Refresh();
@@ -46,12 +46,19 @@ namespace calbeRel
 
         public override void ThreadFunction()
         {
+            int N = Math.Max(1, (int)(FFTtime * eBridgeDAQ.eBridgeProperties.sampleRate));
+            double[][] history = new double[DataMixer1.Length][];
+            for (int ch = 0; ch < history.Length; ch++) history[ch] = new double[N];
+            int pos = 0;
             while (eBridgeDAQ.DaqIsClosed == 0)
             {
                 int n = eBridgeDAQ.DecodeFIFO.DecoderReadNext(PanelNumber, 10, 1);
+                for (int ch = 0; ch < history.Length; ch++)
+                    history[ch][pos] = DataMixer1[ch].Mix(n, Invert);
+                pos = (pos + 1) % N;
                 if (n % 200 == 0)
                 {
-                    BandValues(n);
+                    BandValues(history, pos);
                     Clear(true);
                     Refresh();
                 }
@@ -59,26 +66,22 @@ namespace calbeRel
         }
 
         /// <summary>
-        /// Amplitude summed over the bins StartBand..StopBand (1 Hz each) of every channel, from
-        /// the FFTtime seconds of the decode FIFO that end at sample n.
+        /// Amplitude summed over the bins StartBand..StopBand (1 Hz each) of every channel's last
+        /// Window Time of samples (history[ch], oldest at pos).
         /// </summary>
-        public void BandValues(int n)
+        public void BandValues(double[][] history, int pos)
         {
-            int N = (int)(FFTtime * eBridgeDAQ.eBridgeProperties.sampleRate);
             double w = 2 * Math.PI / eBridgeDAQ.eBridgeProperties.sampleRate;
-            int size = eBridgeDAQ.DecodeFIFO.FIFOSize;
-            for (int ch = 0; ch < DataMixer1.Length && ch < QEEGPoints.Value.Length; ch++)
+            for (int ch = 0; ch < history.Length && ch < QEEGPoints.Value.Length; ch++)
             {
+                int N = history[ch].Length;
                 double sum = 0;
                 for (int k = StartBand; k <= StopBand; k++)
                 {
                     double re = 0, im = 0;
                     for (int t = 0; t < N; t++)
                     {
-                        int p = ((n - t) % size + size) % size;
-                        double x = 0;
-                        for (int c = 0; c < DataMixer1[ch].Channel.Length; c++)
-                            x += DataMixer1[ch].Sign[c] * eBridgeDAQ.DecodeFIFO.DataChannel[DataMixer1[ch].Channel[c], p];
+                        double x = history[ch][(pos + t) % N];
                         re += Math.Cos(w * k * t) * x;
                         im += Math.Sin(w * k * t) * x;
                     }

@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CrazyEbridge.database;
+using eBridge.database;
 
 namespace calbeRel
 {

@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
 
+// The tests (tests/Tests.csproj) start the program's internal parts themselves.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 
 namespace calbeRel
 {
@@ -45,7 +48,7 @@ namespace calbeRel
             Mutex1 = new System.Threading.Mutex(true, Application.ProductName.ToString(), out FirstInstance);
             // Mono keeps named mutexes inside one process, so a lock on a file in the temp folder,
             // held while the program runs, is what other processes see.
-            InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "calbeRel.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
             try { InstanceLock.Lock(0, 1); } catch (IOException) { FirstInstance = false; }
             if (!FirstInstance)
             {

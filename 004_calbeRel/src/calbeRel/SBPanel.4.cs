@@ -50,6 +50,7 @@ namespace calbeRel
         /// </summary>
         public virtual void BackgroundColoring()
         {
+            if (form1 == null) return; // a headless panel (eBridge server) draws nothing
             Backgroudncoloring0();
             Bitmap OriginalBMPH = new Bitmap(Width, Height);
             using (Graphics g = Graphics.FromImage(OriginalBMPH))

@@ -397,7 +397,7 @@ namespace calbeRel
             RightFormat.Alignment = StringAlignment.Far;
 
             // The panel number is read from the shared count, and the count is not advanced here.
-            PanelNumber = BioFeedback.TotalPanelNumbers;
+            PanelNumber = form1 == null ? ProcessingCodes.TotalPanelNumbers : BioFeedback.TotalPanelNumbers; // a headless panel is counted by the eBridge server
             PageNumber = BioFeedback.PageNumber;    //current page
             //---Read each peace of command from the file-
             DecodeComand(JData, "Mode", ref DisplayMode);

@@ -907,7 +907,7 @@ namespace calbeRel
         /// <param name="value">name of user as a string with blank between first name and last name</param>
         public string[] SearchInUsers0(string value)
         {
-            CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+            eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
             int[] indexesFirstName = userDatabase.Search(value, "FirstName", true);
             int[] indexesLastName = userDatabase.Search(value, "LastName", true);
             List<int> indexes = new List<int>(indexesFirstName.Length + indexesLastName.Length);
@@ -945,7 +945,7 @@ namespace calbeRel
             bool isUserID;
             if (bool.TryParse(json.GetValue("isUserID").ToString(), out isUserID))
             {
-                CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+                eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
                 if (isUserID)
                 {
                     ulong userID;
@@ -991,7 +991,7 @@ namespace calbeRel
         /// Name parts starting with four spaces are treated as blank. The result is "name userID".
         /// With only a last name it is " Last userID".
         /// </summary>
-        private string SendTemoUser0(CrazyEbridge.database.UserDatabase userDatabase)
+        private string SendTemoUser0(eBridge.database.UserDatabase userDatabase)
         {
             string name = "";
             if (!userDatabase.DBRecord.FirstName.StartsWith("    "))
@@ -1021,7 +1021,7 @@ namespace calbeRel
             ulong userID;
             if (ulong.TryParse(json.GetValue("value").ToString(), out userID))
             {
-                CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+                eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
                 int[] indexes = userDatabase.Search(userID, "userID", true);
                 returnValue = SendUserDataToClient0(indexes, "useraddsearch");
             }
@@ -1035,7 +1035,7 @@ namespace calbeRel
         public string[] ShowAllUsers()
         {
 
-            CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+            eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
             int countvalues = 0;
             string[] values = new string[0];
             for (int i = 0; i < userDatabase.GetCurrentRow(); i++)
@@ -1059,7 +1059,7 @@ namespace calbeRel
         /// </summary>
         private string SendUserDataToClient0(int[] indexes, string msgtype)
         {
-            CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+            eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
             string returnValue = "";
             if (indexes.Length != 0)
             {
@@ -1121,7 +1121,7 @@ namespace calbeRel
                         }
                         string tech;
                         JArray drugs = new JArray();
-                        CrazyEbridge.database.DrugsDatabase drugsDatabase = new CrazyEbridge.database.DrugsDatabase();
+                        eBridge.database.DrugsDatabase drugsDatabase = new eBridge.database.DrugsDatabase();
                         // Drug and history IDs are resolved to names. IDs that cannot be read are
                         // left out.
                         for (int j = 0; j < userDatabase.DBRecord.drugs.Length; j++)
@@ -1132,7 +1132,7 @@ namespace calbeRel
                             }
                         }
 
-                        CrazyEbridge.database.SicknessDatabase sicknessDatabase = new CrazyEbridge.database.SicknessDatabase();
+                        eBridge.database.SicknessDatabase sicknessDatabase = new eBridge.database.SicknessDatabase();
                         JArray medicalHistory = new JArray();
                         for (int k = 0; k < userDatabase.DBRecord.medicalHistory.Length; k++)
                         {
@@ -1143,7 +1143,7 @@ namespace calbeRel
                         }
 
                         // The technician name stays "" when techID cannot be read.
-                        CrazyEbridge.database.TechnicianDatabase technicianDatabase = new CrazyEbridge.database.TechnicianDatabase();
+                        eBridge.database.TechnicianDatabase technicianDatabase = new eBridge.database.TechnicianDatabase();
                         tech = "";
                         if (technicianDatabase.Read(userDatabase.DBRecord.techID) == "")
                         {
@@ -1198,10 +1198,10 @@ namespace calbeRel
             {
                 ulong.TryParse(json.GetValue("userID").ToString(), out userID);
                 byte gender;
-                CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+                eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
                 int find = userDatabase.Find(userID, "userID");
                 string tech = json.GetValue("tech").ToString();
-                CrazyEbridge.database.TechnicianDatabase technicianDatabase = new CrazyEbridge.database.TechnicianDatabase();
+                eBridge.database.TechnicianDatabase technicianDatabase = new eBridge.database.TechnicianDatabase();
                 int techID = technicianDatabase.Find(tech, "name");
                 if (techID > -1)
                 {
@@ -1246,7 +1246,7 @@ namespace calbeRel
                     }
 
 
-                    CrazyEbridge.database.UserDatabase userDatabase0 = new CrazyEbridge.database.UserDatabase();
+                    eBridge.database.UserDatabase userDatabase0 = new eBridge.database.UserDatabase();
                     userDatabase0.DBRecord.FirstName = fname;
                     userDatabase0.DBRecord.LastName = lname;
                     userDatabase0.DBRecord.Address = address;
@@ -1304,15 +1304,15 @@ namespace calbeRel
                     }
                     else
                     {
-                        CrazyEbridge.database.UserDatabase tempUserDatabase = new CrazyEbridge.database.UserDatabase();
+                        eBridge.database.UserDatabase tempUserDatabase = new eBridge.database.UserDatabase();
                         tempUserDatabase.Read(find);
                         // The recordings folder name combines the row index with first and last
                         // name. Renaming a user therefore renames the folder, but only when the
                         // old folder exists and no folder with the new name exists yet.
                         string lastFolderName = eBridge.Basic.working_path + "\\recordedfiles" + "\\" +
-      CrazyEbridge.database.FilesUtility.Get4DigitsNumber(find) + "-" + tempUserDatabase.DBRecord.FirstName + tempUserDatabase.DBRecord.LastName;
+      eBridge.database.FilesUtility.Get4DigitsNumber(find) + "-" + tempUserDatabase.DBRecord.FirstName + tempUserDatabase.DBRecord.LastName;
                         string newFolderName = eBridge.Basic.working_path + "\\recordedfiles" + "\\" +
-                            CrazyEbridge.database.FilesUtility.Get4DigitsNumber(find) + "-" + fname + lname;
+                            eBridge.database.FilesUtility.Get4DigitsNumber(find) + "-" + fname + lname;
                         if (Directory.Exists(lastFolderName) && !Directory.Exists(newFolderName))
                         {
                             Directory.Move(lastFolderName, newFolderName);
@@ -1347,7 +1347,7 @@ namespace calbeRel
         public void AddTechnician(JObject json)
         {
             string name = json.GetValue("name").ToString();
-            CrazyEbridge.database.TechnicianDatabase technicianDatabase = new CrazyEbridge.database.TechnicianDatabase();
+            eBridge.database.TechnicianDatabase technicianDatabase = new eBridge.database.TechnicianDatabase();
             technicianDatabase.DBRecord.name = name;
             int[] indexes = technicianDatabase.Search(name, "name", false);
             if (indexes.Length == 0)
@@ -1378,12 +1378,12 @@ namespace calbeRel
             try
             {
                 ulong userID = ulong.Parse(json.GetValue("patientID").ToString());
-                CrazyEbridge.database.UserDatabase userDatabase = new CrazyEbridge.database.UserDatabase();
+                eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
                 int userIndex = userDatabase.Find(userID, "userID");
                 if (userIndex > -1)
                 {
                     string name = json.GetValue("tech").ToString();
-                    CrazyEbridge.database.TechnicianDatabase technicianDatabase = new CrazyEbridge.database.TechnicianDatabase();
+                    eBridge.database.TechnicianDatabase technicianDatabase = new eBridge.database.TechnicianDatabase();
                     int[] indexes = technicianDatabase.Search(name, "name", false);
                     if (indexes.Length != 0)
                     {
@@ -1444,7 +1444,7 @@ namespace calbeRel
         public void SetTechnician(JObject json)
         {
             string name = json.GetValue("tech").ToString();
-            CrazyEbridge.database.TechnicianDatabase technicianDatabase = new CrazyEbridge.database.TechnicianDatabase();
+            eBridge.database.TechnicianDatabase technicianDatabase = new eBridge.database.TechnicianDatabase();
             int index = technicianDatabase.Find(name, "name");
             if (index > -1)
                 eBridge.Basic.techID = index;
@@ -1654,7 +1654,7 @@ namespace calbeRel
             try
             {
                 int[] indexes;
-                CrazyEbridge.database.ReportDatabase reportDatabase = new CrazyEbridge.database.ReportDatabase();
+                eBridge.database.ReportDatabase reportDatabase = new eBridge.database.ReportDatabase();
                 indexes = reportDatabase.Search(eBridge.Basic.userID, "userID", false);
                 int counter = 30;
                 if (indexes.Length < counter)

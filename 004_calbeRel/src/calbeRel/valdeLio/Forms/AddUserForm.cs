@@ -90,7 +90,7 @@ namespace calbeRel.valdeLio.Forms
         void OpenFile()
         {
             if (FilesBox.SelectedItem == null) return;
-            string path = CrazyEbridge.database.FilesUtility.GetFileAddress(eBridge.Basic.userID, Convert.ToInt32(FilesBox.SelectedItem.ToString().Split('-')[0]));
+            string path = eBridge.database.FilesUtility.GetFileAddress(Convert.ToInt32(FilesBox.SelectedItem.ToString().Split('-')[0]));
             SBPanel[] panels = Program.valdeLioForm1.BioFeedBack1.Panel;
             if (AnalyzePanelNumber > -1)
                 panels[AnalyzePanelNumber].OpenAnalyzeFile(path, false, true);

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using calbeRel;
+using calbeRel.valdeLio.Forms;
+using Xunit;
+
+namespace Tests
+{
+    // The main window and its forms, run under Xvfb. They share the program's static state, so they
+    // run one at a time on one started main window.
+    [Collection("calbeRel main window")]
+    public class MainFormTests
+    {
+        static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "calbeRel-" + Guid.NewGuid().ToString("N"))).FullName;
+        static List<string> StartMessages;
+        static valdeLioForm main;
+
+        /// <summary>The program's start, from its main window on: working path, then the window is shown.</summary>
+        static valdeLioForm Main()
+        {
+            eBridge.Basic.working_path = Dir;
+            if (main == null)
+            {
+                Program.valdeLioForm1 = main = new valdeLioForm();
+                StartMessages = Answer(main.Show);
+            }
+            return Program.valdeLioForm1 = main;
+        }
+
+        /// <summary>
+        /// Runs action while a timer answers the dialogs it opens: a message box is recorded and
+        /// closed; a file dialog gets fileName and is confirmed.
+        /// </summary>
+        static List<string> Answer(Action action, string fileName = null)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null) { texts.Add((string)text.GetValue(f)); f.Close(); }
+                    if (f.GetType().Name == "DialogForm" && fileName != null
+                        && f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) is FileDialog dialog)
+                    {
+                        Field<ComboBox>(dialog, "fileNameComboBox", typeof(FileDialog)).Text = fileName;
+                        Field<Button>(dialog, "openSaveButton", typeof(FileDialog)).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+            return texts;
+        }
+
+        static T Field<T>(object o, string name, Type type = null) =>
+            (T)(type ?? o.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static List<string> Click(string menu) =>
+            Answer(() => Main().MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => new[] { m }.Concat(m.DropDownItems.OfType<ToolStripMenuItem>()))
+                .First(i => i.Text == menu).PerformClick());
+
+        static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
+
+        [Fact]
+        public void StartShowsTheMainWindowAndTheLockedMenusSayNotActivated()
+        {
+            Assert.True(Main().Visible);
+            Assert.True(File.Exists(Path.Combine(Dir, "valdeLioSetting.txt")));
+            Assert.Contains("calbeRel is not activated", StartMessages);
+            eBridge.Basic.PasswordValid[eBridge.Basic.valdeLio] = 0;
+            foreach (string menu in new[] { "Open", "New", "Edit", "Device" })
+                Assert.Equal(new[] { "calbeRel is not activated" }, Click(menu));
+            Assert.Equal(new[] { "calbeRel Analysis is not activated" }, Click("eTrace Analysis"));
+            Assert.Equal(new[] { "eTrace is not activated" }, Click("eTrace Experiment"));
+        }
+
+        [Fact]
+        public void ASecondStartReportsTheRunningOne()
+        {
+            string firstDir = Directory.CreateDirectory(Path.Combine(Dir, "first")).FullName;
+            var first = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "calbeRel.exe") + "\"") { WorkingDirectory = firstDir, UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 300 && !File.Exists(Path.Combine(firstDir, "valdeLioSetting.txt")); i++) Thread.Sleep(100);
+                Assert.True(File.Exists(Path.Combine(firstDir, "valdeLioSetting.txt")), "the first start did not come up");
+                List<string> said = Answer(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                Assert.Equal(new[] { "calbeRel is already running" }, said);
+            }
+            finally { first.Kill(); }
+        }
+
+        [Fact]
+        public void BehindTheGateANewTemplateGetsAPanelFromTheToolboxAndOpensWithIt()
+        {
+            valdeLioForm form = Main();
+            eBridge.Basic.PasswordValid[eBridge.Basic.valdeLio] = 1;
+            BioFeedback.ProtocolPath = Directory.CreateDirectory(Path.Combine(Dir, "Protocol")).FullName;
+            string name = Path.Combine(BioFeedback.ProtocolPath, "Alpha");
+            Answer(() => form.newProtocolToolStripMenuItem_Click(null, EventArgs.Empty), name);
+            Assert.Contains("PLAYBOX", File.ReadAllText(name + ".SBT"));
+            Assert.NotNull(BioFeedback.PlayBoxPanel);
+            Assert.StartsWith("calbeRel | ", form.Text);
+
+            Answer(() => form.toolBoxToolStripMenuItem1_Click(null, EventArgs.Empty));
+            SBPanel.SelectedTool = Array.IndexOf(SBPanel.ToolBarItems, "Bar");
+            Answer(() => form.BioFeedBack1.form1_MouseDown(form, new MouseEventArgs(MouseButtons.Left, 1, 300, 300, 0)));
+            Assert.Contains("\"BAR\"", File.ReadAllText(name + ".SBT").ToUpper());
+
+            BioFeedback.ProtocolFileName = name + ".SBT";
+            Answer(form.OpenTemplate);
+            Assert.Equal(1, BioFeedback.TotalPanelNumbers);
+            Assert.IsType<Panel_bar>(form.BioFeedBack1.Panel[0]);
+            Assert.Contains("Alpha.SBT", new AddTemplate().listBox1.Items.Cast<string>().Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void AddUserFormAddsFindsAndSelectsAUser()
+        {
+            valdeLioForm form = Main();
+            Click("User");
+            AddUserForm users = Opened<AddUserForm>();
+            form.AddUserForm1 = users;
+            users.TechBox.Text = "Tara";
+            users.AddTech();
+            users.FirstNameBox.Text = "Sina";
+            users.LastNameBox.Text = "Karimi";
+            users.UserIDBox.Text = "4711";
+            Assert.Empty(Answer(users.AddUser));
+            string added = (string)users.listBox1.SelectedItem;
+            Assert.EndsWith("-Sina Karimi-4711", added);
+
+            users.listBox1.ClearSelected();
+            users.FindUser("Karim");
+            Assert.Equal(added, users.listBox1.SelectedItem);
+            Assert.Equal("Sina Karimi", eBridge.Basic.SelectedUserName);
+            Assert.Equal(new[] { "No user found" }, Answer(() => users.FindUser("Zz")));
+            users.Close();
+        }
+
+        [Fact]
+        public void AUserIsNotStoredWithoutAKnownTechnician()
+        {
+            Main();
+            Click("User");
+            AddUserForm users = Opened<AddUserForm>();
+            users.TechBox.Text = "Nobody";
+            users.UserIDBox.Text = "99";
+            int before = users.listBox1.Items.Count;
+            Assert.Equal(new[] { "Enter a valid tech" }, Answer(users.AddUser));
+            users.UserIDBox.Text = "";
+            Assert.Equal(new[] { "Fill out the ID section" }, Answer(users.AddUser));
+            Assert.Equal(before, new AddUserForm().listBox1.Items.Count);
+            users.Close();
+        }
+
+        [Fact]
+        public void ProtocolFormSavesAProtocolAndOpensItAgain()
+        {
+            Main();
+            var first = new ProtocolForm();
+            first.Show();
+            Field<NumericUpDown>(first, "NumericUpDown_T1").Value = 120;
+            Field<NumericUpDown>(first, "TrialNumbersNumericUpDown").Value = 7;
+            string file = Path.Combine(Dir, "stim.pro");
+            Answer(() => first.GetType().GetMethod("SaveMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first, new object[] { null, EventArgs.Empty }), file);
+            first.Close();
+
+            var again = new ProtocolForm();
+            again.Show();
+            Answer(() => again.GetType().GetMethod("OpenMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, new object[] { null, EventArgs.Empty }), file);
+            Assert.Equal(file, again.Protocolfilename);
+            Assert.Equal(120u, again.Stim[0].T1);
+            Assert.Equal(7m, Field<NumericUpDown>(again, "TrialNumbersNumericUpDown").Value);
+            again.Close();
+        }
+
+        [Fact]
+        public void HelpAndSettingMenusOpenTheirForms()
+        {
+            Main();
+            Click("About calbeRel");
+            Click("valdeLio Store");
+            Click("Setting");
+            Click("VR");
+            Assert.Contains("not connected", Click("Online Support").Single());
+            // the store's web service is outside: a download fails as a network call does, with a message
+            Opened<Form_valdeLio_Store>().IDBox.Text = "1";
+            Assert.Single(Answer(Opened<Form_valdeLio_Store>().Download));
+            foreach (Form f in new Form[] { Opened<About>(), Opened<Form_valdeLio_Store>(), Opened<FRM_Setting>(), Opened<Form_VR>() })
+                f.Close();
+            var hardware = new Form_Hardware();
+            hardware.Show();
+            hardware.Close();
+        }
+
+        [Fact]
+        public void SettingSavesTheFoldersForTheNextStart()
+        {
+            Main();
+            Click("Setting");
+            FRM_Setting setting = Opened<FRM_Setting>();
+            setting.SavingPathBox.Text = Path.Combine(Dir, "Recordings");
+            setting.Save();
+            Assert.Equal(Path.Combine(Dir, "Recordings"), File.ReadAllLines(Path.Combine(Dir, "valdeLioSetting.txt"))[1]);
+        }
+
+        [Fact]
+        public void MontageFormSavesAndReloadsTheMontages()
+        {
+            Main();
+            var montage = new MontageSettingForm();
+            montage.MontageBox.Text = "Bipolar=Ch1-Ch2\nDefine:Amp=LFPs*10\nRef:Ch3";
+            montage.Save();
+            Assert.Equal("Bipolar,Ref", eBridge.Basic.MontageSettings.MontageNames);
+            Assert.Equal("Amp", eBridge.Basic.DataStreamCodes[0][0]);
+        }
+    }
+}
