@@ -59,34 +59,9 @@ namespace Evaluant.Calculator
 			FunctionArgs args = new FunctionArgs();
 			args.Parameters = values;
 			if (EvaluateFunction != null) EvaluateFunction(function.Name, args);
-			Result = args.Result ?? BuiltIn(function.Name, values);
+			Result = args.Result;
 			if (Result == null)
 				throw new EvaluationException("Function '" + function.Name + "' is not defined");
-		}
-
-		private static object BuiltIn(string name, object[] a)
-		{
-			Func<int, double> d = i => Convert.ToDouble(a[i], CultureInfo.InvariantCulture);
-			switch (a.Length == 1 ? name : a.Length == 2 ? name + "2" : a.Length == 3 ? name + "3" : "")
-			{
-				case "Abs": return Math.Abs(d(0));
-				case "Sqrt": return Math.Sqrt(d(0));
-				case "Exp": return Math.Exp(d(0));
-				case "Log": return Math.Log(d(0));
-				case "Log10": return Math.Log10(d(0));
-				case "Sin": return Math.Sin(d(0));
-				case "Cos": return Math.Cos(d(0));
-				case "Tan": return Math.Tan(d(0));
-				case "Floor": return Math.Floor(d(0));
-				case "Ceiling": return Math.Ceiling(d(0));
-				case "Round": return Math.Round(d(0));
-				case "Round2": return Math.Round(d(0), Convert.ToInt32(a[1]));
-				case "Pow2": return Math.Pow(d(0), d(1));
-				case "Max2": return Math.Max(d(0), d(1));
-				case "Min2": return Math.Min(d(0), d(1));
-				case "if3": return ToBool(a[0]) ? a[1] : a[2];
-			}
-			return null;
 		}
 
 		public override void Visit(TernaryExpression expression)
