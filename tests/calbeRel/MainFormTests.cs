@@ -103,6 +103,7 @@ namespace Tests
         {
             valdeLioForm form = Main();
             eBridge.Basic.PasswordValid[eBridge.Basic.valdeLio] = 1;
+            BioFeedback.TotalPanelNumbers = 0;   // no panels left by other test classes
             BioFeedback.ProtocolPath = Directory.CreateDirectory(Path.Combine(Dir, "Protocol")).FullName;
             string name = Path.Combine(BioFeedback.ProtocolPath, "Alpha");
             Answer(() => form.newProtocolToolStripMenuItem_Click(null, EventArgs.Empty), name);

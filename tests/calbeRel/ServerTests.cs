@@ -19,9 +19,11 @@ using Xunit;
 public class ServerTests
 {
     const string Protocol = "{\"SBPanel0\":{\"Type\":\"PLAYBOX\",\"Name\":\"Config\"},\"SBPanel1\":{\"Type\":\"SCOPE\",\"Name\":\"Scope\",\"W\":\"1\",\"H\":\"0.5\"},"
-        + "\"SBPanel2\":{\"Type\":\"BAR\",\"Name\":\"Bar\",\"Band\":\"Alpha(8-12)\"},\"SBPanel3\":{\"Type\":\"FILEMANAGER\",\"Name\":\"Files\"},"
+        + "\"SBPanel2\":{\"Type\":\"BAR\",\"Name\":\"Bar\",\"Band\":\"Theta(4-8)\"},\"SBPanel3\":{\"Type\":\"FILEMANAGER\",\"Name\":\"Files\"},"
+        + "\"SBPanel4\":{\"Type\":\"FFT\",\"Name\":\"FFT\"},\"SBPanel5\":{\"Type\":\"PROGRESS\",\"Name\":\"Progress\"},\"SBPanel6\":{\"Type\":\"PROGRESSANALYZE\",\"Name\":\"Replay\"},"
         + "\"PagesNames\":{\"P1Name\":\"Baseline\"},\"Version\":\"96\"}";
     static readonly string Dir = Start();
+    static readonly List<byte[]> Frames = new List<byte[]>();   // binary replies: [send type][panel data]
 
     static string Start()
     {
@@ -38,7 +40,7 @@ public class ServerTests
         return dir;
     }
 
-    public ServerTests() { Directory.SetCurrentDirectory(Dir); }
+    public ServerTests() { Directory.SetCurrentDirectory(Dir); Basic.working_path = Dir; }
 
     /// <summary> Connects and, as the operator screen does, first sends its time (a message with a "6"). </summary>
     static async Task<ClientWebSocket> Connect()
@@ -76,7 +78,7 @@ public class ServerTests
                 r = await ws.ReceiveAsync(new ArraySegment<byte>(buffer), timeout.Token);
                 message.Write(buffer, 0, r.Count);
             } while (!r.EndOfMessage);
-            if (r.MessageType != WebSocketMessageType.Text) continue;
+            if (r.MessageType != WebSocketMessageType.Text) { Frames.Add(message.ToArray()); continue; }
             var json = JObject.Parse(Encoding.UTF8.GetString(message.ToArray()));
             if ((string)json["msgtype"] == "set tech") return replies;
             replies.Add(json);
@@ -123,7 +125,7 @@ public class ServerTests
         {
             var all = await OpenProtocol(ws);
             Assert.Equal("Baseline", (string)Of(all, "pagenames").Single()["pagenames"][0]);
-            Assert.Equal(new[] { "PLAYBOX", "SCOPE", "BAR", "FILEMANAGER" }, Of(all, "createpanel").Select(j => (string)j["paneltype"]));
+            Assert.Equal(new[] { "PLAYBOX", "SCOPE", "BAR", "FILEMANAGER", "FFT", "PROGRESS", "PROGRESSANALYZE" }, Of(all, "createpanel").Select(j => (string)j["paneltype"]));
             Assert.Single(Of(all, "all panels created"));
 
             string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -156,6 +158,73 @@ public class ServerTests
             var update = Of(replies, "updatevariable").Single();
             Assert.Equal(bar, (int)update["panelid"]);
             Assert.Equal("2", (string)update["svalue"]);
+        }
+    }
+
+    /// <summary>
+    /// "start the device" with the network device stand-in (the desktop device path, as in
+    /// DevicesTests) streams the Scope, Bar, FFT and Progress panels with saving on; "stop the
+    /// device" ends it with the recording, its report row and the progress file written, which
+    /// ProgressAnalyze then replays.
+    /// </summary>
+    [Fact]
+    public async Task StartStreamsThePanels_StopSaves_ProgressAnalyzeReplays()
+    {
+        using (var ws = await Connect())
+        {
+            var panels = Of(await OpenProtocol(ws), "createpanel").ToList();
+            int Id(string type) => (int)panels.First(j => (string)j["paneltype"] == type)["panelid"];
+            string name = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var user = Of(await Ask(ws, "{\"type\":11,\"name\":\"" + name + "\"}", "{\"type\":2,\"userID\":\"" + DateTime.Now.Ticks % 1000000
+                + "\",\"tech\":\"" + name + "\",\"fname\":\"A\",\"lname\":\"" + name + "\",\"address\":\"x\",\"chief\":\"c\",\"tel\":\"1\",\"age\":\"30\",\"gender\":\"f\",\"drugs\":\"\",\"medicalhistory\":\"\",\"hand\":\"r\"}",
+                "{\"type\":7,\"isUserID\":\"false\",\"value\":\"" + name + "\"}"), "tempusers").Single();
+            await Ask(ws, "{\"type\":14,\"ID\":" + user["ID"] + "}", "{\"type\":22,\"value\":\"true\"}");
+            var reports = new eBridge.database.ReportDatabase();
+            int rows = reports.GetCurrentRow();
+            System.IO.File.WriteAllText(Basic.working_path + "\\eBridgeSetting.txt", "Network@127.0.0.1\n");
+            Basic.ToolBoxNames = null;   // Init's Activation then keeps the gate set here
+            Basic.isLinux = false;
+            ProcessingCodes.SaveFileName = Basic.working_path + "\\rec";   // a desktop path, as the Playbox title reads it
+            try
+            {
+                using (new eWaveDevice.EWaveDevice(System.Net.IPAddress.Loopback))
+                {
+                    Frames.Clear();
+                    await Ask(ws, "start the device");
+                    Assert.True(ProcessingCodes.RunningPlay);
+                    await Task.Delay(3000);
+                    var stop = await Ask(ws, "stop the device");
+                    Assert.True(ProcessingCodes.PanelThreadSave.Join(5000) && ProcessingCodes.PlayBoxPanel.PanelThread.Join(5000));
+                    Assert.Single(Of(stop, "progresslegend"));
+                    foreach (var type in new[] { ProcessingCodes.SendTypes.updateScopeGraph, ProcessingCodes.SendTypes.updateBarGraph,
+                        ProcessingCodes.SendTypes.updatefftpanel, ProcessingCodes.SendTypes.updateprogresspanel })
+                        Assert.Contains(Frames, f => BitConverter.ToInt32(f, 0) == (int)type);
+                }
+                Assert.Equal(rows + 1, reports.GetCurrentRow());
+                Assert.Equal("", reports.Read(rows));
+                Assert.Equal(Basic.userID, reports.DBRecord.userID);
+                Assert.True(new FileInfo(ProcessingCodes.SaveFileName).Length > 350 + 4 * 2000);
+                string[] progress = System.IO.File.ReadAllLines(ProcessingCodes.SaveFileName + ".txt");
+                Frames.Clear();
+                var replay = await Ask(ws, "{\"type\":100,\"panelID\":" + Id("FILEMANAGER") + ",\"msgtype\":\"setanalyzefile\",\"value\":\"" + rows + "\"}",
+                    "{\"type\":100,\"panelID\":" + Id("PROGRESSANALYZE") + ",\"msgtype\":\"analyze\"}");
+                Assert.Equal(new JArray("Bar"), Of(replay, "analyzeprogresslength").Single()["barNames"]);
+                // one packet per saved line (the bar value over the saved scale), padded to 1950
+                double[] bars = Frames.Where(f => BitConverter.ToInt32(f, 0) == (int)ProcessingCodes.SendTypes.updateAnalyzeProgress)
+                    .Select(f => BitConverter.ToDouble(f, 4)).ToArray();
+                Assert.Equal(1950, bars.Length);
+                double scale = double.Parse(progress[0].Split('\t')[2]) * eBridgeDAQ.eBridgeProperties.verticalScale;
+                Assert.Equal(progress.Skip(1).Select(line => double.Parse(line) / scale), bars.Take(progress.Length - 1));
+                Assert.NotEqual(0, bars.Max());
+            }
+            finally
+            {
+                if (ProcessingCodes.RunningPlay) eBridgeDAQ.Stop();
+                Basic.isLinux = true;
+                eBridgeDAQ.InitHttpListener("");   // the server's own device again, as "init record" sets it
+                Basic.ToolBoxNames = new string[5];
+                Basic.PasswordValid[Basic.valdeLio] = 0;
+            }
         }
     }
 }

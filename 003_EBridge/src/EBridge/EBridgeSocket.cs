@@ -72,8 +72,8 @@ namespace eBridge
                         NetworkStream ns = new NetworkStream(socket);
                         newSocket.socket = socket;
                         newSocket.NetStream = ns;
-                        newSocket.Initialize();
                         newSocket.DataReceived += new OnDataReceived(Handler_DataReceived);
+                        newSocket.Initialize();
                         sockets.AddLast(newSocket);
                     }
                     Thread.Sleep(1000);

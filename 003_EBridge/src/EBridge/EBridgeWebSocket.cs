@@ -143,8 +143,8 @@ namespace eBridge
                         NetworkStream ns = new NetworkStream(socket);
                         newSocket.socket = socket;
                         newSocket.NetStream = ns;
-                        newSocket.Initialize();
                         newSocket.DataReceived += new OnDataReceived(Handler_DataReceived);
+                        newSocket.Initialize();
                         current = newSocket;
                     }
                     Thread.Sleep(1000);

@@ -612,6 +612,7 @@ namespace eBridge
                         {
                             if (EbridgeProgram.Process1.Panel[i].ThreadStatus)
                             {
+                                EbridgeProgram.Process1.Panel[i].DataStreamReset = true;
                                 EbridgeProgram.Process1.Panel[i].DataStreamProcess();
                                 EbridgeProgram.Process1.Panel[i].NewThread();
                                 if (EbridgeProgram.Process1.Panel[i].PanelThread != null)

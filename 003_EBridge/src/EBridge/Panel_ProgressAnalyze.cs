@@ -113,7 +113,7 @@ namespace eBridge
                                 // Unlike the live packet, there is no 12-byte header here: 8 bytes
                                 // per bar are followed by 4 bytes per score.
                                 byte[] data = new byte[8 * logicPanelCounts + 4 * scoreCount];
-                                for (Int16 j = 1; j < logicPanelCounts; j++)
+                                for (Int16 j = 0; j < logicPanelCounts; j++)
                                 {
                                     // Bar columns follow the scoreCount score columns in each
                                     // line. Values are divided by the saved scale times the DAQ

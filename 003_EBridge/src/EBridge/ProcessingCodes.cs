@@ -70,7 +70,7 @@ namespace eBridge
         public static Panel_Playbox PlayBoxPanel;
         public static Thread PanelThreadSave;
 
-        public static int[] SaveChannels = new int[130];
+        public static int[] SaveChannels = calbeRel.BioFeedback.SaveChannels;   // the array the shared panels fill
 
         public static string SaveActive = "Disable";
 

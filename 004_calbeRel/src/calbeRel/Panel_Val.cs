@@ -232,7 +232,6 @@ namespace calbeRel
                                 for (k = StartBand; k <= StopBand; k++) fftsum = fftsum + FFTout[k];
                                 BlinkInVolt = fftsum * eDAQ.eBridgeProperties.voltageScale;
 
-                                SimpleFFTVolt(eDAQ.DecodeFIFO.ReadPointer[PanelNumber], SignalChannel, StartBand, StopBand, FFTtime, downSample);
                                 size = StopBand - StartBand + 1;
                                 fftsum = 0;
                                 for (k = StartBand; k <= StopBand; k++) fftsum = fftsum + FFTout[k];

@@ -226,15 +226,15 @@ namespace calbeRel
         }
 
         /// <summary>
-        /// Reads a band such as "Alpha(8-12)" into StartBand/StopBand and returns 0. A name
-        /// without a range (the formula "AlphaTheta", or an HRV band) goes to BandFormula and
-        /// returns 1.
+        /// Reads a band such as "Alpha(8-12)" or a bare "8-12" (the Clinical Q bands) into
+        /// StartBand/StopBand and returns 0. A name without a range (the formula "AlphaTheta", or
+        /// an HRV band) goes to BandFormula and returns 1.
         /// </summary>
         public int BandProcess(string BandStr)
         {
             string[] parts = BandStr.Split('(', '-', ')');
-            int a, b;
-            if (parts.Length > 2 && int.TryParse(parts[1], out a) && int.TryParse(parts[2], out b))
+            int a, b, k = parts.Length == 2 ? 0 : 1;
+            if (parts.Length > 1 && int.TryParse(parts[k], out a) && int.TryParse(parts[k + 1], out b))
             {
                 StartBand = a;
                 StopBand = b;

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using calbeRel;
+using eBridge;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+/// <summary>
+/// The live panels not covered elsewhere (job 6) and the biofeedback game (job 7), built from
+/// template entries by BioFeedback and run on their own threads as the play box starts them.
+/// </summary>
+[Collection("calbeRel statics")]
+public class LivePanelsTests
+{
+    const int Rate = 1000, Count = 8000;
+
+    static BioFeedback Bio(int panels)
+    {
+        if (Program.valdeLioForm1 == null)
+        {
+            var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
+            main.PicBox = new PictureBox();
+            Program.valdeLioForm1 = main;
+        }
+        SBPanel.ChannelsString = "Ch1,Ch2";
+        var bio = new BioFeedback(new Form { Width = 1000, Height = 800 }, new Form());
+        Program.valdeLioForm1.BioFeedBack1 = bio;
+        bio.Panel = new SBPanel[panels];
+        BioFeedback.TotalPanelNumbers = 0;
+        return bio;
+    }
+
+    static SBPanel Add(BioFeedback bio, string json)
+    {
+        int n = BioFeedback.TotalPanelNumbers++;
+        Assert.Equal(0, bio.MakeSubClasses(JObject.Parse(json), n));
+        return bio.Panel[n];
+    }
+
+    /// <summary>A device at 1000 Hz whose channel 0 holds a 10 Hz sine of 1000 counts.</summary>
+    static FiFo.DecodeFIFOs Device()
+    {
+        eBridgeDAQ.SBDAQ1 = new SBDAQ();
+        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = Rate;
+        eBridgeDAQ.SBDAQ1.DAQProperties1.NumberOfChannels = 4;
+        var fifo = new FiFo.DecodeFIFOs(10000, 200, 4, true);
+        for (int i = 0; i < Count; i++) fifo.DataChannel[0, i] = (int)(1000 * Math.Sin(2 * Math.PI * 10 * i / Rate));
+        fifo.WritePointer = Count - 1;
+        eBridgeDAQ.SBDAQ1.DecodeFIFO = fifo;
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 0;
+        // The play box gives the ERP panels a scene FIFO; here one trial starts at sample 6000.
+        Panel_Scene.SceneFIFO = new FiFo.DecodeFIFOs(fifo.FIFOSize);
+        Panel_Scene.SceneFIFO.WritePointer = Count - 1;
+        Panel_Scene.SceneFIFO.isValidTriail[6000] = true;
+        return fifo;
+    }
+
+    static Bitmap Solid(Color c)
+    {
+        var b = new Bitmap(8, 8);
+        using (var g = Graphics.FromImage(b)) g.Clear(c);
+        return b;
+    }
+
+    [Fact]
+    public void LivePanels_FromTemplate_RunOnTheSignal()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "live-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "Image"));
+        using (var red = Solid(Color.Red))
+        {
+            red.Save(Path.Combine(dir, "Image", "red.png"));
+            red.Save(dir + "\\Image\\red.png");   // libgdiplus opens the Windows path as written
+        }
+        BioFeedback.ProtocolPath = dir;
+        int states = BioFeedback.TotalStateNumber;
+        BioFeedback.TotalStateNumber = 0;
+        var names = Basic.ChannelsStringArray;
+        var playBox = BioFeedback.PlayBoxPanel;   // every template has one; the eTraceCBox marks itself there
+        BioFeedback.PlayBoxPanel = (SBPanel)FormatterServices.GetUninitializedObject(typeof(calbeRel.Panel_Playbox));
+        const string at = "X:0,Y:0,W:0.3,H:0.3,DataStream:'Ch1',Band:'Alpha(8-12)','Window Time':1";
+        var table = new List<Tuple<string, Action<SBPanel>>>
+        {
+            Tuple.Create<string, Action<SBPanel>>("{Type:'VAL',Name:'Val1',Mode:'Others'," + at + "}",
+                p => Assert.InRange(p.FFTout[10], 950, 1050)),   // the value it prints is this band sum
+            Tuple.Create<string, Action<SBPanel>>("{Type:'LIGHT',Name:'Light1',ThresholdA:100,ThresholdB:200," + at + "}",
+                p => Assert.Equal(Color.Lime.ToArgb(), p.BMP.GetPixel(p.Width / 2, p.Height / 2).ToArgb())),   // above ThresholdB
+            Tuple.Create<string, Action<SBPanel>>("{Type:'QEEG',Name:'QEEG1'," + at + "}",
+                p => Assert.InRange(((Panel_QEEG)p).QEEGPoints.Value[0], 900, 1100)),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'ERP',Name:'ERP1',TrialTime:1,X:0,Y:0,W:0.3,H:0.3,DataStream:'Fz'}",
+                p => Assert.False(Panel_Scene.SceneFIFO.isValidTriail[6000], "the trial mark is taken")),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'SPIKESCOPE',Name:'Spike1'," + at + "}", null),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'IMPEDANCE',Name:'Imp1'," + at + "}",
+                p => Assert.InRange(p.FFTout[10], 950, 1050)),   // the 10 Hz test tone
+            Tuple.Create<string, Action<SBPanel>>("{Type:'STATE',Name:'State1',StateNumber:1," + at + "}", null),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'TEXT',Name:'Text1',PanelMode:'Table'," + at + "}", null),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'IMAGE',Name:'Image1',File:'red.png'," + at + "}",
+                p => Assert.Equal(Color.Red.ToArgb(), p.BMP.GetPixel(p.Width / 2, p.Height / 2).ToArgb())),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'HTML',Name:'Html1',File:'http://127.0.0.1/index.html'," + at + "}",
+                p => Assert.Equal("http://127.0.0.1/index.html", p.webview1.Source.ToString())),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'VEEG',Name:'VEEG1'," + at + "}", null),
+            Tuple.Create<string, Action<SBPanel>>("{Type:'ETRACECBOX',Name:'eTrace1'," + at + "}", null),
+        };
+        foreach (var row in table)
+        {
+            var fifo = Device();
+            Basic.ChannelsStringArray = new[] { "Ch1", "Ch2", "Ch3", "Ch4" };   // as the play box trims them to the device
+            var panel = Add(Bio(1), row.Item1);
+            if (panel.ThreadStatus && panel.ObjectType != "ETRACECBOX") { panel.DataStreamReset = true; panel.DataStreamProcess(); }   // as the play box starts a run
+            if (panel is Panel_Light) for (int k = 0; k < 3; k++) panel.Anim[k] = Solid(new[] { Color.Red, Color.Yellow, Color.Lime }[k]);   // the lights
+            Exception error = null;
+            var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
+            thread.Start();
+            for (int t = 0; t < 300 && thread.IsAlive && fifo.ReadPointer[panel.PanelNumber] < Count - 12; t++) Thread.Sleep(10);
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = Panel_Scene.SceneFIFO.DaqIsClosed = 1;
+            Assert.True(thread.Join(5000), row.Item1);
+            Assert.True(error == null, row.Item1 + ": " + error);
+            row.Item2?.Invoke(panel);
+        }
+        Basic.ChannelsStringArray = names;   // the ERP panel renamed them all Fz
+        BioFeedback.TotalStateNumber = states;
+        bool eTraceMarked = BioFeedback.PlayBoxPanel.IseTracePresent;
+        BioFeedback.PlayBoxPanel = playBox;
+        Assert.True(eTraceMarked);
+    }
+
+    [Fact]
+    public void GamePanel_VideoPlaysAndScoresOnlyWhileTheBarIsOnTarget()
+    {
+        Device();
+        BioFeedback.ProtocolPath = Path.GetTempPath();
+        var bio = Bio(2);
+        var bar = Add(bio, "{Type:'BAR',Name:'Bar1',X:0,Y:0,W:0.2,H:0.3,DataStream:'Ch1',Band:'Alpha(8-12)'}");
+        var game = Add(bio, "{Type:'GAME',Name:'Game1',X:0.3,Y:0,W:0.4,H:0.4,GameType:'Game',GameFiles:'clip.avi',Logic1:'Bar1',RewardTime:0.5}");
+        var player = game.Movie1.axWindowsMediaPlayer1;
+        Assert.EndsWith("clip.avi", player.URL);
+
+        game.NewThread();
+        game.PanelThread.Start();
+        Thread.Sleep(1700);   // off target, past the pause the player's loader gives a new file
+        Assert.Equal(WMPLib.WMPPlayState.wmppsPaused, player.playState);
+        Assert.Equal(0, game.Movie1.ScoreCounter);
+
+        bar.PanelStatus = 1;
+        for (int t = 0; t < 400 && game.Movie1.ScoreCounter < 3; t++) Thread.Sleep(10);
+        Assert.Equal(3, game.Movie1.ScoreCounter);   // a point per 0.5 s on target
+        Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
+
+        bar.PanelStatus = 0;
+        Thread.Sleep(300);
+        Assert.Equal(WMPLib.WMPPlayState.wmppsPaused, player.playState);
+        Assert.Equal(3, game.Movie1.ScoreCounter);
+
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
+        BioFeedback.TotalPanelNumbers = 0;   // the next main window starts with an empty panel list
+        Assert.True(game.PanelThread.Join(3000));
+    }
+}
