@@ -11,7 +11,7 @@ using Microsoft.QualityTools.Testing.Fakes.Shims;
 using Microsoft.QualityTools.Testing.Fakes.Stubs;
 using Xunit;
 
-// Job 24: the Accord.Fakes test doubles against the Accord and Fakes stand-ins.
+// The Accord.Fakes test doubles against the Accord and Fakes stand-ins.
 public class AccordFakesTests
 {
     [Fact]

@@ -78,9 +78,8 @@ namespace Accord
 
     public class CommunicationBufferEventArgs : EventArgs
     {
-        readonly byte[] buffer; readonly int index, length;
         public CommunicationBufferEventArgs(byte[] message) : this(message, 0, message.Length) { }
-        public CommunicationBufferEventArgs(byte[] buffer, int index, int length) { this.buffer = buffer; this.index = index; this.length = length; }
+        public CommunicationBufferEventArgs(byte[] buffer, int index, int length) { }
     }
 }
 
@@ -171,21 +170,11 @@ namespace Accord.Collections
 
     public class OrderedDictionary<TKey, TValue>
     {
-        readonly Dictionary<TKey, TValue> dictionary;
-        readonly List<TKey> list;
-        public OrderedDictionary() : this(0, null) { }
-        public OrderedDictionary(int capacity) : this(capacity, null) { }
-        public OrderedDictionary(IEqualityComparer<TKey> comparer) : this(0, comparer) { }
-        public OrderedDictionary(int capacity, IEqualityComparer<TKey> comparer)
-        {
-            dictionary = new Dictionary<TKey, TValue>(capacity, comparer);
-            list = new List<TKey>(capacity);
-        }
-        public OrderedDictionary(IDictionary<TKey, TValue> dictionary, IEqualityComparer<TKey> comparer)
-        {
-            this.dictionary = new Dictionary<TKey, TValue>(dictionary, comparer);
-            list = new List<TKey>(dictionary.Keys);
-        }
+        public OrderedDictionary() { }
+        public OrderedDictionary(int capacity) { }
+        public OrderedDictionary(IEqualityComparer<TKey> comparer) { }
+        public OrderedDictionary(int capacity, IEqualityComparer<TKey> comparer) { }
+        public OrderedDictionary(IDictionary<TKey, TValue> dictionary, IEqualityComparer<TKey> comparer) { }
     }
 
     public class PriorityQueue<T> { }
@@ -217,12 +206,10 @@ namespace Accord.Collections
 
     public class RedBlackTree<T>
     {
-        readonly IComparer<T> comparer;
-        readonly bool duplicates;
-        public RedBlackTree() : this(Comparer<T>.Default, false) { }
-        public RedBlackTree(IComparer<T> comparer) : this(comparer, false) { }
-        public RedBlackTree(bool allowDuplicates) : this(Comparer<T>.Default, allowDuplicates) { }
-        public RedBlackTree(IComparer<T> comparer, bool allowDuplicates) { this.comparer = comparer; duplicates = allowDuplicates; }
+        public RedBlackTree() { }
+        public RedBlackTree(IComparer<T> comparer) { }
+        public RedBlackTree(bool allowDuplicates) { }
+        public RedBlackTree(IComparer<T> comparer, bool allowDuplicates) { }
     }
 
     public class RedBlackTree<TKey, TValue> : RedBlackTree<KeyValuePair<TKey, TValue>>
@@ -235,8 +222,7 @@ namespace Accord.Collections
 
     public class RedBlackTreeDictionary<TKey, TValue>
     {
-        readonly RedBlackTree<TKey, TValue> tree;
-        public RedBlackTreeDictionary() : this(Comparer<TKey>.Default) { }
-        public RedBlackTreeDictionary(IComparer<TKey> comparer) { tree = new RedBlackTree<TKey, TValue>(new KeyValuePairComparer<TKey, TValue>(comparer)); }
+        public RedBlackTreeDictionary() { }
+        public RedBlackTreeDictionary(IComparer<TKey> comparer) { }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Fakes runtime: the shim side. The detour engine is a host profiler and is not rebuilt here:
-// ShimRuntime keeps the delegates, behaviours and bindings it is handed, so they can be read back.
+// ShimRuntime keeps the delegates it is handed, so they can be read back; behaviours and bindings are taken and not acted on.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,11 +21,8 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
         public static readonly IShimBehavior CurrentProxy = new Named("CurrentProxy");
         /// <summary>Members without a delegate throw NotImplementedException.</summary>
         public static readonly IShimBehavior NotImplemented = new Named("NotImplemented");
-        static readonly Dictionary<Type, IShimBehavior> byType = new Dictionary<Type, IShimBehavior>();
 
-        public static void AttachToType(Type type, IShimBehavior behavior) { lock (byType) byType[type] = behavior; }
-        /// <summary>The behaviour attached to a shimmed type (CurrentProxy when none was).</summary>
-        public static IShimBehavior GetBehavior(Type type) { lock (byType) { IShimBehavior b; return byType.TryGetValue(type, out b) ? b : CurrentProxy; } }
+        public static void AttachToType(Type type, IShimBehavior behavior) { }
     }
 
     /// <summary>Base of the shims of static classes and value types.</summary>
@@ -62,7 +59,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
     public static class ShimRuntime
     {
         static readonly List<ShimEntry> shims = new List<ShimEntry>();
-        static readonly Dictionary<object, object> bindings = new Dictionary<object, object>();
 
         static void Set(Delegate shim, Type type, object instance, string name, Type[] typeArgs, Type ret, Type[] ps, bool isPublic)
         {
@@ -92,7 +88,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
         /// <summary>Binds a shim to a target (an interface view of the shimmed object).</summary>
         public static void Bind<TShimmed, TShim, TInterface>(TShim shim, TInterface target)
         {
-            lock (bindings) bindings[target] = shim;
         }
 
         /// <summary>The delegate last handed for a member (instance null for statics and AllInstances), or null.</summary>
@@ -104,9 +99,6 @@ namespace Microsoft.QualityTools.Testing.Fakes.Shims
                 return e == null ? null : e.Shim;
             }
         }
-
-        /// <summary>The shim bound to a target by Bind, or null.</summary>
-        public static object GetBinding(object target) { lock (bindings) { object s; return bindings.TryGetValue(target, out s) ? s : null; } }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -45,11 +45,11 @@ namespace LibUsbDotNet
 
 namespace LibUsbDotNet.Main
 {
-    public enum ErrorCode { None = 0, IoTimedOut = -7, DeviceNotFound = -11 }
+    public enum ErrorCode { None = 0, DeviceNotFound = -11 }
 
-    public enum ReadEndpointID : byte { Ep01 = 0x81, Ep02 = 0x82, Ep03 = 0x83 }
+    public enum ReadEndpointID : byte { }
 
-    public enum WriteEndpointID : byte { Ep01 = 0x01, Ep02 = 0x02, Ep03 = 0x03 }
+    public enum WriteEndpointID : byte { }
 
     public class UsbRegistry
     {

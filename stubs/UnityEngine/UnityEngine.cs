@@ -93,9 +93,8 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity;
-        // No physics: an impulse on a unit mass only changes the velocity kept here.
-        public void AddForce(Vector3 force, ForceMode mode) => velocity += force;
+        // No physics: a force moves nothing.
+        public void AddForce(Vector3 force, ForceMode mode) { }
     }
 
     public class AudioClip : Object { }

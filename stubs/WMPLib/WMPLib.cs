@@ -1,8 +1,7 @@
 // Stand-in for the Windows Media Player control (AxWMPLib/WMPLib interop) as calbeRel uses it: a plain
-// player that keeps URL, settings, position and play state and raises PlayStateChange; it decodes and
-// plays nothing.
+// player that keeps URL, volume, position and play state and raises PlayStateChange; it decodes and
+// plays nothing, and setMode does nothing.
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace WMPLib
@@ -11,9 +10,8 @@ namespace WMPLib
 
     public class WMPSettings
     {
-        readonly Dictionary<string, bool> modes = new Dictionary<string, bool>();
         public int volume = 50;
-        public void setMode(string modeName, bool value) => modes[modeName] = value;
+        public void setMode(string modeName, bool value) { }
     }
 
     public class WMPMedia
@@ -36,11 +34,7 @@ namespace AxWMPLib
 {
     using WMPLib;
 
-    public class _WMPOCXEvents_PlayStateChangeEvent
-    {
-        public int newState;
-        public _WMPOCXEvents_PlayStateChangeEvent(int newState) { this.newState = newState; }
-    }
+    public class _WMPOCXEvents_PlayStateChangeEvent { }
     public delegate void _WMPOCXEvents_PlayStateChangeEventHandler(object sender, _WMPOCXEvents_PlayStateChangeEvent e);
 
     public class _WMPOCXEvents_ClickEvent
@@ -75,7 +69,7 @@ namespace AxWMPLib
         {
             if (playState == state) return;
             playState = state;
-            PlayStateChange?.Invoke(this, new _WMPOCXEvents_PlayStateChangeEvent((int)state));
+            PlayStateChange?.Invoke(this, new _WMPOCXEvents_PlayStateChangeEvent());
         }
 
         protected override void OnMouseClick(MouseEventArgs e)

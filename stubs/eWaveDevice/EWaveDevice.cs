@@ -22,7 +22,6 @@ namespace eWaveDevice
         readonly object sendLock = new object();
         public readonly List<string> RestRequests = new List<string>(), Texts = new List<string>();
         public readonly List<byte> Ops = new List<byte>();
-        public volatile int PacketsSent;
         volatile bool streaming;
 
         public EWaveDevice(IPAddress address, int restPort = 3478, int dataPort = 10000)
@@ -159,7 +158,6 @@ namespace eWaveDevice
                         {
                             byte[] frame = Packet(packet);
                             lock (sendLock) stream.Write(frame, 0, frame.Length);
-                            PacketsSent++;
                         }
                         Thread.Sleep(5);
                     }

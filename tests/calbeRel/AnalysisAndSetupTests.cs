@@ -14,8 +14,8 @@ using Panel_Playbox = calbeRel.Panel_Playbox;
 using Panel_Scope = calbeRel.Panel_Scope;
 
 /// <summary>
-/// Job 8, a recording analysed in a Scope panel in its File mode (toolbar: open, next page, save as
-/// picture, Clinical Q), and job 3, device setup through the Playbox settings table.
+/// A recording analysed in a Scope panel in its File mode (toolbar: open, next page, save as
+/// picture, Clinical Q), and device setup through the Playbox settings table.
 /// </summary>
 [Collection("calbeRel statics")]
 public class AnalysisAndSetupTests

@@ -14,7 +14,7 @@ using Panel_Playbox = calbeRel.Panel_Playbox;
 using Panel_Scope = calbeRel.Panel_Scope;
 
 /// <summary>
-/// Devices (jobs 4 and 5): the Playbox records from the network device stand-in on 127.0.0.1 through
+/// Devices: the Playbox records from the network device stand-in on 127.0.0.1 through
 /// a Scope panel, Offline Play replays that recording; the BT and USB searches find nothing here.
 /// </summary>
 [Collection("calbeRel statics")]

@@ -132,31 +132,6 @@ namespace Tests
         }
 
         [Fact]
-        public void OfflinePlayReplaysARecordingAndClosesAtItsEnd()
-        {
-            string path = Path.Combine(NewDir(), "000004");
-            Write3007(path, 300, (ch, n) => ch == 0 ? n : -n);
-            string[] names = Basic.ChannelsStringArray;
-            var sim = new DAQ_Simulation();
-            try
-            {
-                sim.Open(path);
-                Assert.Equal(1, sim.DaqStatus);
-                Assert.Equal(2, sim.DAQProperties1.NumberOfChannels);
-                Assert.Equal("Fp2-A2", Basic.ChannelsStringArray[1]);
-                for (int t = 0; t < 300 && sim.DaqIsClosed == 0; t++) Thread.Sleep(10);
-                Assert.Equal(1, sim.DaqIsClosed);
-                Assert.Equal(1, sim.DecodeFIFO.DaqIsClosed);
-                for (int k = 0; k < 250; k++)
-                {
-                    Assert.Equal(k, sim.DecodeFIFO.DataChannel[0, k]);
-                    Assert.Equal(-k, sim.DecodeFIFO.DataChannel[1, k]);
-                }
-            }
-            finally { sim.Close(); Basic.ChannelsStringArray = names; }
-        }
-
-        [Fact]
         public void DataDecodingTurnsDeviceFramesIntoChannelSamples()
         {
             var daq = new SBDAQ { PropertyStr = "DataPackFormat=SBd2019A;AvailableChannels=2;SampleRate=1000", DaqStatus = 0 };

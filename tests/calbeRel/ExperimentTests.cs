@@ -15,7 +15,7 @@ using Xunit;
 using File = System.IO.File;
 
 /// <summary>
-/// The analysis and experiment tools as the main menu opens them (jobs 15-18); the test opens the licence gate itself.
+/// The analysis and experiment tools as the main menu opens them; the test opens the licence gate itself.
 /// </summary>
 [Collection("calbeRel statics")]
 public class ExperimentTests

@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 using Xunit;
 
 /// <summary>
-/// The live panels not covered elsewhere (job 6) and the biofeedback game (job 7), built from
+/// The live panels not covered elsewhere and the biofeedback game, built from
 /// template entries by BioFeedback and run on their own threads as the play box starts them.
 /// </summary>
 [Collection("calbeRel statics")]

@@ -13,7 +13,7 @@ using Xunit;
 using File = System.IO.File;
 
 /// <summary>
-/// Panels as BioFeedback builds them from template entries (jobs 6, 9, 10, 12).
+/// Panels as BioFeedback builds them from template entries.
 /// </summary>
 [Collection("calbeRel statics")]
 public class PanelsTests

@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 using Xunit;
 
 /// <summary>
-/// The Scope panel as BioFeedback builds it from a template (job 6), and the SBPanel parts all
+/// The Scope panel as BioFeedback builds it from a template, and the SBPanel parts all
 /// panels share: band names and the settings path.
 /// </summary>
 [Collection("calbeRel statics")]

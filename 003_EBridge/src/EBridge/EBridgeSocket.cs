@@ -17,7 +17,7 @@ namespace eBridge
         private string ipAddress;
         public LinkedList<SocketHandler> sockets = new LinkedList<SocketHandler>();
         /// <summary> The address it listens on: the app setting "EBridgeSocketAddress" (this machine), else 192.168.0.159. </summary>
-        public static string Address = System.Configuration.ConfigurationManager.AppSettings["EBridgeSocketAddress"] ?? "192.168.0.159";
+        public static string Address = System.Configuration.ConfigurationManager.AppSettings["EBridgeSocketAddress"] != null ? System.Configuration.ConfigurationManager.AppSettings["EBridgeSocketAddress"] : "192.168.0.159";
         public EBridgeSocket()
         {
             port = 4001;            

@@ -374,11 +374,22 @@ namespace eBridge
         {
             public string[] Items = { "" };
             public System.Windows.Forms.ListBox Box;
-            public int Length { get { return Items.Length; } set { Array.Resize(ref Items, value); } }
-            public void Add(string Item) { Length++; Items[Length - 1] = Item; }
+            public int Length
+            {
+                get { return Items.Length; }
+                set { Array.Resize(ref Items, value); }
+            }
+            public void Add(string Item)
+            {
+                Length++;
+                Items[Length - 1] = Item;
+            }
             public void DrawList()
             {
-                if (Box == null || Box.IsDisposed) return;
+                if (Box == null || Box.IsDisposed)
+                {
+                    return;
+                }
                 Box.Items.Clear();
                 Box.Items.AddRange(Items);
             }

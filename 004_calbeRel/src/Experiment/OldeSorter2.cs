@@ -1,4 +1,4 @@
-// The eSorter window, written from its callers (Program.eSorter1, valdeLioForm's eSor menu, DataAcquisition's
+// The eSorter window (Program.eSorter1, valdeLioForm's eSor menu, DataAcquisition's
 // eSorter start): a sorter page with the scope, the cluster picture and Run/Stop, and an eLab page whose
 // panels (PSTH, ISIH, CLUSTERSCOPE) come from the chosen template of eSorterTemplate.txt.
 using System.Drawing;

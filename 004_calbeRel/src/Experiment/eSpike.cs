@@ -1,4 +1,4 @@
-// The eSpike Experiment window, written from its caller (valdeLioForm's eSpike Experiment menu, mode eSpikeEx):
+// The eSpike Experiment window (valdeLioForm's eSpike Experiment menu, mode eSpikeEx):
 // a scope, two PSTH pictures, the cluster picture, stimulus currents, event, recording and protocol file boxes,
 // and the Scope/Sample/Start/Stop buttons of DataAcquisition in online spike sorting mode.
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Small forms of the main window that the repository lacks, written from their callers.
+// Small forms of the main window.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -23,17 +23,26 @@ namespace calbeRel
 
         public void SendBinaryToClient(byte[] data, ProcessingCodes.SendTypes sendType)
         {
-            SendBinaryData?.Invoke(data, sendType);
+            if (SendBinaryData != null)
+            {
+                SendBinaryData(data, sendType);
+            }
         }
 
         public void SendBinaryToPatient(byte[] data, ProcessingCodes.SendTypes sendType)
         {
-            SendBinaryDataToPatient?.Invoke(data, sendType);
+            if (SendBinaryDataToPatient != null)
+            {
+                SendBinaryDataToPatient(data, sendType);
+            }
         }
 
         public void SendStringToClient(string data)
         {
-            SendStringData?.Invoke(data);
+            if (SendStringData != null)
+            {
+                SendStringData(data);
+            }
         }
 
         public void SendSimpleText(string msgtype, string value)

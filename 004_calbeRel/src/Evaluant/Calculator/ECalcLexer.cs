@@ -5,7 +5,7 @@ using Antlr.Runtime;
 namespace Evaluant.Calculator
 {
 	/// <summary>
-	/// Hand-written lexer for the expression language: numbers, 'quoted strings', names, true and
+	/// Lexer for the expression language: numbers, 'quoted strings', names, true and
 	/// false, and the operators + - * / % ( ) , ? : ! &lt; &lt;= &gt; &gt;= == = != &lt;&gt; &amp;&amp; ||.
 	/// Token types are the constants of ECalcParser; blanks are skipped.
 	/// </summary>

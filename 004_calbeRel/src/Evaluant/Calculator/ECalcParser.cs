@@ -6,7 +6,7 @@ using Antlr.Runtime.Tree;
 namespace Evaluant.Calculator
 {
 	/// <summary>
-	/// Hand-written recursive-descent parser over the ECalcLexer tokens. expression() builds a
+	/// Recursive-descent parser over the ECalcLexer tokens. expression() builds a
 	/// CommonTree: an operator token with its operands as children, CALL (text = the function
 	/// name) with the arguments, NEGATE for unary minus, QUESTION with condition, then and else.
 	/// Precedence from low to high: ?:, ||, &amp;&amp;, equality, relations, + -, * / %, unary.

@@ -13,7 +13,7 @@ namespace Evaluant.Calculator
 	/// <summary>
 	/// Computes the value of a tree into Result. Names are read from Parameters, else from the
 	/// EvaluateParameter handlers. Calls go to the EvaluateFunction handlers with the arguments
-	/// already evaluated, then to the built-in Math functions. A name or function nobody
+	/// already evaluated. A name or function nobody
 	/// answers throws EvaluationException. Whole numbers stay int through + - * % and unary
 	/// minus; / and any double operand give a double. &amp;&amp;, || and ?: evaluate only what
 	/// they need.

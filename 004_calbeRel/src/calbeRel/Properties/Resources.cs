@@ -3,29 +3,86 @@ using System.Drawing;
 namespace calbeRel.Properties
 {
     /// <summary>
-    /// The program's images. The repository holds none, so each one is a blank 18x18 placeholder,
-    /// a new Bitmap on every read as a resource read gives.
+    /// The program's images: each one is a blank 18x18 bitmap, a new Bitmap on every read as a
+    /// resource read gives.
     /// </summary>
     internal static class Resources
     {
-        static Bitmap Blank => new Bitmap(18, 18);
-        internal static Bitmap settings2 => Blank;
-        internal static Bitmap Browse => Blank;
-        internal static Bitmap traffl001 => Blank;
-        internal static Bitmap traffl002 => Blank;
-        internal static Bitmap traffl003 => Blank;
-        internal static Bitmap Folder => Blank;
-        internal static Bitmap Last_recor => Blank;
-        internal static Bitmap backsmall => Blank;
-        internal static Bitmap nextsmall => Blank;
-        internal static Bitmap printe => Blank;
-        internal static Bitmap printe_red => Blank;
-        internal static Bitmap Video_icon => Blank;
-        internal static Bitmap Copy => Blank;
-        internal static Bitmap Export => Blank;
-        internal static Bitmap Add => Blank;
-        internal static Bitmap ClinicalQ => Blank;
-        internal static Bitmap Up => Blank;
-        internal static Bitmap Down => Blank;
+        static Bitmap Blank
+        {
+            get { return new Bitmap(18, 18); }
+        }
+        internal static Bitmap settings2
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Browse
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap traffl001
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap traffl002
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap traffl003
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Folder
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Last_recor
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap backsmall
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap nextsmall
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap printe
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap printe_red
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Video_icon
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Copy
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Export
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Add
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap ClinicalQ
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Up
+        {
+            get { return Blank; }
+        }
+        internal static Bitmap Down
+        {
+            get { return Blank; }
+        }
     }
 }

@@ -1,4 +1,4 @@
-// The patient form (User menu, Scope/Converter "Open File", Playbox start), written from its callers.
+// The patient form (User menu, Scope/Converter "Open File", Playbox start).
 // It works on the patient tables through the main window's user methods.
 using System;
 using System.Drawing;

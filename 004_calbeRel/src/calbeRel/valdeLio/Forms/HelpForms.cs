@@ -1,4 +1,4 @@
-// Small forms of the Device, Setting and Help menus that the repository lacks, written from their callers.
+// Small forms of the Device, Setting and Help menus.
 using System;
 using System.Drawing;
 using System.IO;

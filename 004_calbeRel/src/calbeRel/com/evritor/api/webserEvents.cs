@@ -1,4 +1,4 @@
-// The SOAP proxy's completion events for webser (the part of the generated proxy the repository lacks).
+// The SOAP proxy's completion events for webser: an EventArgs class and a handler per call.
 namespace calbeRel.com.evritor.api {
     using System;
     using System.ComponentModel;
