@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,7 +22,8 @@ using Panel_Scope = calbeRel.Panel_Scope;
 public class DevicesTests
 {
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "devices-" + Guid.NewGuid().ToString("N"));
-    static readonly Lazy<string> Recording = new Lazy<string>(Record);
+    static readonly Lazy<string> Recording = new Lazy<string>(() => Record(false));
+    static readonly Lazy<string> PatientRecording = new Lazy<string>(() => Record(true));
     static Panel_Playbox playbox;
     static Panel_Scope scope;
 
@@ -67,18 +69,37 @@ public class DevicesTests
         Assert.Null(fault);
     }
 
-    /// <summary>Records about three seconds from the network device stand-in with saving on (animal research mode).</summary>
-    static string Record()
+    /// <summary>
+    /// Records about three seconds from the network device stand-in with saving on: in animal research
+    /// mode to SaveFileName + ".sbd", in patient mode (the default) for a patient added in the User form,
+    /// where the recorder names the file.
+    /// </summary>
+    static string Record(bool patient)
     {
         Directory.CreateDirectory(Path.Combine(Dir, "w"));
         Basic.working_path = Path.Combine(Dir, "w");   // the program joins its files with '\'
-        Basic.IsAnimalResearch = true;
+        Basic.IsAnimalResearch = !patient;
         BioFeedback.SaveFileName = Path.Combine(Dir, "w") + "\\rec";
         eBridgeDAQ.SBDAQ1 = new SBDAQ();
         eBridgeDAQ.eDevice = "Network@127.0.0.1";
         eBridgeDAQ.ConnectionPort = "Network";
         Panels();
-        playbox.StimulatorRunningMode = "Save";
+        if (patient)
+        {
+            // the database as the main window's start opens it; a technician and a patient from the User menu
+            new DataBaseLibrary.DataBase().InitAllDataBase(typeof(Program).Assembly, Basic.working_path + "/database/");
+            typeof(valdeLioForm).GetMethod("setUserToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Program.valdeLioForm1, new object[] { null, EventArgs.Empty });
+            var users = Program.valdeLioForm1.AddUserForm1;
+            users.TechBox.Text = "Tara";
+            users.AddTech();
+            users.FirstNameBox.Text = "Sina";
+            users.LastNameBox.Text = "Karimi";
+            users.UserIDBox.Text = "4711";
+            users.AddUser();
+            playbox.Check.Checked = true;   // Save Enable
+        }
+        else playbox.StimulatorRunningMode = "Save";
         BioFeedback.PanelThreadSave = null;
         Gate(true);
         try
@@ -109,7 +130,7 @@ public class DevicesTests
             Gate(false);
             Basic.IsAnimalResearch = false;
         }
-        return BioFeedback.SaveFileName + ".sbd";
+        return patient ? BioFeedback.SaveFileName : BioFeedback.SaveFileName + ".sbd";
     }
 
     /// <summary>The samples of the active channels stored after the 5050-byte header of an "SBC " 3.7 recording.</summary>
@@ -134,11 +155,17 @@ public class DevicesTests
     [Fact]
     public void OfflinePlayReplaysTheRecordingIntoTheScope()
     {
-        int[] saved = Samples(Recording.Value);
-        eBridgeDAQ.eDevice = "Offline Play@" + Recording.Value;
-        eBridgeDAQ.ConnectionPort = "Offline Play";
-        BioFeedback.SaveActive = "Disable";
+        int[] saved = Samples(PatientRecording.Value);
         Panels();
+        // the Playbox settings (Device menu): eDevice "Offline Play", then the patient's recording (newest first) under File
+        playbox.ShowPlayBoxSetting();
+        SettingTable table = playbox.SettingTable1;
+        table.SelectParameter(table.MemoryPosition("eDevice"));
+        table.SelectValue(Array.IndexOf(table.ParameterList1[1].Items, "Offline Play"));
+        table.SelectParameter(table.MemoryPosition("File"));
+        table.SelectValue(1);
+        table.SettingForm1.Close();
+        Assert.Equal("Offline Play@" + PatientRecording.Value, eBridgeDAQ.eDevice);
         Gate(true);
         try
         {

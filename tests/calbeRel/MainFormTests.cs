@@ -87,7 +87,8 @@ namespace Tests
         public void ASecondStartReportsTheRunningOne()
         {
             string firstDir = Directory.CreateDirectory(Path.Combine(Dir, "first")).FullName;
-            var first = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "calbeRel.exe") + "\"") { WorkingDirectory = firstDir, UseShellExecute = false });
+            // The first start is refused a raised priority, as a normal user is.
+            var first = Process.Start(new ProcessStartInfo("setpriv", "--inh-caps=-sys_nice --bounding-set=-sys_nice mono \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "calbeRel.exe") + "\"") { WorkingDirectory = firstDir, UseShellExecute = false });
             try
             {
                 for (int i = 0; i < 300 && !File.Exists(Path.Combine(firstDir, "valdeLioSetting.txt")); i++) Thread.Sleep(100);
@@ -95,7 +96,7 @@ namespace Tests
                 List<string> said = Answer(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
                 Assert.Equal(new[] { "calbeRel is already running" }, said);
             }
-            finally { first.Kill(); }
+            finally { if (!first.HasExited) first.Kill(); }
         }
 
         [Fact]
@@ -104,8 +105,10 @@ namespace Tests
             valdeLioForm form = Main();
             eBridge.Basic.PasswordValid[eBridge.Basic.valdeLio] = 1;
             BioFeedback.TotalPanelNumbers = 0;   // no panels left by other test classes
-            BioFeedback.ProtocolPath = Directory.CreateDirectory(Path.Combine(Dir, "Protocol")).FullName;
-            string name = Path.Combine(BioFeedback.ProtocolPath, "Alpha");
+            Click("Setting");
+            Opened<FRM_Setting>().ProtocolPathBox.Text = Directory.CreateDirectory(Path.Combine(Dir, "Protocol")).FullName;
+            Opened<FRM_Setting>().Save();
+            string name = Path.Combine(Dir, "Protocol", "Alpha");
             Answer(() => form.newProtocolToolStripMenuItem_Click(null, EventArgs.Empty), name);
             Assert.Contains("PLAYBOX", File.ReadAllText(name + ".SBT"));
             Assert.NotNull(BioFeedback.PlayBoxPanel);
@@ -116,11 +119,22 @@ namespace Tests
             Answer(() => form.BioFeedBack1.form1_MouseDown(form, new MouseEventArgs(MouseButtons.Left, 1, 300, 300, 0)));
             Assert.Contains("\"BAR\"", File.ReadAllText(name + ".SBT").ToUpper());
 
-            BioFeedback.ProtocolFileName = name + ".SBT";
-            Answer(form.OpenTemplate);
+            // Open: Local Import copies a template from elsewhere into the template folder and lists it by name
+            string elsewhere = Directory.CreateDirectory(Path.Combine(Dir, "Downloads")).FullName;
+            File.WriteAllText(Path.Combine(elsewhere, "Beta.SBT"), "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'},PagesNames:{P1Name:'P1'},Version:'96'}");
+            Click("Open");
+            AddTemplate templates = Opened<AddTemplate>();
+            Assert.Empty(Answer(() => Field<Button>(templates, "button1").PerformClick(), Path.Combine(elsewhere, "Beta.SBT")));
+            Assert.True(File.Exists(Path.Combine(Dir, "Protocol", "Beta.SBT")));
+            Assert.Equal(new[] { "Alpha.SBT", "Beta.SBT" }, templates.listBox1.Items.Cast<string>().OrderBy(n => n));
+            // a click on Alpha in the list and OPEN open it
+            templates.listBox1.SelectedItem = "Alpha.SBT";
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(templates.listBox1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Answer(() => Field<Button>(templates, "button3").PerformClick());
             Assert.Equal(1, BioFeedback.TotalPanelNumbers);
             Assert.IsType<Panel_bar>(form.BioFeedBack1.Panel[0]);
-            Assert.Contains("Alpha.SBT", new AddTemplate().listBox1.Items.Cast<string>().Select(Path.GetFileName));
+            Assert.Equal(name + ".SBT", BioFeedback.ProtocolFileName);
         }
 
         [Fact]
@@ -132,12 +146,22 @@ namespace Tests
             form.AddUserForm1 = users;
             users.TechBox.Text = "Tara";
             users.AddTech();
+            // a drug and a sickness the database knows (the server adds them); the form has no fields for them
+            var drug = new eBridge.database.DrugsDatabase();
+            drug.DBRecord.name = "Aspirin";
+            drug.Add();
+            var sickness = new eBridge.database.SicknessDatabase();
+            sickness.DBRecord.name = "Migraine";
+            sickness.Add();
             users.FirstNameBox.Text = "Sina";
             users.LastNameBox.Text = "Karimi";
             users.UserIDBox.Text = "4711";
             Assert.Empty(Answer(users.AddUser));
             string added = (string)users.listBox1.SelectedItem;
             Assert.EndsWith("-Sina Karimi-4711", added);
+            var stored = Newtonsoft.Json.Linq.JObject.Parse(form.SearchInUsersCompleteResponse0(new Newtonsoft.Json.Linq.JObject { { "value", "4711" } }));
+            Assert.Empty(stored["drugs"]);
+            Assert.Empty(stored["medicalhistory"]);
 
             users.listBox1.ClearSelected();
             users.FindUser("Karim");

@@ -460,6 +460,8 @@ namespace calbeRel
         public override void AddVariable()
         {
             SettingTable1.AddVariable("eDevice", "", eBridge.eBridgeDAQ.eDevice, "Offline Play,Network,eLab-b," + eBridge.eBridgeDAQ.DeviceList.Replace('\n', ',') + "Search", false);
+            SettingTable1.SetGroup("File");
+            SettingTable1.AddVariable("File", "", "", GetUserFiles(), false);
             SettingTable1.SetGroup("");
             SettingTable1.AddVariable("eDevice2", "", eBridge.eBridgeDAQ.eDevice2, "ePulse-b,Other,eWave128,None", false);
             SettingTable1.SetGroup("");
@@ -724,6 +726,10 @@ namespace calbeRel
                             eBridge.eBridgeDAQ.SaveConfig();
                             Clear();
                             Refresh();
+                        }
+                        if (Index == "FILE")
+                        {
+                            SetUserFile(SettingTable1.VariablePoint[cnt].ValueString);
                         }
                         if (Index ==  "eDevice2".ToUpper())
                         {
@@ -2311,16 +2317,11 @@ namespace calbeRel
         public override void SetUserFile(string SelectedUserFile)
         {
 
-            eBridge.database.UserDatabase db1 = new UserDatabase();
-            db1.Read(eBridge.Basic.userID);
-
             string[] FileIndex = SelectedUserFile.Split('-');
             int ReportID =Convert.ToInt32(FileIndex[0]);
-            string PatientName=(Get4DigitsNumber(eBridge.Basic.userID) + "-" + db1.DBRecord.FirstName + db1.DBRecord.LastName);
-            string NumberName=(Get4DigitsNumber(ReportID));
-            // Playback path: working_path\recordedfiles\<0007-FirstLast>\<0042>, built from user
-            // and report IDs.
-            BioFeedback.SimulationFileName = eBridge.Basic.working_path + @"\recordedfiles\" + PatientName + @"\" + NumberName;
+            // Playback path as the recorder builds it from user and report IDs:
+            // working_path\recordedfiles\<000007-FirstLast>\<000042>.
+            BioFeedback.SimulationFileName = FilesUtility.GetFileAddress(ReportID);
 
             if (eBridge.eBridgeDAQ.ConnectionPort == "Offline Play")
             {

@@ -65,8 +65,8 @@ namespace calbeRel
 
                 System.Diagnostics.Process.GetCurrentProcess().PriorityBoostEnabled = true;
                 // RealTime priority class. Without administrator rights, Windows may grant only
-                // High.
-                System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+                // High; where the request is refused (Mono for a normal user), the priority stays.
+                try { System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime; } catch (System.ComponentModel.Win32Exception) { }
                 //Search where it has been installed
 
                 #region DetectPath

@@ -67,8 +67,8 @@ namespace calbeRel.valdeLio.Forms
                 {
                     if (i < tempfile.Length)
                     {
-                        // The file name is the text after the last backslash.
-                        string[] TxtPath = tempfile[i].Split('\\');
+                        // The file name is the text after the last backslash or slash.
+                        string[] TxtPath = tempfile[i].Split('\\', '/');
                         Templates[i] = new TemplateName();
                         Templates[i].Name = TxtPath[TxtPath.Length - 1];
                         listBox1.Items[i] = Templates[i].Name;
@@ -91,7 +91,7 @@ namespace calbeRel.valdeLio.Forms
             openFileDialog.FilterIndex = 1;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string[] Name = openFileDialog.FileName.Split('\\');
+                string[] Name = openFileDialog.FileName.Split('\\', '/');
                 bool Exist = false;
                 bool IsAdded = false;
                 if (Name[Name.Length - 1].Contains(".SBT"))

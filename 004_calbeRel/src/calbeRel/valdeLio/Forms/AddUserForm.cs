@@ -64,7 +64,7 @@ namespace calbeRel.valdeLio.Forms
         public void AddUser()
         {
             JObject json = new JObject { { "userID", UserIDBox.Text }, { "tech", TechBox.Text }, { "fname", FirstNameBox.Text }, { "lname", LastNameBox.Text },
-                { "address", "" }, { "chief", "" }, { "tel", "" }, { "age", "" }, { "gender", "m" }, { "drugs", "" }, { "medicalhistory", "" }, { "hand", "r" } };
+                { "address", "" }, { "chief", "" }, { "tel", "" }, { "age", "" }, { "gender", "m" }, { "drugs", "-1" }, { "medicalhistory", "-1" }, { "hand", "r" } };
             Program.valdeLioForm1.AddUser0(json);
         }
 
