@@ -16,7 +16,7 @@ using Panel_Scope = calbeRel.Panel_Scope;
 
 /// <summary>
 /// Devices (jobs 4 and 5): the Playbox records from the network device stand-in on 127.0.0.1 through
-/// a Scope panel, Offline Play replays that recording; the BT and USB searches find nothing here.
+/// a Scope panel, Offline Play replays a patient's recording chosen under File; the BT and USB searches find nothing here.
 /// </summary>
 [Collection("calbeRel statics")]
 public class DevicesTests
