@@ -37,7 +37,13 @@ namespace eBridge
               // RealTime priority is requested to keep sample decoding from falling behind;
               // without administrator rights Windows grants High instead; where the request is
               // refused (Mono for a normal user), the priority stays.
-              try { System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime; } catch (System.ComponentModel.Win32Exception) { }
+              try
+              {
+                  System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+              }
+              catch (System.ComponentModel.Win32Exception)
+              {
+              }
               Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\calbeRel");
               // The current directory is used only when no working path has been set already.
               if (Basic.working_path == "") Basic.working_path = System.IO.Directory.GetCurrentDirectory();

@@ -49,7 +49,14 @@ namespace calbeRel
             // Mono keeps named mutexes inside one process, so a lock on a file in the temp folder,
             // held while the program runs, is what other processes see.
             InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "calbeRel.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-            try { InstanceLock.Lock(0, 1); } catch (IOException) { FirstInstance = false; }
+            try
+            {
+                InstanceLock.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                FirstInstance = false;
+            }
             if (!FirstInstance)
             {
                 MessageBox.Show(Application.ProductName.ToString() + " is already running");
@@ -66,7 +73,13 @@ namespace calbeRel
                 System.Diagnostics.Process.GetCurrentProcess().PriorityBoostEnabled = true;
                 // RealTime priority class. Without administrator rights, Windows may grant only
                 // High; where the request is refused (Mono for a normal user), the priority stays.
-                try { System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime; } catch (System.ComponentModel.Win32Exception) { }
+                try
+                {
+                    System.Diagnostics.Process.GetCurrentProcess().PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
                 //Search where it has been installed
 
                 #region DetectPath
