@@ -15,7 +15,7 @@ using Panel_Scope = calbeRel.Panel_Scope;
 
 /// <summary>
 /// Job 8, a recording analysed in a Scope panel in its File mode (toolbar: open, next page, save as
-/// picture, Clinical Q), and job 3, device setup through the Playbox settings table.
+/// picture, Clinical Q; a hospital EEG montage), and job 3, device setup through the Playbox settings table.
 /// </summary>
 [Collection("calbeRel statics")]
 public class AnalysisAndSetupTests
@@ -85,6 +85,7 @@ public class AnalysisAndSetupTests
             w.Write(new byte[] { 1 }); w.Write(new byte[129]);                          // channel 1 only
             w.Write(1); w.Write(4400); w.Write(25.0); w.Write(10000.0); w.Write(8000L);   // EEG, thermistor, samples
             w.BaseStream.Position = 600; w.Write(0); w.Write("Cz\0\0\0\0\0".ToCharArray());
+            w.BaseStream.Position = 2050; w.Write("Cz");                                   // the device's channel names
             w.BaseStream.Position = 5050;
             for (int n = 0; n < 8000; n++) w.Write((int)(8000 * Math.Sin(2 * Math.PI * (n < 4000 ? 6 : 17) * n / 1000.0)));
         }
@@ -128,6 +129,35 @@ public class AnalysisAndSetupTests
         Assert.InRange(Cell(1, 1), 0, 100);
         Assert.InRange(Cell(1, 2), 2000, 2800);
         Assert.InRange(Cell(0, 2), 0, 100);
+    }
+
+    [Fact]
+    public void HospitalEegScopeShowsAMontageBuiltOnADefineCode()
+    {
+        string path = Recording();
+        var bio = Panels();
+        var scope = (Panel_Scope)bio.Panel[0];
+        Basic.ComputerDeviceSpec.GetPixelPermm();   // the screen's size, as the main window reads it at start
+        string[][] codes = Basic.DataStreamCodes;
+        try
+        {
+            // the user's montage: a Define code (three times Cz) and a montage that uses it
+            var montage = new calbeRel.valdeLio.Forms.MontageSettingForm();
+            montage.MontageBox.Text = "Define:Amp=Cz*3\nMix=Amp-Cz";
+            montage.Save();
+            var table = scope.SettingTable1;
+            table.ShowVariableWindow(0, 0, scope);
+            table.SelectParameter(table.MemoryPosition("ScopeType"));
+            table.SelectValue(Array.IndexOf(table.ParameterList1[1].Items, "HospitalEEG"));
+            table.SettingForm1.Close();
+            Basic.IsAnimalResearch = true;
+            Assert.Empty(Answer(() => scope.Object_MouseDown(scope.PicBox, new MouseEventArgs(MouseButtons.Left, 1, 40, 10, 0)), path));
+        }
+        finally { Basic.IsAnimalResearch = false; Basic.DataStreamCodes = codes; }
+        int[] raw = scope.RawDataBuffer;
+        int[] mix = ((int[][])typeof(Panel_Scope).GetField("MultiDataBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope)).Single();
+        Assert.Contains(raw.Take(1000), v => v > 1000);
+        Assert.Equal(Enumerable.Range(0, 1000).Select(n => 2 * raw[n]), mix.Take(1000));   // Mix = 3 Cz - Cz
     }
 
     [Fact]

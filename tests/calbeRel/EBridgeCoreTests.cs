@@ -89,7 +89,8 @@ namespace Tests
         [Fact]
         public void FileOpenConvertsARecordingToTxtAndEdf()
         {
-            string path = Path.Combine(NewDir(), "000002");
+            // in a folder whose name holds a dot, as mktemp -d makes; the EDF lands beside the recording
+            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(NewDir(), "v1.2")).FullName, "000002");
             Write3007(path, 3 * Rate, (ch, n) => Sine(10, n, 1000) + (ch == 0 ? Sine(50, n, 500) : 0));
 
             Assert.Equal("Converted", eBridge.File.Open(path, "txt", "On", 1, ""));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -101,6 +102,32 @@ public class ExperimentTests
         Assert.Equal("rat-Tr.1-2-Ch.1-", cells[0]);
         // Sample 40 is the trials' mean, 60 counts, at 10 V / 2^12 per count in µV.
         Assert.Equal(string.Format("{0:#.#}", 60 * 1e7 / 4096), cells[41]);
+    }
+
+    [Fact]
+    public void ETraceAnalysisSaysFileInvalidForAFileThatIsNoRecordingAndCloses()
+    {
+        string text = Path.Combine(dir, "notes.txt");
+        File.WriteAllText(text, "not a recording");
+        Basic.PasswordValid[Basic.valdeLio] = 1;
+        var messages = new List<string>();
+        using (var boxes = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            // closes the message boxes as a user would and keeps their texts
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    FieldInfo box = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (box != null) { messages.Add((string)box.GetValue(f)); f.Close(); }
+                }
+            };
+            boxes.Start();
+            Answer(text);
+            Menu("eTraceToolStripMenuItem_Click");
+        }
+        Assert.Contains("File Invalid", messages);
+        Assert.True(Program.eTraceAnalysisForm1.IsDisposed);
     }
 
     [Fact]

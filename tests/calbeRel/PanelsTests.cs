@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -144,7 +146,7 @@ public class PanelsTests
     public void SorterPanel_PcaAndKMeans_SeparateTwoSpikeShapes()
     {
         var random = new Random(1);
-        const int count = 160000, size = 200000;
+        const int count = 100000 + 500 * 400, size = 320000;   // the threshold's first 100000 samples, then 500 spikes
         Func<int, int> signal = i =>
         {
             int t = i % 400, big = (i / 400) % 2;
@@ -157,12 +159,21 @@ public class PanelsTests
         sorter.SignalChannel = 0;
         sorter.NewSorting(size);
         for (int n = 0; n < count; n++) sorter.SortSample(n);
-        sorter.sorting.ClusteringThreadAuto();
 
-        Assert.True(sorter.sorting.PCASpikeNumber > 100);
-        Assert.True(sorter.sorting.NumberOfAutoClusters >= 2);
-        int small = sorter.sorting.SpikeClustering2D(new double[] { 1000, 500 });
-        int large = sorter.sorting.SpikeClustering2D(new double[] { 3000, 1500 });
-        Assert.NotEqual(small, large);
+        var sorting = sorter.sorting;
+        Assert.True(sorting.PCASpikeNumber > 400);
+        Assert.True(sorting.NumberOfAutoClusters >= 2);
+        // the spikes sorted after each clustering (each shape found by where it starts), until the next
+        // clustering draws its groups again: each shape in its own groups
+        for (int from = sorter.ClusterEvery; from < sorting.PCASpikeNumber; from += sorter.ClusterEvery)
+        {
+            var small = new HashSet<int>();
+            var large = new HashSet<int>();
+            for (int i = from; i < Math.Min(from + sorter.ClusterEvery, sorting.PCASpikeNumber); i++)
+                ((sorting.SpikeFeature.Features[i, 14] + 200) / 400 % 2 == 1 ? large : small).Add(sorting.SpikeFeature.Features[i, 13]);
+            Assert.NotEmpty(small);
+            Assert.NotEmpty(large);
+            Assert.Empty(small.Intersect(large));
+        }
     }
 }

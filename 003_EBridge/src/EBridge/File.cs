@@ -1386,7 +1386,7 @@ namespace eBridge
                 MyEDFHeader.SignalsReserved.Value = Enumerable.Repeat("RESERVED".PadRight(32, ' '), MyEDFHeader.NumberOfSignals.Value).ToArray();
                 MyEDFFile.Header = MyEDFHeader;
 
-                string splitFileName = FileName.Split(new char[]{'.'})[0];
+                string splitFileName = System.IO.Path.ChangeExtension(FileName, null);
                 splitFileName += ".edf";
                 MyEDFFile.Save(splitFileName);
 
@@ -2009,7 +2009,7 @@ namespace eBridge
                 MyEDFHeader.SignalsReserved.Value = Enumerable.Repeat("RESERVED".PadRight(32, ' '), MyEDFHeader.NumberOfSignals.Value).ToArray();
                 MyEDFFile.Header = MyEDFHeader;
 
-                string splitFileName = FileName.Split(new char[] { '.' })[0];
+                string splitFileName = System.IO.Path.ChangeExtension(FileName, null);
                 splitFileName += ".edf";
                 MyEDFFile.Save(splitFileName);
 
@@ -2672,7 +2672,7 @@ namespace eBridge
                 MyEDFHeader.SignalsReserved.Value = Enumerable.Repeat("RESERVED".PadRight(32,' '), MyEDFHeader.NumberOfSignals.Value).ToArray();
                 MyEDFFile.Header = MyEDFHeader;
 
-                string splitFileName = FileName.Split(new char[] { '.' })[0];
+                string splitFileName = System.IO.Path.ChangeExtension(FileName, null);
                 splitFileName +=".edf";
                 MyEDFFile.Save(splitFileName);
 

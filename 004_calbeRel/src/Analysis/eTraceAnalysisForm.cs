@@ -1279,6 +1279,13 @@ namespace Analysis
 			{
 				Cursor = Cursors.WaitCursor;
 				file_open();
+				// A file that did not open has closed the form: nothing is loaded, and the closed
+				// form lets go of its menu, which Mono would set on the gone window after Load.
+				if (IsDisposed)
+				{
+					Menu = null;
+					return;
+				}
 				Scope1.SettingChanged = 1;
 				Scope1.DataChangeReq = 1;
 				Scope1.RunTrimming = 0;

@@ -841,9 +841,11 @@ namespace calbeRel
                                         SpikeFeature.PCAFeature[PCASpikeNumber, i] = SpikeFeature.Features[PCASpikeNumber, i];
                                 }
 
+                                // The spike is classified on its peak and minimum, the space the
+                                // k-means centroids were trained in.
                                 double[] X = new double[2];
-                                X[0] = SpikeFeature.PCAFeature[PCASpikeNumber, 0];
-                                X[1] = SpikeFeature.PCAFeature[PCASpikeNumber, 1];
+                                X[0] = SpikeFeature.Features[PCASpikeNumber, 0];
+                                X[1] = SpikeFeature.Features[PCASpikeNumber, 1];
                                 WSpike = SpikeClustering2D(X);
 
                                 // Timestamp in units of 50 samples, which at 20 microseconds per

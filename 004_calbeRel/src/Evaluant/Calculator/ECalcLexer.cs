@@ -5,8 +5,8 @@ using Antlr.Runtime;
 namespace Evaluant.Calculator
 {
 	/// <summary>
-	/// Hand-written lexer for the expression language: numbers, 'quoted strings', names, true and
-	/// false, and the operators + - * / % ( ) , ? : ! &lt; &lt;= &gt; &gt;= == = != &lt;&gt; &amp;&amp; ||.
+	/// Hand-written lexer for the expression language: numbers, 'quoted strings', names, [bracketed
+	/// names], true and false, and the operators + - * / % ( ) , ? : ! &lt; &lt;= &gt; &gt;= == = != &lt;&gt; &amp;&amp; ||.
 	/// Token types are the constants of ECalcParser; blanks are skipped.
 	/// </summary>
 	public class ECalcLexer : Lexer
@@ -54,6 +54,21 @@ namespace Evaluant.Calculator
 				while (IsNameStart(LA(1)) || IsDigit(LA(1))) input.Consume();
 				string name = Text;
 				state.type = name == "true" ? ECalcParser.TRUE : name == "false" ? ECalcParser.FALSE : ECalcParser.NAME;
+				return;
+			}
+			if (c == '[')
+			{
+				input.Consume();
+				while (LA(1) != ']')
+				{
+					if (LA(1) == CharStreamConstants.EndOfFile)
+					{
+						throw new EvaluationException("Unterminated name at position " + state.tokenStartCharIndex);
+					}
+					input.Consume();
+				}
+				input.Consume();
+				state.type = ECalcParser.NAME;
 				return;
 			}
 			if (c == '\'')

@@ -43,6 +43,10 @@ namespace Evaluant.Calculator.Domain
 				case ECalcParser.FALSE:
 					return new ValueExpression(false);
 				case ECalcParser.NAME:
+					if (text.StartsWith("["))
+					{
+						return new Parameter(text.Substring(1, text.Length - 2));
+					}
 					return new Parameter(text);
 				case ECalcParser.CALL:
 					LogicalExpression[] args = new LogicalExpression[ast.ChildCount];
