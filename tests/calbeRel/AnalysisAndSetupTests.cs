@@ -167,6 +167,21 @@ public class AnalysisAndSetupTests
             Assert.Equal("eLab-b", eBridgeDAQ.eDevice);
             Assert.Equal("eLab-b", File.ReadAllLines(Path.Combine(Dir, "eBridgeSetting.txt"))[0]);
 
+            // Search pings the device's USB network address (the USBBaseURL setting: this machine) and lists
+            // "USB Net"; chosen from that list, the device answering there is started and opened
+            choose("eDevice", "Search");
+            table.SelectValue(Array.IndexOf(table.ParameterList1[1].Items, "USB Net"));
+            Assert.Equal("USB Net", eBridgeDAQ.ConnectionPort);
+            Basic.ToolBoxNames = null;   // Init's Activation then keeps the gate set here
+            using (var device = new eWaveDevice.EWaveDevice(System.Net.IPAddress.Loopback))
+            {
+                Assert.Equal("DONE\n", eBridgeDAQ.Init());
+                Assert.Equal("DONE\n", eBridgeDAQ.Start());
+                eBridgeDAQ.Stop();
+                Assert.Contains("\"IP\":\"127.0.0.1\"", device.RestRequests.Single().Replace(" ", ""));
+                Assert.Contains((byte)2, device.Ops);
+            }
+
             choose("Montage", "Import");
             var montage = Program.valdeLioForm1.MontageForm;
             montage.MontageBox.Text = "Bipolar=Ch1-Cz";
@@ -175,6 +190,6 @@ public class AnalysisAndSetupTests
             montage.Close();
             table.SettingForm1.Close();
         }
-        finally { Basic.PasswordValid[Basic.valdeLio] = 0; Basic.ChannelsStringArray = names; }
+        finally { Basic.PasswordValid[Basic.valdeLio] = 0; Basic.ToolBoxNames = new string[5]; Basic.ChannelsStringArray = names; }
     }
 }

@@ -475,9 +475,9 @@ namespace eBridge
                     else if (ConnectionPort == "USB Net")
                     {
                         JObject k1 = new JObject();
-                        k1.Add("IP", "10.0.1.1");
+                        k1.Add("IP", valdeLio.Devices.DEV_eBridge_API.USBBaseURL);
                         string res = valdeLio.Devices.DEV_eBridge_API.PostApi(k1, 1, "api/application/start");
-                        if (res.Contains("200")) SBDAQ1 = new DEV_eWave_WIFI("10.0.1.1", wifiPort);
+                        if (res.Contains("200")) SBDAQ1 = new DEV_eWave_WIFI(valdeLio.Devices.DEV_eBridge_API.USBBaseURL, wifiPort);
                         else return "USB Net is Offline\n select another eDevice";
                     }
                     else

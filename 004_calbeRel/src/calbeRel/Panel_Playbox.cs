@@ -601,7 +601,7 @@ namespace calbeRel
                                 string btDevices = eBridge.eBridgeDAQ.SearchBT("eWave");
                                 string devicename = (btDevices + eBridge.eBridgeDAQ.SearchUSB()).Replace('\n', ',');
                                 Ping ping = new Ping();
-                                PingReply pingresult = ping.Send("10.0.1.1");
+                                PingReply pingresult = ping.Send(eBridge.valdeLio.Devices.DEV_eBridge_API.USBBaseURL);
                                 eBridge.eBridgeDAQ.wifiIP = "192.168.0.1";
 
                                 if (pingresult.Status == IPStatus.Success)

@@ -9,7 +9,9 @@ namespace eBridge.valdeLio.Devices
     /// </summary>
     public static  class DEV_eBridge_API
     {
-        private static RestClient USB_RestClient = new RestClient("http://10.0.1.1:3478/");
+        /// <summary> The device's address on its USB network: the app setting "USBBaseURL" (this machine), else 10.0.1.1. </summary>
+        public static string USBBaseURL = System.Configuration.ConfigurationManager.AppSettings["USBBaseURL"] != null ? System.Configuration.ConfigurationManager.AppSettings["USBBaseURL"] : "10.0.1.1";
+        private static RestClient USB_RestClient = new RestClient("http://" + USBBaseURL + ":3478/");
         private static RestClient HotSpot_RestClient = new RestClient("http://192.168.12.1:3478/");
         /// <summary>
         /// Built once when the class is first used, so a later change to eBridgeDAQ.wifiIP does not
@@ -17,7 +19,6 @@ namespace eBridge.valdeLio.Devices
         /// </summary>
         private static RestClient WiFi_RestClient = new RestClient("http://" + eBridgeDAQ.wifiIP + ":3478/");
 
-        public static string USBBaseURL="10.0.1.1";
         public static string HotSpotBaseURL="192.168.12.1";
         /// <summary>
         /// Connection 1 is USB, 2 is hotspot, and any other value falls through to Wi-Fi.

@@ -30,7 +30,10 @@ namespace calbeRel.com.evritor.api {
         /// <remarks/>
         public webser() {
             // The service address is the "webser" setting in calbeRel.exe.config, else this default.
-            this.Url = System.Configuration.ConfigurationManager.AppSettings["webser"] ?? "http://api.labservice.example/webser.asmx";
+            this.Url = "http://api.labservice.example/webser.asmx";
+            if ((System.Configuration.ConfigurationManager.AppSettings["webser"] != null)) {
+                this.Url = System.Configuration.ConfigurationManager.AppSettings["webser"];
+            }
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
