@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Configuration.Install;
 using System.IO;
 using System.Reflection;
 using DataBaseLibrary;
@@ -64,11 +62,10 @@ namespace Tests
         [Fact]
         public void InstallerWritesTheSettingFile()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "inst-" + Guid.NewGuid().ToString("N"));
+            // an install folder with capitals, set up as installutil would by the example host
+            string dir = Path.Combine(Path.GetTempPath(), "inst-" + Guid.NewGuid().ToString("N"), "MyApp");
             Directory.CreateDirectory(dir);
-            var installer = new ClassLibrary2.Installer1();
-            installer.Context = new InstallContext(null, new[] { "Dir=" + dir + "\\\\", "IsflashInstall=0", "IsUsbInstall=0" });
-            installer.Install(new Hashtable());
+            Assembly.Load("InstallerHost").EntryPoint.Invoke(null, new object[] { new[] { dir } });
 
             string[] lines = File.ReadAllLines(Path.Combine(dir, "valdeLioSetting.txt"));
             Assert.Equal(8, lines.Length);

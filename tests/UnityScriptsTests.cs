@@ -5,7 +5,7 @@ using Xunit;
 public class UnityScriptsTests
 {
     [Fact]
-    public void Host_SensorMovesAndStopsPlayer_CoinScores_WallShowsMenu()
+    public void Host_SensorMovesAndStopsPlayer_CoinScores_WallShowsMenu_EscapeShowsPauseMenu()
     {
         var (moved, stopped, player) = UnityHost.Run();
         Assert.True(moved > 0);
@@ -14,6 +14,7 @@ public class UnityScriptsTests
         Assert.Equal("Score : 1", player.ScoreText.text);
         Assert.False(player.CoineList[0].activeSelf);
         Assert.True(player.Menue.gameObject.activeSelf);
+        Assert.True(Manager.Game.GetComponent<Manager>().Menu.gameObject.activeSelf);   // Escape, pressed last
     }
 
     [Fact]

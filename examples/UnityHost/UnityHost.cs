@@ -1,8 +1,9 @@
 // Short host for the Unity scripts of 005_part/006_part: it does the Unity player's part for one scene
 // (creates the objects and components, sends Start, then Update and LateUpdate each frame, and the
-// trigger and collision messages) against the UnityEngine stand-in, with the sensor stand-in on port 8888
-// of the address SocketInput connects to: the first address of this machine's own name (Mono gives an
-// address of this machine's network interface, not 127.0.0.1), so the run stays on this machine.
+// trigger and collision messages, and presses Escape for the pause menu) against the UnityEngine stand-in,
+// with the sensor stand-in on port 8888 of the address SocketInput connects to: the first address of this
+// machine's own name (Mono gives an address of this machine's network interface, not 127.0.0.1), so the
+// run stays on this machine.
 using System;
 using System.Linq;
 using System.Net;
@@ -37,12 +38,15 @@ public static class UnityHost
         return jump;
     }
 
-    // Each frame: Update on every active object, then LateUpdate.
+    // Each frame: Update on every active object, then LateUpdate; keys pressed for a frame are down in it only.
     public static void Frames(int count)
     {
         for (int i = 0; i < count; i++)
+        {
             foreach (var message in new[] { "Update", "LateUpdate" })
                 foreach (var g in Scene.Where(g => g.activeSelf)) g.SendMessage(message);
+            Input.EndFrame();
+        }
     }
 
     public static IPAddress SensorAddress => Dns.GetHostEntry(Dns.GetHostName()).AddressList[0];
@@ -63,6 +67,8 @@ public static class UnityHost
             jump.gameObject.SendMessage("OnTriggerEnter", coin.GetComponent<Collider>());
             jump.gameObject.SendMessage("OnCollisionEnter", new Collision(Scene[3]));
             Frames(1);
+            Input.Press(KeyCode.Escape); // the pause menu
+            Frames(1);
             return (moved, stopped, jump);
         }
     }
@@ -73,5 +79,6 @@ public static class UnityHost
         var (moved, stopped, jump) = Run();
         Console.WriteLine($"sensor 1: player x {moved:F2}; sensor 0: player x {stopped:F2}, now {jump.transform.position.x:F2}, timeScale {Time.timeScale}");
         Console.WriteLine($"{jump.ScoreText.text}; coin shown {Scene[2].activeSelf}; end menu shown {jump.Menue.gameObject.activeSelf}");
+        Console.WriteLine($"after Escape: pause menu shown {Manager.Game.GetComponent<Manager>().Menu.gameObject.activeSelf}");
     }
 }

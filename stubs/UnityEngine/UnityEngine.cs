@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement): only the
 // types and members the scripts of 005_part/006_part use, plus what a host needs to create objects and
-// send messages. Plain: components kept per object, positions, active state, time scale; no physics,
-// rendering, sound or keyboard.
+// send messages. Plain: components kept per object, positions, active state, time scale, keys the host
+// presses; no physics, rendering or sound.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -114,9 +114,13 @@ namespace UnityEngine
 
     public enum KeyCode { Space, Escape }
 
+    // No keyboard here: the host presses keys for the frame it plays next and ends the frame after it.
     public static class Input
     {
-        public static bool GetKeyDown(KeyCode key) => false; // no keyboard here
+        static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
+        public static void Press(KeyCode key) => pressed.Add(key);
+        public static void EndFrame() => pressed.Clear();
+        public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
     }
 
     public static class Application

@@ -21,6 +21,20 @@ namespace Tests
         static List<string> StartMessages;
         static valdeLioForm main;
 
+        /// <summary>
+        /// In a process without an entry assembly (this test host) Mono's System.Web puts its web
+        /// configuration (machine.config only) in place of the process's own when the first web service
+        /// client is built. One is built here and the test's configuration put back, so the program reads
+        /// its settings (those of calbeRel.exe.config) here as it does when it runs.
+        /// </summary>
+        static MainFormTests()
+        {
+            FieldInfo system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object configuration = system.GetValue(null);
+            new calbeRel.com.evritor.api.webser();
+            system.SetValue(null, configuration);
+        }
+
         /// <summary>The program's start, from its main window on: working path, then the window is shown.</summary>
         static valdeLioForm Main()
         {
@@ -193,9 +207,19 @@ namespace Tests
             Click("Setting");
             Click("VR");
             Assert.Contains("not connected", Click("Online Support").Single());
-            // the store's web service is outside: a download fails as a network call does, with a message
-            Opened<Form_valdeLio_Store>().IDBox.Text = "1";
-            Assert.Single(Answer(Opened<Form_valdeLio_Store>().Download));
+            // the store's web service (the webser setting) is the stand-in on this machine: Download writes the
+            // template it holds under the ID into the template folder, and shows the fault for an ID it lacks
+            string store = Directory.CreateDirectory(Path.Combine(Dir, "store")).FullName;
+            Directory.CreateDirectory(Path.Combine(Dir, "Protocol"));   // the template folder of an installation
+            File.WriteAllText(Path.Combine(store, "3.SBT"), "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'},PagesNames:{P1Name:'P1'},Version:'96'}");
+            using (new StoreService.Store(new calbeRel.com.evritor.api.webser().Url, store))
+            {
+                Opened<Form_valdeLio_Store>().IDBox.Text = "3";
+                Assert.Empty(Answer(Opened<Form_valdeLio_Store>().Download));
+                Assert.Equal(File.ReadAllText(Path.Combine(store, "3.SBT")), File.ReadAllText(Path.Combine(BioFeedback.ProtocolPath, "3.SBT")));
+                Opened<Form_valdeLio_Store>().IDBox.Text = "4";
+                Assert.Equal(new[] { "There is no template 4 in the store." }, Answer(Opened<Form_valdeLio_Store>().Download));
+            }
             foreach (Form f in new Form[] { Opened<About>(), Opened<Form_valdeLio_Store>(), Opened<FRM_Setting>(), Opened<Form_VR>() })
                 f.Close();
             var hardware = new Form_Hardware();
