@@ -10,14 +10,24 @@ using System.Threading.Tasks;
 using eBridge;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 /// <summary>
 /// The eBridge server as a web client meets it: EbridgeProgram.Run(2) (as `mono eBridgeServer.exe 2`)
-/// in a folder of its own, a WebSocket client on 127.0.0.1:4000. The server runs once per process.
+/// in a folder of its own, a WebSocket client on 127.0.0.1:4000. The server runs once per process,
+/// and its tests run in the order written: the last one opens the protocol again.
 /// </summary>
 [Collection("calbeRel statics")]
+[TestCaseOrderer("ServerTests+InOrderWritten", "Tests")]
 public class ServerTests
 {
+    public class InOrderWritten : ITestCaseOrderer
+    {
+        public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> testCases) where T : ITestCase =>
+            testCases.OrderBy(t => t.TestMethod.Method.ToRuntimeMethod().MetadataToken);
+    }
+
     const string Protocol = "{\"SBPanel0\":{\"Type\":\"PLAYBOX\",\"Name\":\"Config\"},\"SBPanel1\":{\"Type\":\"SCOPE\",\"Name\":\"Scope\",\"W\":\"1\",\"H\":\"0.5\"},"
         + "\"SBPanel2\":{\"Type\":\"BAR\",\"Name\":\"Bar\",\"Band\":\"Theta(4-8)\"},\"SBPanel3\":{\"Type\":\"FILEMANAGER\",\"Name\":\"Files\"},"
         + "\"SBPanel4\":{\"Type\":\"FFT\",\"Name\":\"FFT\"},\"SBPanel5\":{\"Type\":\"PROGRESS\",\"Name\":\"Progress\"},\"SBPanel6\":{\"Type\":\"PROGRESSANALYZE\",\"Name\":\"Replay\"},"
@@ -32,11 +42,18 @@ public class ServerTests
         Directory.CreateDirectory(Path.Combine(dir, "Protocol"));
         System.IO.File.WriteAllText(Path.Combine(dir, "js", "constants.js"), "var webSocketIPAddress = '';\n");
         System.IO.File.WriteAllText(Path.Combine(dir, "Protocol", "Test.SBT"), Protocol);
+        // as the installer writes it: protocol folder, recordings folder, save name, replay file, protocol
+        System.IO.File.WriteAllLines(Path.Combine(dir, "valdeLioSetting.txt"), new[] { Path.Combine(dir, "Protocol"),
+            Path.Combine(dir, "recordedfiles"), dir + "\\recordedfiles\\DefaultSaveFile", "", Path.Combine(dir, "Protocol", "Test.SBT") });
         Directory.SetCurrentDirectory(dir);
         Basic.working_path = dir;
-        Basic.PasswordValid[Basic.valdeLio] = 0;
+        // behind the licence gate (set in this test process only) the server opens that protocol at start
+        Basic.ToolBoxNames = null;
+        Basic.PasswordValid[Basic.valdeLio] = 1;
         // on Linux the server first waits for a network address of this machine
         if (!Task.Run(() => EbridgeProgram.Run(2)).Wait(60000)) throw new TimeoutException("the server did not start");
+        Basic.ToolBoxNames = new string[5];
+        Basic.PasswordValid[Basic.valdeLio] = 0;
         return dir;
     }
 
@@ -87,11 +104,11 @@ public class ServerTests
 
     static IEnumerable<JObject> Of(List<JObject> replies, string msgtype) => replies.Where(j => (string)j["msgtype"] == msgtype);
 
-    /// <summary> Behind the licence gate (set here, in the test process only) a protocol is chosen and its panels listed. </summary>
+    /// <summary> Behind the licence gate (set here, in the test process only) the panels of the protocol opened at start are listed. </summary>
     static Task<List<JObject>> OpenProtocol(ClientWebSocket ws)
     {
         Basic.PasswordValid[Basic.valdeLio] = 1;
-        return Ask(ws, "{\"type\":19,\"value\":\"Test.SBT\",\"path\":\"\"}", "get all data");
+        return Ask(ws, "get all data");
     }
 
     [Fact]
@@ -165,10 +182,10 @@ public class ServerTests
     /// "start the device" with the network device stand-in (the desktop device path, as in
     /// DevicesTests) streams the Scope, Bar, FFT and Progress panels with saving on; "stop the
     /// device" ends it with the recording, its report row and the progress file written, which
-    /// ProgressAnalyze then replays.
+    /// ProgressAnalyze then replays and the Scope of the protocol opened at start analyses.
     /// </summary>
     [Fact]
-    public async Task StartStreamsThePanels_StopSaves_ProgressAnalyzeReplays()
+    public async Task StartStreamsThePanels_StopSaves_ProgressAnalyzeReplays_ScopeAnalyses()
     {
         using (var ws = await Connect())
         {
@@ -184,7 +201,6 @@ public class ServerTests
             System.IO.File.WriteAllText(Basic.working_path + "\\eBridgeSetting.txt", "Network@127.0.0.1\n");
             Basic.ToolBoxNames = null;   // Init's Activation then keeps the gate set here
             Basic.isLinux = false;
-            ProcessingCodes.SaveFileName = Basic.working_path + "\\rec";   // a desktop path, as the Playbox title reads it
             try
             {
                 using (new eWaveDevice.EWaveDevice(System.Net.IPAddress.Loopback))
@@ -216,6 +232,10 @@ public class ServerTests
                 double scale = double.Parse(progress[0].Split('\t')[2]) * eBridgeDAQ.eBridgeProperties.verticalScale;
                 Assert.Equal(progress.Skip(1).Select(line => double.Parse(line) / scale), bars.Take(progress.Length - 1));
                 Assert.NotEqual(0, bars.Max());
+                // the whole recording, one channel saved
+                var scope = Of(await Ask(ws, "{\"type\":100,\"panelID\":" + Id("SCOPE") + ",\"msgtype\":\"start analyze\"}"), "scopeanalyzeinfos").Single();
+                Assert.Equal(1, (int)scope["channelcount"]);
+                Assert.Equal((new FileInfo(ProcessingCodes.SaveFileName).Length - 350) / 4, (long)scope["channeldatalength"]);
             }
             finally
             {
@@ -225,6 +245,25 @@ public class ServerTests
                 Basic.ToolBoxNames = new string[5];
                 Basic.PasswordValid[Basic.valdeLio] = 0;
             }
+        }
+    }
+
+    /// <summary>
+    /// A chosen protocol (request 19) that the client saves with a panel added (request 21) is opened
+    /// again: the added panel is served.
+    /// </summary>
+    [Fact]
+    public async Task ChosenProtocolSavedWithAnAddedPanelServesIt()
+    {
+        using (var ws = await Connect())
+        {
+            Basic.PasswordValid[Basic.valdeLio] = 1;
+            var edited = JObject.Parse(Protocol);
+            edited.Add("SBPanel7", JObject.Parse("{\"Type\":\"BAR\",\"Name\":\"Alpha\",\"Band\":\"Alpha(8-12)\"}"));
+            var save = new JObject { { "type", 21 }, { "refresh", "true" }, { "value", edited.ToString() } };
+            var all = await Ask(ws, "{\"type\":19,\"value\":\"Test.SBT\",\"path\":\"\"}", save.ToString(Newtonsoft.Json.Formatting.None), "get all data");
+            Assert.Equal(new[] { "Config", "Scope", "Bar", "Files", "FFT", "Progress", "Replay", "Alpha" }, Of(all, "createpanel").Select(j => (string)j["panelname"]));
+            Basic.PasswordValid[Basic.valdeLio] = 0;
         }
     }
 }

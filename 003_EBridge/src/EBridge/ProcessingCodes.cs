@@ -303,6 +303,8 @@ namespace eBridge
                 Console.WriteLine(error);
             }
 
+            InitListenerAsync();
+
             if (Basic.PasswordValid[Basic.valdeLio] == 1)
             {
                 if (System.IO.File.Exists(ProtocolFileName)) 
@@ -316,8 +318,6 @@ namespace eBridge
                 }
             }
             else Console.WriteLine("calbeRel is not activated");
-
-            InitListenerAsync();
             
         }
 
@@ -551,10 +551,6 @@ namespace eBridge
             {
                 if (Panel[i] != null)
                 {
-                    // called after each protocol load and again at the server start: attach once
-                    Panel[i].SendBinaryData -= SendBinaryData;
-                    Panel[i].SendStringData -= SendStringData;
-                    Panel[i].SendBinaryDataToPatient -= ProcessingCodes_SendBinaryDataToPatient;
                     Panel[i].SendBinaryData += SendBinaryData;
                     Panel[i].SendStringData += SendStringData;
                     Panel[i].SendBinaryDataToPatient += ProcessingCodes_SendBinaryDataToPatient;
@@ -1068,6 +1064,7 @@ namespace eBridge
             bool refresh = bool.Parse(json.GetValue("refresh").ToString());
             string value = json.GetValue("value").ToString();
             System.IO.File.WriteAllText(path, value);
+            PreviousProtocolFIleName = "";
             OpenProtocol(ProtocolFileName, ProtocolPath);
 
             SendRawPanelData();
