@@ -112,11 +112,13 @@ public class ExperimentTests
         using (var w = new BinaryWriter(File.Create(sfn))) { w.Write("SBC ".ToCharArray()); w.Write(5); w.Write(1); foreach (var x in words) w.Write(x); }
         // The last session's settings: recording and protocol files, an event, currents 0, scope 1 in "One Trace" mode.
         File.WriteAllLines(Path.Combine(dir, "eTraceExperiment.cfg"), new[] { rfn, sfn, "Drug", "0", "0", "0", "1" });
+        // The demo line switches demo mode on: 16-bit samples at 50 kHz from the shipped demo file.
+        File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");
         Basic.PasswordValid[Basic.eTraceEx] = 1;
-        Basic.Simulation = 1;
         var main = Menu("eTraceExperimentToolStripMenuItem_Click");
         var form = (Form)typeof(valdeLioForm).GetField("eTraceExperimentForm1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         Press(form, "Startbutton");
+        Assert.Equal(1, Basic.Simulation);
         for (int t = 0; t < 1000 && Basic.Simulation == 1; t++) { Application.DoEvents(); Thread.Sleep(10); }
         form.Close();
         byte[] trace = File.ReadAllBytes(rfn + ".Trace");
@@ -168,26 +170,92 @@ public class ExperimentTests
     }
 
     [Fact]
-    public void ESorterOpensItsPanelsFromTheTemplate()
+    public void ESorterOpensItsPanelsFromTheTemplateAndSortsTheDemoFileToTheSoundCard()
     {
+        File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");
         Menu("eSorToolStripMenuItem_Click");
         var sorter = Program.eSorter1;
         var lab = sorter.eLab1;
         Assert.Equal(new[] { "PSTH", "ISIH", "CLUSTERSCOPE" }, lab.HistogramPannel.Take(lab.CurrentPanelNumber).Select(p => p.Name));
         Assert.Equal("HISTOGRAMS", sorter.tabControl1.TabPages[2].Text);
         Assert.Equal(3, sorter.tabControl1.TabPages[2].Controls.Count);
-        Assert.NotEmpty(sorter.Controls.Find("Runbutton", true));
+        var run = (Button)sorter.Controls.Find("Runbutton", true)[0];
+        run.PerformClick();
+        Assert.Equal(1, Basic.Simulation);
+        // The run ends by itself once the demo file has played: the demo timer stops and the buttons come back.
+        for (int t = 0; t < 1500 && (Basic.Simulation == 1 || !run.Enabled); t++) { Application.DoEvents(); Thread.Sleep(10); }
         sorter.Close();
+        Assert.True(run.Enabled);
+        Assert.Equal(0, Basic.Simulation);
+        // The demo timer starts only once the sound card plays: it fed the file's 20000 samples and
+        // more until the run ended, and the card took the samples behind it.
+        var fifo = Program.DataAq.DecodeFIFO;
+        Assert.InRange(fifo.GolobalWritePointer, 30000, 35000);
+        Assert.True(fifo.ReadPointer[2] >= 20000, fifo.ReadPointer[2] + " samples heard");
+        // The demo file's spikes, each cut out, clustered and counted into the PSTH panel.
+        int spikes = Program.DataAq.Sorting1.SpikeNumber;
+        Assert.True(spikes > 10, spikes + " spikes");
     }
 
     [Fact]
-    public void ESpikeOpensWithItsAcquisitionButtons()
+    public void ESpikeScopesAndRecordsTheNetworkDevice()
     {
+        string rfn = Path.Combine(dir, "cell"), sfn = Path.Combine(dir, "p.stm");
+        // A stimulation protocol ("SBC ", mode 5, version 1): 2 trials recording 10 ms of a 10 ms period.
+        var words = new uint[100]; words[31] = 10; words[32] = 10; words[33] = 2;
+        using (var w = new BinaryWriter(File.Create(sfn))) { w.Write("SBC ".ToCharArray()); w.Write(5); w.Write(1); foreach (var x in words) w.Write(x); }
+        File.WriteAllText(Path.Combine(dir, "eBridgeSetting.txt"), "Network@127.0.0.1\n");
+        Basic.ToolBoxNames = null;   // Init's Activation then keeps the gate set here
+        Basic.isLinux = false;
+        Basic.PasswordValid[Basic.valdeLio] = 1;
         Basic.PasswordValid[Basic.eSpikeEx] = 1;
-        var main = Menu("eSpikeExperimentToolStripMenuItem_Click");
-        var form = (Form)typeof(valdeLioForm).GetField("eSpike1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-        Assert.Equal(Basic.calbeRelModes.SpikeSorting_online, Basic.calbeRelMode);
-        Assert.All(new[] { "Scopebutton", "Samplebutton", "Startbutton", "Stopbutton" }, b => Assert.NotEmpty(form.Controls.Find(b, true)));
-        form.Close();
+        try
+        {
+            using (var device = new eWaveDevice.EWaveDevice(System.Net.IPAddress.Loopback))
+            {
+                var main = Menu("eSpikeExperimentToolStripMenuItem_Click");
+                var form = (Form)typeof(valdeLioForm).GetField("eSpike1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.Equal(Basic.calbeRelModes.SpikeSorting_online, Basic.calbeRelMode);
+                Assert.IsType<Device.DEV_eWave_WIFI>(eBridgeDAQ.SBDAQ1);
+                var stop = (Button)form.Controls.Find("Stopbutton", true)[0];
+                // A click on the Mode entry of the scope's setting bar turns it from Off to One Trace.
+                var scope = Program.DataAq.Scope[0];
+                scope.PB2MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, scope.SettingBarParameters[0].XPosition + 2, 5, 0));
+                Press(form, "Scopebutton");
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 1500) { Application.DoEvents(); Thread.Sleep(10); }
+                // The sorting loop has filtered the device's samples into the FIFO the scope draws from.
+                int filtered = Program.DataAq.DecodeFIFO.WritePointer;
+                stop.PerformClick();
+                for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                Assert.Equal(0, SBscope.RunningStatus);
+                Assert.True(filtered > 500, filtered + " samples");
+                var boxes = form.Controls.OfType<TextBox>().ToList();
+                boxes.First(b => b.Text == "eSpike").Text = rfn;
+                boxes[boxes.FindIndex(b => b.Text == rfn) + 1].Text = sfn;
+                Press(form, "Startbutton");
+                for (int t = 0; t < 1500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                form.Close();
+                Assert.Equal(0, SBscope.RunningStatus);
+                Assert.Equal(new byte[] { 2, 9, 3, 2, 9, 3 }, device.Ops.Where(op => op != 20).ToArray());
+            }
+        }
+        finally
+        {
+            Basic.ToolBoxNames = new string[5];
+            Basic.PasswordValid[Basic.valdeLio] = 0;
+        }
+        // Each 10 ms trial keeps 496 raw samples of channel 1 (to the last whole scope point), the
+        // 4 left of its 500 are skipped: the device's sine, sample after sample.
+        byte[] stream = File.ReadAllBytes(rfn + ".Stream");
+        Assert.Equal(2 * 496 * 4, stream.Length);
+        int[] kept = Enumerable.Range(0, 2 * 496).Select(i => BitConverter.ToInt32(stream, 4 * i)).ToArray();
+        int first = Enumerable.Range(0, 200).First(n => eWaveDevice.EWaveDevice.Sample(0, n) == kept[0] && eWaveDevice.EWaveDevice.Sample(0, n + 1) == kept[1]);
+        for (int k = 0; k < 2 * 496; k++) Assert.Equal(eWaveDevice.EWaveDevice.Sample(0, first + k + k / 496 * 4), kept[k]);
+        // The PSTH: its header, a byte per trial, then a spike byte per ms of both trials.
+        byte[] psth = File.ReadAllBytes(rfn + ".PSTH");
+        Assert.Equal("SBC ", Encoding.ASCII.GetString(psth, 0, 4));
+        Assert.Equal(100 + 2 + 2 * 10, psth.Length);
+        Assert.StartsWith("Time(ms)\tComment", File.ReadAllText(rfn + ".Event"));
     }
 }

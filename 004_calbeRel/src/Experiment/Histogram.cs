@@ -42,6 +42,11 @@ namespace Experiment
         public string Name = "";
         int PageMode = 0;//Form=0,Page=1
         static int Threshold = 50;
+        /// <summary>
+        /// The panels' threads draw their text one at a time: the host's text renderer (libgdiplus
+        /// with pango) fails when two threads draw text at once.
+        /// </summary>
+        static object TextDrawing = new object();
         System.Windows.Forms.Form form1;
         System.Windows.Forms.TabPage TabPage1;
 
@@ -251,33 +256,36 @@ namespace Experiment
             {
                 if (Program.DataAq.Sorting1.SpikeNumber - SpikeNumber > 0)
                 {
-                    SpikeNumber = Program.DataAq.Sorting1.SpikeNumber;
-                    Graph.Clear(System.Drawing.Color.FromArgb(224, 224, 224));//背景色
-                    for (int tt = 1; tt <= 5; tt++)
+                    lock (TextDrawing)
                     {
-                        // Five vertical tick labels at one fifth steps of the plot height (Height
-                        // - 31) divided by the vertical scale.
-                        Graph.DrawString(WSI.ConverToString(0.2 * ((Height - 31) * tt) / PSTH_Vscale, 2), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), 3, Height - 36 - (tt - 1) * (Height - 11) / 5);
-                        Graph.DrawLine(new Pen(Color.Black), 29, Height - 31 - (tt - 1) * (Height - 11) / 5, 25, Height - 31 - (tt - 1) * (Height - 11) / 5);
-                    }
-                    Graph.DrawLine(new Pen(Color.Black), 29, Height - 12, 1000, Height - 12);//横
-                    Graph.DrawLine(new Pen(Color.Black), 29, 1, 29, Height - 12);//竖
-                    for (int t = 0; t < 15; t++)
-                    {
-                        Graph.DrawLine(new Pen(Color.Black), 30 + t * 100, Height - 11, 30 + t * 100, Height - 8);
-                        if (t == 0) Graph.DrawString(WSI.ConverToString(t * 100d, 3) + "ms", new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);//zero
-                        else Graph.DrawString(WSI.ConverToString(t * 100d, 3), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);
-                    }
-                    for (int t = 0; t < LTime.Length; t++)
-                        LTime[t] = 0;
-                    // Draws 700 pixels of bars in total: each bin is PSTH_Hscale pixels wide, so
-                    // raising the horizontal scale shows fewer bins.
-                    int LTime_Max = 700 / PSTH_Hscale;
-                    for (int t = 0; t < LTime_Max; t++)
-                        for (i = 0; i < PSTH_Hscale; i++)
-                            Graph.DrawLine(new Pen(Color.Red), t * PSTH_Hscale + 30 + i, Height - 12, t * PSTH_Hscale + 30 + i, (float)Height - 12 - (float)PSTH_Vscale * LTime[t]);
+                        SpikeNumber = Program.DataAq.Sorting1.SpikeNumber;
+                        Graph.Clear(System.Drawing.Color.FromArgb(224, 224, 224));//背景色
+                        for (int tt = 1; tt <= 5; tt++)
+                        {
+                            // Five vertical tick labels at one fifth steps of the plot height (Height
+                            // - 31) divided by the vertical scale.
+                            Graph.DrawString(WSI.ConverToString(0.2 * ((Height - 31) * tt) / PSTH_Vscale, 2), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), 3, Height - 36 - (tt - 1) * (Height - 11) / 5);
+                            Graph.DrawLine(new Pen(Color.Black), 29, Height - 31 - (tt - 1) * (Height - 11) / 5, 25, Height - 31 - (tt - 1) * (Height - 11) / 5);
+                        }
+                        Graph.DrawLine(new Pen(Color.Black), 29, Height - 12, 1000, Height - 12);//横
+                        Graph.DrawLine(new Pen(Color.Black), 29, 1, 29, Height - 12);//竖
+                        for (int t = 0; t < 15; t++)
+                        {
+                            Graph.DrawLine(new Pen(Color.Black), 30 + t * 100, Height - 11, 30 + t * 100, Height - 8);
+                            if (t == 0) Graph.DrawString(WSI.ConverToString(t * 100d, 3) + "ms", new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);//zero
+                            else Graph.DrawString(WSI.ConverToString(t * 100d, 3), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);
+                        }
+                        for (int t = 0; t < LTime.Length; t++)
+                            LTime[t] = 0;
+                        // Draws 700 pixels of bars in total: each bin is PSTH_Hscale pixels wide, so
+                        // raising the horizontal scale shows fewer bins.
+                        int LTime_Max = 700 / PSTH_Hscale;
+                        for (int t = 0; t < LTime_Max; t++)
+                            for (i = 0; i < PSTH_Hscale; i++)
+                                Graph.DrawLine(new Pen(Color.Red), t * PSTH_Hscale + 30 + i, Height - 12, t * PSTH_Hscale + 30 + i, (float)Height - 12 - (float)PSTH_Vscale * LTime[t]);
 
-                    PicBox.Image = BMP;
+                        PicBox.Image = BMP;
+                    }
                 }
                 System.Threading.Thread.Sleep(500);
             }
@@ -310,6 +318,7 @@ namespace Experiment
                 TimeFrom = Program.DataAq.TimeFrom;
                 if (Program.DataAq.Sorting1.SpikeNumber - SpikeNumber > 0)
                 {
+                    lock (TextDrawing)
                     {
                         int hh = 1;
                         for (int t = 0; t < LTime.Length; t++)

@@ -1,5 +1,5 @@
-// The eSorter window, written from its callers (Program.eSorter1, valdeLioForm's eSor menu, DataAcquisition's
-// eSorter start): a sorter page with the scope, the cluster picture and Run/Stop, and an eLab page whose
+// The eSorter window (Program.eSorter1), opened by valdeLioForm's eSor menu and run by DataAcquisition's
+// eSorter start: a sorter page with the scope, the cluster picture and Run/Stop, and an eLab page whose
 // panels (PSTH, ISIH, CLUSTERSCOPE) come from the chosen template of eSorterTemplate.txt.
 using System.Drawing;
 using System.Windows.Forms;
@@ -35,10 +35,12 @@ namespace Experiment
             Message.Text = eBridge.eBridgeDAQ.Init();
             Program.DataAq = new DataAcquisition(1, Scope, Page, null, null, null, Message, null, null, Elapsed, 5, 470, null, null, new Sorting(Pcluster));
             Program.DataAq.ScopeNumbers = 1;
-            Scope[0] = new SBscope(Page, 3, 1, 650, 380, 0, 5, 0, 10, 50000);
+            Scope[0] = new SBscope(Page, 5, 1, 650, 380, 0, 5, 0, 10, 50000);
             Scope[0].LoadSettingBar("Mode:Off,0,One Trace,1,Free Run,2");
             Scope[0].LoadSettingBar("V/D:10µv,0.00001,100µv,0.0001,1mv,0.001");
             Scope[0].LoadSettingBar("T/D:10ms,0.010,100ms,0.100,1S,1");
+            Scope[0].LoadSettingBar("LF:1Hz         ,1,10Hz,10,100Hz,100,300Hz ,300");
+            Scope[0].LoadSettingBar("HF:30Hz          ,30,40Hz,40,50Hz,50,100Hz,100,1000Hz,1000,2000Hz,2000,3000Hz,3000,5000Hz,5000");
 
             eLab1 = new eLab(this, tabControl1);
             string Templates = "";

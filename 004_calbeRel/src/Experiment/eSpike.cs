@@ -1,4 +1,4 @@
-// The eSpike Experiment window, written from its caller (valdeLioForm's eSpike Experiment menu, mode eSpikeEx):
+// The eSpike Experiment window, opened by valdeLioForm's eSpike Experiment menu (mode eSpikeEx):
 // a scope, two PSTH pictures, the cluster picture, stimulus currents, event, recording and protocol file boxes,
 // and the Scope/Sample/Start/Stop buttons of DataAcquisition in online spike sorting mode.
 using System.Drawing;
@@ -32,10 +32,12 @@ namespace Experiment
             Message.Text = eBridge.eBridgeDAQ.Init();
             Program.DataAq = new DataAcquisition(1, Scope, this, Stim1, Stim2, EventBox, Message, RFN, SFN, Elapsed, 740, 450, Psth1, Psth2, new Sorting(Pcluster));
             Program.DataAq.ScopeNumbers = 1;
-            Scope[0] = new SBscope(this, 3, 1, 730, 270, 0, 5, 0, 10, 50000);
+            Scope[0] = new SBscope(this, 5, 1, 730, 270, 0, 5, 0, 10, 50000);
             Scope[0].LoadSettingBar("Mode:Off,0,One Trace,1,Free Run,2");
             Scope[0].LoadSettingBar("V/D:10µv,0.00001,100µv,0.0001,1mv,0.001");
             Scope[0].LoadSettingBar("T/D:10ms,0.010,100ms,0.100,1S,1");
+            Scope[0].LoadSettingBar("LF:1Hz         ,1,10Hz,10,100Hz,100,300Hz ,300");
+            Scope[0].LoadSettingBar("HF:30Hz          ,30,40Hz,40,50Hz,50,100Hz,100,1000Hz,1000,2000Hz,2000,3000Hz,3000,5000Hz,5000");
             for (int i = 0; i < Program.DataAq.Protocol.Length; i++)
                 System.Array.Resize(ref Program.DataAq.Protocol[i].Stimulator, 1000);
         }

@@ -811,16 +811,28 @@ namespace Experiment
 
                         int i2 = 0;
                         // Demo mode reads the samples the demo timer has already filtered into DecodeFIFO.
-                        if (Basic.Simulation == 1) DecodeFIFO.DecoderReadNext(0, 1); else
-                        eBridgeDAQ.DecodeFIFO.DecoderReadNext(0, 1);
+                        if (Basic.Simulation == 1)
+                        {
+                            DecodeFIFO.DecoderReadNext(0, 1);
+                        }
+                        else
+                        {
+                            eBridgeDAQ.DecodeFIFO.DecoderReadNext(0, 1);
+                        }
                         int[] A = new int[4];
                         int[] BB = new int[4];
                         for (k = 0; k < ScopeNumbers; k++)
                         {
-                            if (Basic.Simulation == 1) A[k] = DecodeFIFO.AnalogChannel[Scope[k].Setting.ChannelNumber, DecodeFIFO.ReadPointer[0]]; else {
-                            A[k] = eBridgeDAQ.DecodeFIFO.DataChannel[Scope[k].Setting.ChannelNumber, eBridgeDAQ.DecodeFIFO.ReadPointer[0]];
-                            double TempData = Scope[k].HPF.OnLineFilter(A[k]);
-                            A[k] = (int)Scope[k].LPF.OnLineFilter(TempData); }
+                            if (Basic.Simulation == 1)
+                            {
+                                A[k] = DecodeFIFO.AnalogChannel[Scope[k].Setting.ChannelNumber, DecodeFIFO.ReadPointer[0]];
+                            }
+                            else
+                            {
+                                A[k] = eBridgeDAQ.DecodeFIFO.DataChannel[Scope[k].Setting.ChannelNumber, eBridgeDAQ.DecodeFIFO.ReadPointer[0]];
+                                double TempData = Scope[k].HPF.OnLineFilter(A[k]);
+                                A[k] = (int)Scope[k].LPF.OnLineFilter(TempData);
+                            }
                             if (i % Scope[k].Setting.ScopeDownSample == 0)
                             {
                                 if (Scope[k].Setting.SaveChannel == 1)
@@ -895,7 +907,7 @@ namespace Experiment
                     // stay in the FIFO.
                     Program.DataAq.DecodeFIFO.AnalogChannel[1, Program.DataAq.DecodeFIFO.WritePointer] = A[k];
                     double TempData = Scope[k].HPF.OnLineFilter(A[k]);
-                    A[k] = (int)Scope[k].LPF.OnLineFilter(TempData); 
+                    A[k] = (int)Scope[k].LPF.OnLineFilter(TempData);
                     Program.DataAq.DecodeFIFO.AnalogChannel[0, Program.DataAq.DecodeFIFO.WritePointer] = A[k];
                 }
 
@@ -2351,9 +2363,9 @@ namespace Experiment
         }
         /// <summary>
         /// Reads Activation.txt from the working folder. Lines are lower-cased and comma-separated.
-        /// "demo,&lt;x&gt;,&lt;bits&gt;,&lt;kHz&gt;" sets the demo sample width and rate. Each
-        /// "noise,&lt;freq&gt;,&lt;amp&gt;" adds a sine pair to Noise. "gain,&lt;value&gt;" sets
-        /// the gain of hardware channel 0.
+        /// "demo,&lt;x&gt;,&lt;bits&gt;,&lt;kHz&gt;" switches demo mode on and sets the demo sample
+        /// width and rate. Each "noise,&lt;freq&gt;,&lt;amp&gt;" adds a sine pair to Noise.
+        /// "gain,&lt;value&gt;" sets the gain of hardware channel 0.
         /// </summary>
         public void SimulationSetting()
         {
@@ -2379,6 +2391,7 @@ namespace Experiment
                         {
                             if (temp1.Length > 1 && temp1[0] == "demo")
                             {
+                                Basic.Simulation = 1;
                                 SimulationFileName[1] = (temp1[2]);
                                 SimulationFileName[2] = (temp1[3]);
                             }
