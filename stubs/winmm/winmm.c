@@ -39,7 +39,8 @@ typedef struct device {
 } device;
 
 /* Open devices. A handle is a number given once, so a call with a closed device's handle finds
-   nothing and answers MMSYSERR_INVALHANDLE, as winmm does. Each call holds this lock throughout. */
+   nothing and answers MMSYSERR_INVALHANDLE, as winmm does. Each call finds its device and works on
+   it under this lock; waveOutClose takes the device out of the list first, then stops its player. */
 static pthread_mutex_t open_lock = PTHREAD_MUTEX_INITIALIZER;
 static device *open_devices;
 static uintptr_t last_handle;
