@@ -192,7 +192,7 @@ public class ExperimentTests
         var fifo = Program.DataAq.DecodeFIFO;
         Assert.InRange(fifo.GolobalWritePointer, 30000, 35000);
         Assert.True(fifo.ReadPointer[2] >= 20000, fifo.ReadPointer[2] + " samples heard");
-        // The demo file's spikes, each cut out, clustered and counted into the PSTH panel.
+        // The demo file's spikes, each cut out and clustered.
         int spikes = Program.DataAq.Sorting1.SpikeNumber;
         Assert.True(spikes > 10, spikes + " spikes");
     }
@@ -222,9 +222,8 @@ public class ExperimentTests
                 var scope = Program.DataAq.Scope[0];
                 scope.PB2MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, scope.SettingBarParameters[0].XPosition + 2, 5, 0));
                 Press(form, "Scopebutton");
-                var watch = System.Diagnostics.Stopwatch.StartNew();
-                while (watch.ElapsedMilliseconds < 1500) { Application.DoEvents(); Thread.Sleep(10); }
-                // The sorting loop has filtered the device's samples into the FIFO the scope draws from.
+                // The sorting loop filters the device's samples into the FIFO the scope draws from.
+                for (int t = 0; t < 1000 && Program.DataAq.DecodeFIFO.WritePointer <= 500; t++) { Application.DoEvents(); Thread.Sleep(10); }
                 int filtered = Program.DataAq.DecodeFIFO.WritePointer;
                 stop.PerformClick();
                 for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -245,8 +244,8 @@ public class ExperimentTests
             Basic.ToolBoxNames = new string[5];
             Basic.PasswordValid[Basic.valdeLio] = 0;
         }
-        // Each 10 ms trial keeps 496 raw samples of channel 1 (to the last whole scope point), the
-        // 4 left of its 500 are skipped: the device's sine, sample after sample.
+        // Each 10 ms trial of 500 samples keeps its first 496 (up to its last whole scope point) raw
+        // samples of channel 1: the device's sine, sample after sample.
         byte[] stream = File.ReadAllBytes(rfn + ".Stream");
         Assert.Equal(2 * 496 * 4, stream.Length);
         int[] kept = Enumerable.Range(0, 2 * 496).Select(i => BitConverter.ToInt32(stream, 4 * i)).ToArray();
