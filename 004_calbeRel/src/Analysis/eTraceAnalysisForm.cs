@@ -1328,7 +1328,11 @@ namespace Analysis
 				InitTable();
 			}
 			else
+			{
+				// No file chosen: the form lets go of its menu, as above, and closes.
+				Menu = null;
 				Close();
+			}
 		}
 
 		private void offset_numericUpDown_ValueChanged(object sender, EventArgs e)
