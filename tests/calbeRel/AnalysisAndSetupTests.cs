@@ -46,7 +46,7 @@ public class AnalysisAndSetupTests
     }
 
     /// <summary>Runs action while a timer closes the message boxes it opens (recorded) and gives file dialogs fileName.</summary>
-    static List<string> Answer(Action action, string fileName = null)
+    internal static List<string> Answer(Action action, string fileName = null)
     {
         var texts = new List<string>();
         var timer = new Timer { Interval = 100 };

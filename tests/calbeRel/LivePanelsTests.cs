@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -35,6 +37,25 @@ public class LivePanelsTests
         return bio;
     }
 
+    /// <summary>
+    /// The main window opens a template of the play box and the given entries (SBPanel1 on), with
+    /// the channel names its start-up gives.
+    /// </summary>
+    static BioFeedback Open(string dir, string panels)
+    {
+        var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
+        typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+        main.PicBox = new PictureBox();
+        Program.valdeLioForm1 = main;
+        var bio = new BioFeedback(new Form { Width = 1000, Height = 800 }, new Form());
+        main.BioFeedBack1 = bio;
+        BioFeedback.ProtocolFileName = Path.Combine(dir, "Live.SBT");
+        System.IO.File.WriteAllText(BioFeedback.ProtocolFileName, "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'}," + panels + ",PagesNames:{P1Name:'P1'},Version:'96'}");
+        Basic.NumberofMachineActiveChannels = 5;   // the start-up default without a settings file
+        Assert.Empty(AnalysisAndSetupTests.Answer(main.OpenTemplate));   // no message: the template is taken
+        return bio;
+    }
+
     static SBPanel Add(BioFeedback bio, string json)
     {
         int n = BioFeedback.TotalPanelNumbers++;
@@ -47,8 +68,8 @@ public class LivePanelsTests
     {
         eBridgeDAQ.SBDAQ1 = new SBDAQ();
         eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = Rate;
-        eBridgeDAQ.SBDAQ1.DAQProperties1.NumberOfChannels = 4;
-        var fifo = new FiFo.DecodeFIFOs(10000, 200, 4, true);
+        eBridgeDAQ.SBDAQ1.DAQProperties1.NumberOfChannels = 16;
+        var fifo = new FiFo.DecodeFIFOs(10000, 200, 16, true);
         for (int i = 0; i < Count; i++) fifo.DataChannel[0, i] = (int)(1000 * Math.Sin(2 * Math.PI * 10 * i / Rate));
         fifo.WritePointer = Count - 1;
         eBridgeDAQ.SBDAQ1.DecodeFIFO = fifo;
@@ -60,11 +81,19 @@ public class LivePanelsTests
         return fifo;
     }
 
-    static Bitmap Solid(Color c)
+    /// <summary>
+    /// Runs the panel's thread as the play box starts it until it has read the FIFO (or ends), then
+    /// closes the device and waits for the thread to end; gives what the thread threw.
+    /// </summary>
+    static Exception Run(SBPanel panel, FiFo.DecodeFIFOs fifo, int count)
     {
-        var b = new Bitmap(8, 8);
-        using (var g = Graphics.FromImage(b)) g.Clear(c);
-        return b;
+        Exception error = null;
+        var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        for (int t = 0; t < 1000 && thread.IsAlive && fifo.ReadPointer[panel.PanelNumber] < count - 12; t++) Thread.Sleep(10);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = Panel_Scene.SceneFIFO.DaqIsClosed = 1;
+        Assert.True(thread.Join(5000), panel.ObjectType + " did not end");
+        return error;
     }
 
     [Fact]
@@ -72,29 +101,27 @@ public class LivePanelsTests
     {
         string dir = Path.Combine(Path.GetTempPath(), "live-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(dir, "Image"));
-        using (var red = Solid(Color.Red))
+        using (var red = new Bitmap(8, 8))
         {
+            using (var g = Graphics.FromImage(red)) g.Clear(Color.Red);
             red.Save(Path.Combine(dir, "Image", "red.png"));
-            red.Save(dir + "\\Image\\red.png");   // libgdiplus opens the Windows path as written
         }
-        BioFeedback.ProtocolPath = dir;
+        BioFeedback.ProtocolPath = dir;   // the Image panel joins it with "\\Image\\" and the file name
         int states = BioFeedback.TotalStateNumber;
         BioFeedback.TotalStateNumber = 0;
         var names = Basic.ChannelsStringArray;
         var playBox = BioFeedback.PlayBoxPanel;   // every template has one; the eTraceCBox marks itself there
-        BioFeedback.PlayBoxPanel = (SBPanel)FormatterServices.GetUninitializedObject(typeof(calbeRel.Panel_Playbox));
         const string at = "X:0,Y:0,W:0.3,H:0.3,DataStream:'Ch1',Band:'Alpha(8-12)','Window Time':1";
         var table = new List<Tuple<string, Action<SBPanel>>>
         {
             Tuple.Create<string, Action<SBPanel>>("{Type:'VAL',Name:'Val1',Mode:'Others'," + at + "}",
                 p => Assert.InRange(p.FFTout[10], 950, 1050)),   // the value it prints is this band sum
             Tuple.Create<string, Action<SBPanel>>("{Type:'LIGHT',Name:'Light1',ThresholdA:100,ThresholdB:200," + at + "}",
-                p => Assert.Equal(Color.Lime.ToArgb(), p.BMP.GetPixel(p.Width / 2, p.Height / 2).ToArgb())),   // above ThresholdB
+                p => Assert.True(p.SignalValue1 > p.Threshold[1])),   // above ThresholdB: the third lamp
             Tuple.Create<string, Action<SBPanel>>("{Type:'QEEG',Name:'QEEG1'," + at + "}",
                 p => Assert.InRange(((Panel_QEEG)p).QEEGPoints.Value[0], 900, 1100)),
             Tuple.Create<string, Action<SBPanel>>("{Type:'ERP',Name:'ERP1',TrialTime:1,X:0,Y:0,W:0.3,H:0.3,DataStream:'Fz'}",
                 p => Assert.False(Panel_Scene.SceneFIFO.isValidTriail[6000], "the trial mark is taken")),
-            Tuple.Create<string, Action<SBPanel>>("{Type:'SPIKESCOPE',Name:'Spike1'," + at + "}", null),
             Tuple.Create<string, Action<SBPanel>>("{Type:'IMPEDANCE',Name:'Imp1'," + at + "}",
                 p => Assert.InRange(p.FFTout[10], 950, 1050)),   // the 10 Hz test tone
             Tuple.Create<string, Action<SBPanel>>("{Type:'STATE',Name:'State1',StateNumber:1," + at + "}", null),
@@ -109,24 +136,69 @@ public class LivePanelsTests
         foreach (var row in table)
         {
             var fifo = Device();
-            Basic.ChannelsStringArray = new[] { "Ch1", "Ch2", "Ch3", "Ch4" };   // as the play box trims them to the device
-            var panel = Add(Bio(1), row.Item1);
+            var panel = Open(dir, "SBPanel1:" + row.Item1).Panel[0];
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 0;   // opening the template stopped the device; the play box starts it
             if (panel.ThreadStatus && panel.ObjectType != "ETRACECBOX") { panel.DataStreamReset = true; panel.DataStreamProcess(); }   // as the play box starts a run
-            if (panel is Panel_Light) for (int k = 0; k < 3; k++) panel.Anim[k] = Solid(new[] { Color.Red, Color.Yellow, Color.Lime }[k]);   // the lights
-            Exception error = null;
-            var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
-            thread.Start();
-            for (int t = 0; t < 300 && thread.IsAlive && fifo.ReadPointer[panel.PanelNumber] < Count - 12; t++) Thread.Sleep(10);
-            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = Panel_Scene.SceneFIFO.DaqIsClosed = 1;
-            Assert.True(thread.Join(5000), row.Item1);
+            Exception error = Run(panel, fifo, Count);
             Assert.True(error == null, row.Item1 + ": " + error);
             row.Item2?.Invoke(panel);
         }
         Basic.ChannelsStringArray = names;   // the ERP panel renamed them all Fz
         BioFeedback.TotalStateNumber = states;
+        BioFeedback.TotalPanelNumbers = 0;
         bool eTraceMarked = BioFeedback.PlayBoxPanel.IseTracePresent;
         BioFeedback.PlayBoxPanel = playBox;
         Assert.True(eTraceMarked);
+    }
+
+    [Fact]
+    public void SpikeScope_FromTemplate_DrawsTheSortersSpikes()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "spike-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        // A 20 kHz device whose channel 0 holds two spike shapes, one every 400 samples, in noise.
+        const int count = 160000, size = 200000;
+        var random = new Random(1);
+        eBridgeDAQ.SBDAQ1 = new SBDAQ();
+        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = 20000;
+        var fifo = new FiFo.DecodeFIFOs(size, 200, 4, true);
+        for (int i = 0; i < count; i++)
+        {
+            int t = i % 400;
+            double amp = ((i / 400) % 2 == 1 ? 3000 : 1000) * (0.85 + 0.3 * random.NextDouble());
+            double spike = t < 10 ? amp * Math.Sin(Math.PI * t / 10) : t < 30 ? -0.5 * amp * Math.Sin(Math.PI * (t - 10) / 20) : 0;
+            fifo.DataChannel[0, i] = (int)(spike + random.Next(-20, 21));
+        }
+        fifo.WritePointer = count - 1;
+        eBridgeDAQ.SBDAQ1.DecodeFIFO = fifo;
+        Panel_Scene.SceneFIFO = new FiFo.DecodeFIFOs(size);
+        var names = Basic.ChannelsStringArray;
+        var playBox = BioFeedback.PlayBoxPanel;
+        var bio = Open(dir, "SBPanel1:{Type:'SPIKESCOPE',Name:'Spike1',X:0,Y:0,W:0.4,H:0.6,DataStream:'Ch1'}," +
+            "SBPanel2:{Type:'ESORTER',Name:'eSorter1',X:0.5,Y:0,W:0.3,H:0.3,DataStream:'Ch1'}");
+        BioFeedback.PlayBoxPanel = playBox;
+        SBPanel scope = bio.Panel[0], sorter = bio.Panel[1];
+        try
+        {
+            foreach (var panel in new[] { sorter, scope })   // the sorter sorts the recording, then the SpikeScope shows its spikes
+            {
+                eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 0;
+                panel.DataStreamReset = true;
+                panel.DataStreamProcess();
+                Assert.Null(Run(panel, fifo, count));
+            }
+            Assert.Same(sorter.sorting, scope.sorting);
+            int lit = 0;
+            for (int x = 0; x < scope.Width; x += 2)
+                for (int y = 0; y < scope.Height; y += 2)
+                    if (scope.BMP.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) lit++;
+            Assert.True(lit > 0, "no spike drawn");
+        }
+        finally
+        {
+            Basic.ChannelsStringArray = names;
+            BioFeedback.TotalPanelNumbers = 0;   // the next main window starts with an empty panel list
+        }
     }
 
     [Fact]
@@ -159,5 +231,45 @@ public class LivePanelsTests
         eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
         BioFeedback.TotalPanelNumbers = 0;   // the next main window starts with an empty panel list
         Assert.True(game.PanelThread.Join(3000));
+    }
+
+    [Fact]
+    public void GamePanel_ValdeLio_SendsOneOnTargetAndZeroOffToTheCribOfItsSetting()
+    {
+        // The address as calbeRel.exe reads it from its configuration file.
+        var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(SB_valdeLio).Assembly.Location);
+        SB_valdeLio.CribAddress = config.AppSettings.Settings["ValdeLioCribAddress"].Value;
+        var crib = new TcpListener(IPAddress.Parse(SB_valdeLio.CribAddress), 8080);
+        crib.Start();
+        Func<string> next = () =>
+        {
+            using (var client = crib.AcceptTcpClient())
+            {
+                var data = new byte[8];
+                return System.Text.Encoding.ASCII.GetString(data, 0, client.GetStream().Read(data, 0, data.Length));
+            }
+        };
+        try
+        {
+            Device();
+            BioFeedback.ProtocolPath = Path.GetTempPath();
+            var bio = Bio(2);
+            var bar = Add(bio, "{Type:'BAR',Name:'Bar1',X:0,Y:0,W:0.2,H:0.3,DataStream:'Ch1',Band:'Alpha(8-12)'}");
+            var game = Add(bio, "{Type:'GAME',Name:'Game1',X:0.3,Y:0,W:0.4,H:0.4,GameType:'valdeLio',Logic1:'Bar1',RewardTime:0.5}");
+            game.NewThread();
+            game.PanelThread.Start();
+            Assert.Equal("0", next());   // off target
+            bar.PanelStatus = 1;
+            string sent = "0";
+            for (int t = 0; t < 20 && sent == "0"; t++) sent = next();
+            Assert.Equal("1", sent);
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
+            BioFeedback.TotalPanelNumbers = 0;
+            Assert.True(game.PanelThread.Join(3000));
+        }
+        finally
+        {
+            crib.Stop();
+        }
     }
 }

@@ -56,7 +56,11 @@ namespace calbeRel
         /// <summary>Loads the picture names of one animation folder, in name order.</summary>
         public void AnimationLoadFile(string FolderName)
         {
-            string folder = Path.Combine(Path.Combine(BioFeedback.ProtocolPath, "Animation"), FolderName ?? "");
+            string folder = Path.Combine(BioFeedback.ProtocolPath, "Animation");
+            if (FolderName != null)
+            {
+                folder = Path.Combine(folder, FolderName);
+            }
             Frames = FolderName != "" && Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
             Array.Sort(Frames);
             Frame = 0;
@@ -67,7 +71,7 @@ namespace calbeRel
         {
             Graph.Clear(Color.Black);
             if (Frames.Length > 0)
-                using (Image image = Image.FromFile(Frames[Frame % Frames.Length]))
+                using (Image image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Frames[Frame % Frames.Length]))))
                     Graph.DrawImage(image, 0, ScoreHeight, Width0, Height0 - ScoreHeight);
             Graph.DrawString(Convert.ToString(ScoreCounter), new Font("Microsoft Sans Serif", 12), new SolidBrush(Color.White), 0.5f * Width0 - 10, 2);
         }
@@ -76,7 +80,7 @@ namespace calbeRel
         {
             if (PicBox == null) return;
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
         }
 
         public void Remove()

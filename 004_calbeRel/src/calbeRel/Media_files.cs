@@ -434,7 +434,7 @@ namespace calbeRel
             int Help_Variable = 0;
             ScoreCounter = 0; int count = 0;
             ScoreGraph.DrawImage(Anim1, 0, 0);
-            ScorePicBox.Refresh();
+            ScorePicBox.Invalidate();
             WriteScore(Width0);
             if (File.Exists(Basic.working_path + "\\tada.Wav")) CheerUpSound = new System.Media.SoundPlayer(Basic.working_path + "\\tada.Wav");
             if (MovieActionMode == "MOVIE")
@@ -528,7 +528,7 @@ namespace calbeRel
             int Help_Variable = 0;
             ScoreCounter = 0; int count = 0;
             ScoreGraph.DrawImage(Anim1, 0, 0);
-            ScorePicBox.Refresh();
+            ScorePicBox.Invalidate();
             WriteScore(Width0);
             if (File.Exists(Basic.working_path + "\\tada.Wav")) CheerUpSound = new System.Media.SoundPlayer(Basic.working_path + "\\tada.Wav");
             if (MovieActionMode == "MOVIE")

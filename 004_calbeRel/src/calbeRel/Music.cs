@@ -102,7 +102,7 @@ namespace calbeRel
         public void MovieAction()
         {
             int PrevScore = 0;
-            ScorePicBox.Refresh();
+            ScorePicBox.Invalidate();
             if (System.IO.File.Exists(Basic.working_path +"\\tada.Wav")) CheerUpSound = new SoundPlayer(Basic.working_path +"\\tada.Wav");
             ScoreCounter = 0;
             int PanelCounter = 0;

@@ -167,7 +167,7 @@ namespace calbeRel
         {
 
             // Every channel label is set to "Fz" before the panel is built.
-            for (int i = 0; i < eBridgeDAQ.eBridgeProperties.NumberOfChannels; i++)
+            for (int i = 0; i < eBridgeDAQ.eBridgeProperties.NumberOfChannels && i < Basic.ChannelsStringArray.Length; i++)
             {
                 Basic.ChannelsStringArray[i] = "Fz";
             }
@@ -329,7 +329,7 @@ namespace calbeRel
         public override void Refresh()
         {
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
 
         }
         public override void Init(JObject JData)

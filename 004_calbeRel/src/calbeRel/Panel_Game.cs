@@ -586,7 +586,7 @@ namespace calbeRel
                 eBridgeDAQ.IsToyBTActive = true;
                 Toys1 = new Toys(form, Anim[0], ref x, ref y, w, h, ref SBPanel.GameFiles, ScoreHeight , PicBox, RewardTime, Direction);
                 string mypath = Path.Combine(Basic.working_path, "Toy.jpg");
-                if (File.Exists(mypath)) Graph.DrawImage(Image.FromFile(mypath), 0, ScoreHeight, Width, Height - ScoreHeight);
+                if (File.Exists(mypath)) Graph.DrawImage(Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(mypath))), 0, ScoreHeight, Width, Height - ScoreHeight);
                 if (PicBox != null)
                 {
                     PicBox.Image = BMP;

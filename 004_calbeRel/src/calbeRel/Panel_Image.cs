@@ -36,7 +36,7 @@ namespace calbeRel
             // the panel undrawn.
             if (File.Exists(BioFeedback.ProtocolPath + "\\Image\\" + FileName))
             {
-                Anim[1] = 	Image.FromFile(BioFeedback.ProtocolPath + "\\Image\\" + FileName);
+                Anim[1] = 	Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(BioFeedback.ProtocolPath + "\\Image\\" + FileName)));
                 Graph.DrawImage(Anim[1], 0, 0, Width, Height);
             }
 
@@ -104,7 +104,7 @@ namespace calbeRel
             {
                 // Each load opens a new Image from disk and replaces Anim[1] without disposing the
                 // old one.
-                Anim[1] = Image.FromFile(BioFeedback.ProtocolPath + "\\Image\\" + FileName);
+                Anim[1] = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(BioFeedback.ProtocolPath + "\\Image\\" + FileName)));
                 Graph.DrawImage(Anim[1], 0, 0, Width, Height);
             }
         }

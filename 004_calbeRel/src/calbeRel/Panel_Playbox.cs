@@ -1280,7 +1280,7 @@ namespace calbeRel
         public override void Refresh()
         {
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
         }
         /// <summary>
         /// Battery fraction is shown as 0..100 %. The low-battery box appears once per panel at

@@ -41,7 +41,7 @@ namespace calbeRel
         public override void Refresh()
         {
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
         }
 
         public override void ThreadFunction()

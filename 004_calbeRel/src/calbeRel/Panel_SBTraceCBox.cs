@@ -648,7 +648,7 @@ namespace calbeRel
                     gr1.DrawLine(new Pen(Color.Blue), 0, k, (int)(eBridge.eBridgeDAQ.Time_ms * pictureBoxElapsedTime.Width / (eBridge.eBridgeDAQ.SBDAQ1.TotalTime + 1)), k);
                 }
                 pictureBoxElapsedTime.Image = patchImage1;
-                pictureBoxElapsedTime.Refresh();
+                pictureBoxElapsedTime.Invalidate();
                 text = "";
                 text = text + eBridge.eBridgeDAQ.SBDAQ1.RunningModeInfoMessages + "\r\n";
                 // Time_ms is shown in whole seconds, and TotalTime uses integer division. With
@@ -662,7 +662,7 @@ namespace calbeRel
                 // NumberOfCurrentProtocol is shown plus one, so the display counts from 1.
                 text = text + "\r\nProtocolNumber:" + Convert.ToString(eBridge.eBridgeDAQ.SBDAQ1.NumberOfCurrentProtocol + 1);
                 Message1.Text = text;
-                Message1.Refresh();
+                Message1.Invalidate();
                 Thread.Sleep(200);
             }
 
@@ -679,7 +679,7 @@ namespace calbeRel
             if (!((eBridge.eBridgeDAQ.SBDAQ1.RunningModeInfoMessages.Contains("finished")) || (eBridge.eBridgeDAQ.SBDAQ1.RunningModeInfoMessages.Contains("stopped"))))
             {
                 Message1.Text += "\r\nERROR: Connection is interrupted";
-                Message1.Refresh();
+                Message1.Invalidate();
             }
         }
         #endregion

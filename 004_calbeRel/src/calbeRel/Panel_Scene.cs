@@ -58,7 +58,7 @@ namespace calbeRel
         public override void Refresh()
         {
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
         }
 
         public override void ThreadFunction()
@@ -68,12 +68,16 @@ namespace calbeRel
             {
                 FollowDecodeFIFO();
                 if (Environment.TickCount - end < 0) { Thread.Sleep(1); continue; }
-                SBPanel panel = FindState(state) ?? FindState(1);
+                SBPanel panel = FindState(state);
+                if (panel == null)
+                {
+                    panel = FindState(1);
+                }
                 if (panel == null) { Thread.Sleep(10); continue; }
                 state = panel.State1.StateNumber;
                 string file = PictureFile(panel, ref serial);
                 Clear(true);
-                if (file != null) Graph.DrawImage(Image.FromFile(file), 0, 0, Width, Height);
+                if (file != null) Graph.DrawImage(Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))), 0, 0, Width, Height);
                 Refresh();
                 int p = SceneFIFO.WritePointer;
                 SceneFIFO.sceneStateNumber[p] = state;

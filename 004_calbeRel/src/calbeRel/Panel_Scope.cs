@@ -535,7 +535,7 @@ namespace calbeRel
 			// The composed BMP is pushed to the picture box only after all layers are drawn onto
 			// it.
 			PicBox.Image = BMP;
-			PicBox.Refresh();
+			PicBox.Invalidate();
 		}
 
 		public void SaveAsPicture(string FileName)
@@ -778,8 +778,8 @@ namespace calbeRel
 			DrawSignal(MultiDataBuffer, PrintGraph);
 
 			// The montage picture is loaded from the protocol's Image folder on every print, and
-			// FromFile throws if the file is missing.
-			PrintGraph.DrawImage(System.Drawing.Image.FromFile(Path.Combine(BioFeedback.ProtocolPath, "Image\\" + eBridge.Basic.MontageSettings.Montage + ".jpg")),
+			// ReadAllBytes throws if the file is missing.
+			PrintGraph.DrawImage(System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Path.Combine(BioFeedback.ProtocolPath, "Image\\" + eBridge.Basic.MontageSettings.Montage + ".jpg")))),
 				PrintProperties1.HorizontalOffset + 400, PrintProperties1.VerticalOffset - 120,
 				100, 100);
 		}

@@ -34,7 +34,7 @@ namespace calbeRel
         public override void Refresh()
         {
             PicBox.Image = BMP;
-            PicBox.Refresh();
+            PicBox.Invalidate();
         }
 
         public override void ThreadFunction()
@@ -57,6 +57,14 @@ namespace calbeRel
             sorting.Init();
             sorting.PicBoxInit(BMP);
             sorting.NumberOfAutoClusters = NumberOfAutoClusters;
+            // The template's SpikeScope panels show the spikes of this sorting.
+            for (int i = 0; i < BioFeedback.TotalPanelNumbers; i++)
+            {
+                if (Program.valdeLioForm1.BioFeedBack1.Panel[i].ObjectType.ToUpper() == "SPIKESCOPE")
+                {
+                    Program.valdeLioForm1.BioFeedBack1.Panel[i].sorting = sorting;
+                }
+            }
         }
 
         /// <summary>

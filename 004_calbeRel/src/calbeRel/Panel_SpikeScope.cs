@@ -124,6 +124,10 @@ namespace calbeRel {
 		public override void ThreadFunction() {
 			int a=0;
 
+			// The eSorter panel hands over its sorting when its thread starts.
+			while(sorting==null&&eBridgeDAQ.DaqIsClosed==0) {
+				System.Threading.Thread.Sleep(10);
+			}
 			if(sorting!=null) {
 				int i;
 				int j=0;
@@ -160,6 +164,7 @@ namespace calbeRel {
 				int[] Active=new int[10];
 				int[] AlignNum=new int[10];
 				while(eBridgeDAQ.DaqIsClosed==0) {
+					a=eBridgeDAQ.DecodeFIFO.DecoderReadNext(PanelNumber,10,1);
 					if(PicBox.Visible) {
 						// Cluster 0 is never drawn; colours come from each cluster's ClusterColor.
 						for(i=1;i<NumberOfAutoClusters;i++) {

@@ -56,7 +56,7 @@ namespace calbeRel
                     Graph.DrawString(Name, new Font("Times New Roman",10), new SolidBrush(Color.White), new Rectangle(new Point(2, 3), new Size(Width, 16)), LeftFormat);
                     Graph.DrawString(DataStream, new Font("Microsoft Sans Serif", 8), new SolidBrush(Color.White), 1, 20);
                     PicBox.Image= BMP;
-                    PicBox.Refresh();
+                    PicBox.Invalidate();
                 }catch{ }
             }
         }

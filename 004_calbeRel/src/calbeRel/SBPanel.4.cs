@@ -39,7 +39,7 @@ namespace calbeRel
                 try
                 {
                     PicBox.Image = BMP;
-                    PicBox.Refresh();
+                    PicBox.Invalidate();
                 }
                 catch { }
             }

@@ -28,11 +28,11 @@ namespace calbeRel {
 				if(FullScreenMode=="ON"&&FullScreenScorePicBox!=null) {
 					ScoreGraph.DrawString(Convert.ToString(ScoreCounter),new Font("Microsoft Sans Serif",22),new SolidBrush(Color.White),0.5f*Width0-15,2);
 					FullScreenScorePicBox.Image=ScoreBmp;
-					FullScreenScorePicBox.Refresh();
+					FullScreenScorePicBox.Invalidate();
 				} else {
 					ScoreGraph.DrawString(Message,new Font("Microsoft Sans Serif",12),new SolidBrush(Color.White),0.5f*Width0-10,2);
 					ScorePicBox.Image=ScoreBmp;
-					ScorePicBox.Refresh();
+					ScorePicBox.Invalidate();
 				}
 			} catch {
 			}
@@ -47,10 +47,10 @@ namespace calbeRel {
 				ScoreGraph.DrawString(Convert.ToString(ScoreCounter),new Font("Microsoft Sans Serif",12),new SolidBrush(Color.White),0.5f*Width0-10,2);
 				if(FullScreenMode=="ON"&&FullScreenScorePicBox!=null) {
 					FullScreenScorePicBox.Image=ScoreBmp;
-					FullScreenScorePicBox.Refresh();
+					FullScreenScorePicBox.Invalidate();
 				}
 				ScorePicBox.Image=ScoreBmp;
-				ScorePicBox.Refresh();
+				ScorePicBox.Invalidate();
 			} catch {
 			}
 		}

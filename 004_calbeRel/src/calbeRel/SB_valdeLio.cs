@@ -23,6 +23,8 @@ namespace calbeRel
 	{
 		public string MovieActionMode = "VIDEO";
 		public bool ThreadAbort = false;
+		/// <summary>The crib's address, which gets the 1/0 on port 8080: the app setting "ValdeLioCribAddress".</summary>
+		public static string CribAddress = System.Configuration.ConfigurationManager.AppSettings["ValdeLioCribAddress"];
 		private Thread LoadStopThread;
 		public AxWindowsMediaPlayer axWindowsMediaPlayer1;
 		private int Width0;
@@ -107,7 +109,7 @@ namespace calbeRel
 			string cg;
 			int previousstate;
 			previousstate = 0;
-			ScorePicBox.Refresh();
+			ScorePicBox.Invalidate();
 			if (File.Exists(Basic.working_path + @"\tada.Wav")) CheerUpSound = new SoundPlayer(Basic.working_path + @"\tada.Wav");
 			ScoreCounter = 0;
 			int CounterTime = 0; //for movie on state
@@ -135,7 +137,7 @@ namespace calbeRel
 						cg = "1";
 						// A new connection is opened on every 100 ms pass; any failure is
 						// swallowed so the feedback loop keeps running without the device.
-						TcpClient client = new TcpClient("192.168.1.139", 8080);
+						TcpClient client = new TcpClient(CribAddress, 8080);
 						NetworkStream stream = client.GetStream();
 						Byte[] data = System.Text.Encoding.ASCII.GetBytes(cg);
 						stream.Write(data, 0, data.Length);
@@ -179,7 +181,7 @@ namespace calbeRel
 					try
 					{
 						cg = "0";
-						TcpClient client = new TcpClient("192.168.1.139", 8080);
+						TcpClient client = new TcpClient(CribAddress, 8080);
 						NetworkStream stream = client.GetStream();
 						Byte[] data = System.Text.Encoding.ASCII.GetBytes(cg);
 						stream.Write(data, 0, data.Length);

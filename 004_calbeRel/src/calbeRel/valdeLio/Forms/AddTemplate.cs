@@ -242,7 +242,7 @@ namespace calbeRel.valdeLio.Forms
                     {
                         // Every preview is drawn into the same bitmap, which was sized to the
                         // picture box at construction, and is stretched to fill it.
-                        Graph.DrawImage(Image.FromFile(Path2 + ".jpg"), 0, 0, pictureBox1.Width, pictureBox1.Height);
+                        Graph.DrawImage(Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Path2 + ".jpg"))), 0, 0, pictureBox1.Width, pictureBox1.Height);
                         pictureBox1.Image = BMP;
                         pictureBox1.Refresh();
                     }
