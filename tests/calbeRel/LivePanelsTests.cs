@@ -202,6 +202,51 @@ public class LivePanelsTests
     }
 
     [Fact]
+    public void SceneAndAnimation_ShowThePicturesOfTheirProtocolFolders()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "frames-" + Guid.NewGuid().ToString("N"));
+        foreach (var folder in new[] { Path.Combine(dir, "Image", "Calm"), Path.Combine(dir, "Animation", "Stars") })
+        {
+            Directory.CreateDirectory(folder);
+            using (var red = new Bitmap(8, 8))
+            {
+                using (var g = Graphics.FromImage(red)) g.Clear(Color.Red);
+                red.Save(Path.Combine(folder, "1.png"));
+            }
+        }
+        BioFeedback.ProtocolPath = dir + "\\";   // the program ends the protocol path with '\'
+        var names = Basic.ChannelsStringArray;
+        var playBox = BioFeedback.PlayBoxPanel;
+        var fifo = Device();
+        var bio = Open(dir, "SBPanel1:{Type:'STATE',Name:'State1',StateNumber:1,Folder:'Calm',X:0,Y:0,W:0.1,H:0.1}," +
+            "SBPanel2:{Type:'SCENE',Name:'Scene1',X:0.2,Y:0,W:0.3,H:0.3}," +
+            "SBPanel3:{Type:'GAME',Name:'Game1',X:0.6,Y:0,W:0.3,H:0.3,GameType:'ANIMATION',GameFiles:'Stars',Logic1:'State1'}");
+        BioFeedback.PlayBoxPanel = playBox;
+        SBPanel scene = bio.Panel[1], game = bio.Panel[2];
+        try
+        {
+            var animation = (Bitmap)game.PicBox.Image;   // the animation's first picture under its score line
+            Assert.Equal(Color.Red.ToArgb(), animation.GetPixel(animation.Width / 2, animation.Height / 2).ToArgb());
+
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 0;
+            Exception error = null;
+            var thread = new Thread(() => { try { scene.ThreadFunction(); } catch (Exception e) { error = e; } });
+            thread.Start();
+            for (int t = 0; t < 300 && !Panel_Scene.SceneFIFO.isValidTriail[Count - 1]; t++) Thread.Sleep(10);
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 1;
+            Assert.True(thread.Join(5000));
+            Assert.Null(error);
+            Assert.True(Panel_Scene.SceneFIFO.isValidTriail[Count - 1], "the trial is marked");
+            Assert.Equal(Color.Red.ToArgb(), scene.BMP.GetPixel(scene.Width / 2, scene.Height / 2).ToArgb());
+        }
+        finally
+        {
+            Basic.ChannelsStringArray = names;
+            BioFeedback.TotalPanelNumbers = 0;
+        }
+    }
+
+    [Fact]
     public void GamePanel_VideoPlaysAndScoresOnlyWhileTheBarIsOnTarget()
     {
         Device();
