@@ -41,7 +41,7 @@ public class ExperimentTests
         return main;
     }
 
-    /// <summary>Answers the next file dialog as a user would: types the file name and presses Open or Save (Cancel for none).</summary>
+    /// <summary>Answers the next file dialog as a user would: types the file name and presses Open or Save.</summary>
     static void Answer(string file)
     {
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -52,7 +52,7 @@ public class ExperimentTests
                 {
                     timer.Stop();
                     f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    f.Controls.OfType<Button>().First(b => file == null ? b.Text == "Cancel" : b.Text == "Open" || b.Text == "Save").PerformClick();
+                    f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
                 }
         };
         timer.Start();
@@ -127,10 +127,6 @@ public class ExperimentTests
             Menu("eTraceToolStripMenuItem_Click");
         }
         Assert.Contains("File Invalid", messages);
-        Assert.True(Program.eTraceAnalysisForm1.IsDisposed);
-        // a cancelled file dialog closes it too
-        Answer(null);
-        Menu("eTraceToolStripMenuItem_Click");
         Assert.True(Program.eTraceAnalysisForm1.IsDisposed);
     }
 

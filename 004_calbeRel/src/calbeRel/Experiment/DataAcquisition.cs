@@ -721,7 +721,7 @@ namespace Experiment
                 for (i = 0; i < 14; i++)
                     g9.DrawLine(new Pen(Color.White), 0, i, pictureBoxElapsedTime.Width, i);
                 pictureBoxElapsedTime.Image = b9;
-                pictureBoxElapsedTime.Refresh();
+                pictureBoxElapsedTime.Invalidate();
                 if (RuningMode == 2)
                 {
                     for (i = 0; i < ProtocolNumbers; i++)
@@ -792,14 +792,14 @@ namespace Experiment
                                       Convert.ToString(j + 1) + "    Elapsed Time:" +
                                       Convert.ToString((TimeElapsed) / (SampleRate*1000));
                             MessageLabel.Text = tempStr;
-                            MessageLabel.Refresh();
+                            MessageLabel.Invalidate();
                         }
                         if (RuningMode == 0 && TimeElapsed % (SampleRate * 1000) == 0)
                         {
                             tempStr = "Scope is running...         ";
                             tempStr = tempStr + "         Elapsed Time:" + Convert.ToString((TimeElapsed) / (SampleRate*1000));
                             MessageLabel.Text = tempStr;
-                            MessageLabel.Refresh();
+                            MessageLabel.Invalidate();
                         }
 
                         if (TimeElapsed % (SampleRate * 20) == 0)
@@ -1034,7 +1034,7 @@ namespace Experiment
 
 
                             MessageLabel.Text = tempstr;
-                            MessageLabel.Refresh();
+                            MessageLabel.Invalidate();
 
                         }
                         if (RuningMode == 0 && TimeElapsed % (SampleRate *200) == 0)
@@ -1043,7 +1043,7 @@ namespace Experiment
                             if (Basic.calbeRelMode == Basic.calbeRelModes.SpikeSorting_online) tempstr = "Scope is running...       \r\n";
                             tempstr = tempstr + "Elapsed Time:" + Convert.ToString((TimeElapsed) / (1000 * SampleRate)) + " / "+Convert.ToString(TotalTime / (1000 * SampleRate))+" S \r\n";
                             MessageLabel.Text = tempstr;
-                            MessageLabel.Refresh();
+                            MessageLabel.Invalidate();
                         }
 
                         if (TimeElapsed % (SampleRate * 200) == 0)
