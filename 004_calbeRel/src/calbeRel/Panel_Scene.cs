@@ -67,22 +67,33 @@ namespace calbeRel
             while (eBridgeDAQ.DaqIsClosed == 0 && !Basic.ThreadAbort)
             {
                 FollowDecodeFIFO();
-                if (Environment.TickCount - end < 0) { Thread.Sleep(1); continue; }
+                if (Environment.TickCount - end < 0)
+                {
+                    Thread.Sleep(1);
+                    continue;
+                }
                 SBPanel panel = FindState(state);
                 if (panel == null)
                 {
                     panel = FindState(1);
                 }
-                if (panel == null) { Thread.Sleep(10); continue; }
+                if (panel == null)
+                {
+                    Thread.Sleep(10);
+                    continue;
+                }
                 state = panel.State1.StateNumber;
                 string file = PictureFile(panel, ref serial);
                 Clear(true);
-                if (file != null) Graph.DrawImage(Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))), 0, 0, Width, Height);
+                if (file != null)
+                {
+                    Graph.DrawImage(Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file))), 0, 0, Width, Height);
+                }
                 Refresh();
                 int p = SceneFIFO.WritePointer;
                 SceneFIFO.sceneStateNumber[p] = state;
                 uint number;
-                SceneFIFO.pictureNumber[p] = uint.TryParse(Path.GetFileNameWithoutExtension(file ?? ""), out number) ? number : (uint)serial;
+                SceneFIFO.pictureNumber[p] = uint.TryParse(Path.GetFileNameWithoutExtension(file), out number) ? number : (uint)serial;
                 SceneFIFO.isValidTriail[p] = true;
                 string[] timeOut = panel.State1.TimeOut.Split('-');
                 int ms = 2000;
