@@ -42,9 +42,9 @@ public class ServerTests
         Directory.CreateDirectory(Path.Combine(dir, "Protocol"));
         System.IO.File.WriteAllText(Path.Combine(dir, "js", "constants.js"), "var webSocketIPAddress = '';\n");
         System.IO.File.WriteAllText(Path.Combine(dir, "Protocol", "Test.SBT"), Protocol);
-        // as the installer writes it: protocol folder, recordings folder, save name, replay file, protocol
-        System.IO.File.WriteAllLines(Path.Combine(dir, "valdeLioSetting.txt"), new[] { Path.Combine(dir, "Protocol"),
-            Path.Combine(dir, "recordedfiles"), dir + "\\recordedfiles\\DefaultSaveFile", "", Path.Combine(dir, "Protocol", "Test.SBT") });
+        // protocol folder, recordings folder, save name, replay file, protocol; the protocol as the shipped settings name it
+        System.IO.File.WriteAllLines(Path.Combine(dir, "valdeLioSetting.txt"), new[] { "Protocol",
+            Path.Combine(dir, "recordedfiles"), dir + "\\recordedfiles\\DefaultSaveFile", "", "Protocol/Test.SBT" });
         Directory.SetCurrentDirectory(dir);
         Basic.working_path = dir;
         // behind the licence gate (set in this test process only) the server opens that protocol at start
@@ -249,8 +249,8 @@ public class ServerTests
     }
 
     /// <summary>
-    /// A chosen protocol (request 19) that the client saves with a panel added (request 21) is opened
-    /// again: the added panel is served.
+    /// The protocol opened at start, then a chosen protocol (request 19), that the client saves with a
+    /// panel added (request 21) is opened again: the added panel is served.
     /// </summary>
     [Fact]
     public async Task ChosenProtocolSavedWithAnAddedPanelServesIt()
@@ -258,6 +258,12 @@ public class ServerTests
         using (var ws = await Connect())
         {
             Basic.PasswordValid[Basic.valdeLio] = 1;
+            var opened = JObject.Parse(Protocol);
+            opened.Add("SBPanel7", JObject.Parse("{\"Type\":\"FFT\",\"Name\":\"Beta\"}"));
+            var first = new JObject { { "type", 21 }, { "refresh", "true" }, { "value", opened.ToString() } };
+            var served = await Ask(ws, first.ToString(Newtonsoft.Json.Formatting.None), "get all data");
+            Assert.Equal(opened.ToString(), System.IO.File.ReadAllText(Path.Combine(Dir, "Protocol", "Test.SBT")));
+            Assert.Equal("Beta", (string)Of(served, "createpanel").Last()["panelname"]);
             var edited = JObject.Parse(Protocol);
             edited.Add("SBPanel7", JObject.Parse("{\"Type\":\"BAR\",\"Name\":\"Alpha\",\"Band\":\"Alpha(8-12)\"}"));
             var save = new JObject { { "type", 21 }, { "refresh", "true" }, { "value", edited.ToString() } };

@@ -1060,7 +1060,7 @@ namespace eBridge
 
         private void SaveProtocol(JObject json)
         {
-            string path = Path.Combine(ProtocolPath,ProtocolFileName);
+            string path = ProtocolFileName;
             bool refresh = bool.Parse(json.GetValue("refresh").ToString());
             string value = json.GetValue("value").ToString();
             System.IO.File.WriteAllText(path, value);
