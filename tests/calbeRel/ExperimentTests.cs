@@ -256,11 +256,25 @@ public class ExperimentTests
                 for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
                 Assert.Equal(0, SBscope.RunningStatus);
                 Assert.True(filtered > 500, filtered + " samples");
+                // The user shows the sine at 200µv a division (V/D twice), passes it up to 5000 Hz (HF back one)
+                // and, with the Level bar on W1 Level1 and then W1 Level2, clicks 50 and 100 px above the zero line.
+                MouseButtons[] bar = { MouseButtons.Left, MouseButtons.Left, MouseButtons.Right, MouseButtons.Left };
+                int[] entry = { 1, 1, 4, 5 };
+                for (int c = 0; c < bar.Length; c++) scope.PB2MouseDown(null, new MouseEventArgs(bar[c], 1, scope.SettingBarParameters[entry[c]].XPosition + 2, 5, 0));
+                var pb1 = (PictureBox)typeof(SBscope).GetField("PB1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope);
+                MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                mouseDown.Invoke(pb1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, scope.Setting.VerticalOffset - 50, 0) });
+                scope.PB2MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, scope.SettingBarParameters[5].XPosition + 2, 5, 0));
+                mouseDown.Invoke(pb1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 100, scope.Setting.VerticalOffset - 100, 0) });
+                Assert.InRange(eWaveDevice.EWaveDevice.Sample(0, 50), Program.DataAq.Window[0].Level1 + 1, Program.DataAq.Window[0].Level2 - 1);
                 var boxes = form.Controls.OfType<TextBox>().ToList();
                 boxes.First(b => b.Text == "eSpike").Text = rfn;
                 boxes[boxes.FindIndex(b => b.Text == rfn) + 1].Text = sfn;
                 Press(form, "Startbutton");
                 for (int t = 0; t < 1500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                // Window 1's spikes are swept in green on its scope.
+                byte[] sweep = Program.DataAq.Scope[1].Screen3;
+                Assert.Contains(Enumerable.Range(0, sweep.Length / 4), p => sweep[4 * p] == 0 && sweep[4 * p + 1] == 128 && sweep[4 * p + 2] == 0);
                 form.Close();
                 Assert.Equal(0, SBscope.RunningStatus);
                 Assert.Equal(new byte[] { 2, 9, 3, 2, 9, 3 }, device.Ops.Where(op => op != 20).ToArray());
@@ -282,6 +296,14 @@ public class ExperimentTests
         byte[] psth = File.ReadAllBytes(rfn + ".PSTH");
         Assert.Equal("SBC ", Encoding.ASCII.GetString(psth, 0, 4));
         Assert.Equal(100 + 2 + 2 * 10, psth.Length);
+        // Window 1 finds one spike a sine period, in the ms bin where the recorded sine rises through its Level1
+        // (a byte closes each 50 samples); window 2, left unplaced, finds none.
+        int level1 = Program.DataAq.Window[0].Level1;
+        int[] rises = Enumerable.Range(1, kept.Length - 1).Where(k => k % 496 != 0 && kept[k - 1] <= level1 && kept[k] > level1).Select(k => k / 496 * 10 + (k % 496 + 48) / 50).ToArray();
+        int[] bins = Enumerable.Range(0, 20).Where(b => psth[102 + b] != 0).ToArray();
+        Assert.True(rises.Length >= 4, string.Join(",", rises));
+        Assert.Equal(rises, bins);
+        Assert.All(bins, b => Assert.Equal(1, psth[102 + b]));
         Assert.StartsWith("Time(ms)\tComment", File.ReadAllText(rfn + ".Event"));
     }
 }
