@@ -156,43 +156,83 @@ public class LivePanelsTests
     {
         string dir = Path.Combine(Path.GetTempPath(), "spike-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        // A 20 kHz device whose channel 0 holds two spike shapes, one every 400 samples, in noise.
-        const int count = 160000, size = 200000;
+        // A 50 kHz device whose channel 0 holds, in turn every 250 samples, a low spike with a deep
+        // trough and a spike three times as tall with a shallow one, in noise.
+        const int count = 200000, size = 250000;
         var random = new Random(1);
         eBridgeDAQ.SBDAQ1 = new SBDAQ();
-        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = 20000;
+        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = 50000;
+        eBridgeDAQ.SBDAQ1.DAQProperties1.Init();
         var fifo = new FiFo.DecodeFIFOs(size, 200, 4, true);
         for (int i = 0; i < count; i++)
         {
-            int t = i % 400;
-            double amp = ((i / 400) % 2 == 1 ? 3000 : 1000) * (0.85 + 0.3 * random.NextDouble());
-            double spike = t < 10 ? amp * Math.Sin(Math.PI * t / 10) : t < 30 ? -0.5 * amp * Math.Sin(Math.PI * (t - 10) / 20) : 0;
+            int t = i % 250;
+            bool tall = (i / 250) % 2 == 1;
+            double amp = (tall ? 3000 : 1000) * (0.95 + 0.1 * random.NextDouble());
+            double spike = t < 15 ? amp * Math.Sin(Math.PI * t / 15) : t < 45 ? -(tall ? 0.3 : 1.0) * amp * Math.Sin(Math.PI * (t - 15) / 30) : 0;
             fifo.DataChannel[0, i] = (int)(spike + random.Next(-20, 21));
         }
-        fifo.WritePointer = count - 1;
         eBridgeDAQ.SBDAQ1.DecodeFIFO = fifo;
         Panel_Scene.SceneFIFO = new FiFo.DecodeFIFOs(size);
         var names = Basic.ChannelsStringArray;
         var playBox = BioFeedback.PlayBoxPanel;
-        var bio = Open(dir, "SBPanel1:{Type:'SPIKESCOPE',Name:'Spike1',X:0,Y:0,W:0.4,H:0.6,DataStream:'Ch1'}," +
+        var bio = Open(dir, "SBPanel1:{Type:'SPIKESCOPE',Name:'Spike1',X:0,Y:0,W:0.4,H:0.6,DataStream:'Ch1','V/D':0.0005,'T/D':0.001}," +
             "SBPanel2:{Type:'ESORTER',Name:'eSorter1',X:0.5,Y:0,W:0.3,H:0.3,DataStream:'Ch1'}");
         BioFeedback.PlayBoxPanel = playBox;
         SBPanel scope = bio.Panel[0], sorter = bio.Panel[1];
         try
         {
-            foreach (var panel in new[] { sorter, scope })   // the sorter sorts the recording, then the SpikeScope shows its spikes
+            // The play box starts both panels' threads; the device then writes 500 samples every 10 ms.
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 0;
+            fifo.WritePointer = 0;
+            Exception error = null;
+            var threads = new List<Thread>();
+            foreach (var panel in new[] { scope, sorter })
             {
-                eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = 0;
                 panel.DataStreamReset = true;
                 panel.DataStreamProcess();
-                Assert.Null(Run(panel, fifo, count));
+                var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
+                thread.Start();
+                threads.Add(thread);
             }
+            for (int w = 500; w < count; w += 500)
+            {
+                fifo.WritePointer = w;
+                Thread.Sleep(10);
+            }
+            for (int t = 0; t < 500 && fifo.ReadPointer[scope.PanelNumber] < count - 1000; t++) Thread.Sleep(10);
+            eBridgeDAQ.SBDAQ1.DaqIsClosed = fifo.DaqIsClosed = Panel_Scene.SceneFIFO.DaqIsClosed = 1;
+            foreach (var thread in threads) Assert.True(thread.Join(5000));
+            Assert.Null(error);
             Assert.Same(sorter.sorting, scope.sorting);
-            int lit = 0;
-            for (int x = 0; x < scope.Width; x += 2)
-                for (int y = 0; y < scope.Height; y += 2)
-                    if (scope.BMP.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) lit++;
-            Assert.True(lit > 0, "no spike drawn");
+            // The sorter's two groups after its clustering; the tall shape's is the group of the
+            // tallest spike it sorted.
+            Sorting sorting = scope.sorting;
+            Assert.Equal(2, sorting.NumberOfAutoClusters);
+            int tall = 0, peak = 0;
+            for (int i = ((Panel_Sorter)sorter).ClusterEvery; i < sorting.PCASpikeNumber; i++)
+            {
+                if (sorting.SpikeFeature.Features[i, 0] > peak)
+                {
+                    peak = sorting.SpikeFeature.Features[i, 0];
+                    tall = sorting.SpikeFeature.Features[i, 13];
+                }
+            }
+            // The picture on the screen: group g has its baseline at g * Height / (groups + 2) and
+            // the height of its shape above it.
+            var shown = (Bitmap)scope.PicBox.Image;
+            int band = shown.Height / 4;
+            var height = new int[4];
+            for (int group = 2; group <= 3; group++)
+            {
+                int baseline = group * band, top = baseline;
+                for (int x = 1; x < shown.Width; x++)
+                    for (int y = baseline - band / 2; y < top; y++)
+                        if (shown.GetPixel(x, y).ToArgb() != Color.Black.ToArgb()) top = y;
+                height[group] = baseline - top;
+            }
+            int low = 5 - tall;
+            Assert.True(height[low] >= 5 && height[tall] >= 2 * height[low] && height[tall] <= 4 * height[low], "spike heights " + height[low] + ", " + height[tall]);
         }
         finally
         {

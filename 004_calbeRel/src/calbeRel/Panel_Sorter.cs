@@ -9,7 +9,7 @@ namespace calbeRel
     /// <summary>
     /// eSorter panel: online spike sorting of the panel's channel with Sorting (automatic
     /// threshold, features, PCA and k-means). The spikes are drawn on the first two components,
-    /// coloured by their group; the group of each sample is kept in sorting.SpikeChannel.
+    /// coloured by their group; the group of each spike is kept in sorting.SpikeChannel at its start.
     /// </summary>
     public class Panel_Sorter : SBPanel
     {
@@ -76,8 +76,11 @@ namespace calbeRel
             int spikes = sorting.PCASpikeNumber;
             sorting.DecodeFIFO.DataChannel[0, n] = eBridgeDAQ.DecodeFIFO.DataChannel[SignalChannel, n];
             sorting.DecodeFIFO.WritePointer = n;
-            sorting.SpikeChannel[n] = (byte)sorting.eSortingThresholdDetectionAuto(2, n, 0);
+            int group = sorting.eSortingThresholdDetectionAuto(2, n, 0);
+            sorting.SpikeChannel[n] = 0;
             if (sorting.PCASpikeNumber == spikes) return false;
+            // The group is marked where the spike was cut, at its start.
+            sorting.SpikeChannel[sorting.SpikeFeature.Features[spikes, 14]] = (byte)group;
             if (sorting.PCASpikeNumber % ClusterEvery == 0 && sorting.PCASpikeNumber < sorting.SpikeFeature.Length)
                 sorting.ClusteringThreadAuto();
             return true;

@@ -164,13 +164,14 @@ namespace calbeRel {
 				int[] Active=new int[10];
 				int[] AlignNum=new int[10];
 				while(eBridgeDAQ.DaqIsClosed==0) {
-					a=eBridgeDAQ.DecodeFIFO.DecoderReadNext(PanelNumber,10,1);
+					// The eSorter marks a spike's start once it has cut the spike, so this panel
+					// reads 200 samples behind the writer.
+					a=eBridgeDAQ.DecodeFIFO.DecoderReadNext(PanelNumber,200,1);
 					if(PicBox.Visible) {
-						// Cluster 0 is never drawn; colours come from each cluster's ClusterColor.
-						for(i=1;i<NumberOfAutoClusters;i++) {
-							Color C1=Color.Gray;
-							C1=sorting.Clusterinfo[i].ClusterColor;
-							int ChannelNo=(int)DataMixer1[0].Mix(a);
+						int ChannelNo=(int)DataMixer1[0].Mix(a);
+						// The sorter gives group 1 before its first clustering and groups 2 to
+						// NumberOfAutoClusters+1 after it.
+						for(i=1;i<=NumberOfAutoClusters+1;i++) {
 							if(sorting.SpikeChannel[a]==i) {
 								Active[i]=1;
 								RmvClear[i]=0;
@@ -181,8 +182,8 @@ namespace calbeRel {
 								// restarts it.
 								int x0=(int)(RmvClear[i]/(DisplayProperties1.HorizentalScale*eBridgeDAQ.eBridgeProperties.horizentalScale));
 								int x1=(int)((RmvClear[i]+1)/(DisplayProperties1.HorizentalScale*eBridgeDAQ.eBridgeProperties.horizentalScale));
-								// Each cluster is drawn offset by i*100 pixels.
-								DataMixer1[0].Draw(Graph,x0,x1,i*100,ref AlignNum[i],false);
+								// Each group is drawn at its own baseline, spread over the panel's height.
+								DataMixer1[0].Draw(Graph,x0,x1,i*Height/(NumberOfAutoClusters+2),ref AlignNum[i],false);
 								RmvClear[i]++;
 								if(RmvClear[i]>200)Active[i]=0;
 							}
@@ -198,7 +199,10 @@ namespace calbeRel {
 								NumberOfAutoClusters=sorting.NumberOfAutoClusters;
 								Clear(true);
 							}
-							Refresh();
+							// The picture box gets a copy, so the clear below leaves the sweeps it
+							// shows until it is painted.
+							PicBox.Image=new Bitmap(BMP);
+							PicBox.Invalidate();
 							Clear(true);
 							j=0;
 						}
