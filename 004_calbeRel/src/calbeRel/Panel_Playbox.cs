@@ -1283,11 +1283,6 @@ namespace calbeRel
             HorizontalLineStyle_bitmap.Save(BmpStream, ImageFormat.Bmp);
             Anim[0] = Image.FromStream(BmpStream);
         }
-        public override void Refresh()
-        {
-            PicBox.Image = BMP;
-            PicBox.Invalidate();
-        }
         /// <summary>
         /// Battery fraction is shown as 0..100 %. The low-battery box appears once per panel at
         /// 1..9 %. A reading of exactly 0 is treated as no data and never warns.

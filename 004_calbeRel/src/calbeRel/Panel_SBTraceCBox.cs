@@ -647,8 +647,7 @@ namespace calbeRel
                     // and TotalTime 9999, the bar is 5000*649/10000 = 324 pixels.
                     gr1.DrawLine(new Pen(Color.Blue), 0, k, (int)(eBridge.eBridgeDAQ.Time_ms * pictureBoxElapsedTime.Width / (eBridge.eBridgeDAQ.SBDAQ1.TotalTime + 1)), k);
                 }
-                pictureBoxElapsedTime.Image = patchImage1;
-                pictureBoxElapsedTime.Invalidate();
+                ShowImage(pictureBoxElapsedTime, patchImage1);
                 text = "";
                 text = text + eBridge.eBridgeDAQ.SBDAQ1.RunningModeInfoMessages + "\r\n";
                 // Time_ms is shown in whole seconds, and TotalTime uses integer division. With

@@ -31,12 +31,6 @@ namespace calbeRel
             Refresh();
         }
 
-        public override void Refresh()
-        {
-            PicBox.Image = BMP;
-            PicBox.Invalidate();
-        }
-
         public override void ThreadFunction()
         {
             NewSorting(eBridgeDAQ.DecodeFIFO.FIFOSize);

@@ -201,8 +201,7 @@ namespace calbeRel {
 							}
 							// The picture box gets a copy, so the clear below leaves the sweeps it
 							// shows until it is painted.
-							PicBox.Image=new Bitmap(BMP);
-							PicBox.Invalidate();
+							ShowImage(PicBox,new Bitmap(BMP));
 							Clear(true);
 							j=0;
 						}

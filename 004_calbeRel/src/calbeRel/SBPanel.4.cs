@@ -38,10 +38,27 @@ namespace calbeRel
             {
                 try
                 {
-                    PicBox.Image = BMP;
-                    PicBox.Invalidate();
+                    ShowImage(PicBox, BMP);
                 }
                 catch { }
+            }
+        }
+
+        /// <summary>
+        /// Shows the image in the picture box and invalidates it on the UI thread: a panel's
+        /// thread queues the update there, because on Mono the box's double buffer may not be
+        /// invalidated while the UI thread paints it. A box without a window is set directly.
+        /// </summary>
+        public static void ShowImage(PictureBox Box, Image Shown)
+        {
+            if (Box.InvokeRequired)
+            {
+                Box.BeginInvoke(new MethodInvoker(delegate { ShowImage(Box, Shown); }));
+            }
+            else
+            {
+                Box.Image = Shown;
+                Box.Invalidate();
             }
         }
 
