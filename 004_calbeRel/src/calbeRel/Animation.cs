@@ -79,8 +79,7 @@ namespace calbeRel
         public void Refresh()
         {
             if (PicBox == null) return;
-            PicBox.Image = BMP;
-            PicBox.Invalidate();
+            SBPanel.ShowImage(PicBox, BMP);
         }
 
         public void Remove()

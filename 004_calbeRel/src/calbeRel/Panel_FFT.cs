@@ -30,8 +30,7 @@ namespace calbeRel
             if (Visible)
             {
                 Graph.DrawString(Name, new Font("Times New Roman", 10), new SolidBrush(Color.White), new Rectangle(new Point(2, 3), new Size(Width, 16)), LeftFormat);
-                PicBox.Image = BMP;
-                PicBox.Invalidate();
+                ShowImage(PicBox, BMP);
             }
         }
 

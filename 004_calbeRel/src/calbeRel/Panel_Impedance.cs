@@ -27,8 +27,7 @@ namespace calbeRel
 			{
 				Graph.DrawString(Name, new Font("Times New Roman", 10f), new SolidBrush(Color.White),
 					new Rectangle(new Point(2, 3), new Size(Width, 16)), LeftFormat);
-				PicBox.Image = BMP;
-				PicBox.Invalidate();
+				ShowImage(PicBox, BMP);
 			}
 		}
 

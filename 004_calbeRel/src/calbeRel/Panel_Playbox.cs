@@ -1283,6 +1283,10 @@ namespace calbeRel
             HorizontalLineStyle_bitmap.Save(BmpStream, ImageFormat.Bmp);
             Anim[0] = Image.FromStream(BmpStream);
         }
+        public override void Refresh()
+        {
+            ShowImage(PicBox, BMP);
+        }
         /// <summary>
         /// Battery fraction is shown as 0..100 %. The low-battery box appears once per panel at
         /// 1..9 %. A reading of exactly 0 is treated as no data and never warns.

@@ -40,8 +40,7 @@ namespace calbeRel
 
         public override void Refresh()
         {
-            PicBox.Image = BMP;
-            PicBox.Invalidate();
+            ShowImage(PicBox, BMP);
         }
 
         public override void ThreadFunction()

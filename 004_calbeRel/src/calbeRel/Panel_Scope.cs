@@ -534,8 +534,7 @@ namespace calbeRel
 			}
 			// The composed BMP is pushed to the picture box only after all layers are drawn onto
 			// it.
-			PicBox.Image = BMP;
-			PicBox.Invalidate();
+			ShowImage(PicBox, BMP);
 		}
 
 		public void SaveAsPicture(string FileName)

@@ -55,8 +55,7 @@ namespace calbeRel
                 try {
                     Graph.DrawString(Name, new Font("Times New Roman",10), new SolidBrush(Color.White), new Rectangle(new Point(2, 3), new Size(Width, 16)), LeftFormat);
                     Graph.DrawString(DataStream, new Font("Microsoft Sans Serif", 8), new SolidBrush(Color.White), 1, 20);
-                    PicBox.Image= BMP;
-                    PicBox.Invalidate();
+                    ShowImage(PicBox, BMP);
                 }catch{ }
             }
         }

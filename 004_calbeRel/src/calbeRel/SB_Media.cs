@@ -27,12 +27,10 @@ namespace calbeRel {
 				// Message is ignored.
 				if(FullScreenMode=="ON"&&FullScreenScorePicBox!=null) {
 					ScoreGraph.DrawString(Convert.ToString(ScoreCounter),new Font("Microsoft Sans Serif",22),new SolidBrush(Color.White),0.5f*Width0-15,2);
-					FullScreenScorePicBox.Image=ScoreBmp;
-					FullScreenScorePicBox.Invalidate();
+					SBPanel.ShowImage(FullScreenScorePicBox, ScoreBmp);
 				} else {
 					ScoreGraph.DrawString(Message,new Font("Microsoft Sans Serif",12),new SolidBrush(Color.White),0.5f*Width0-10,2);
-					ScorePicBox.Image=ScoreBmp;
-					ScorePicBox.Invalidate();
+					SBPanel.ShowImage(ScorePicBox, ScoreBmp);
 				}
 			} catch {
 			}
@@ -46,11 +44,9 @@ namespace calbeRel {
 				ScoreGraph.Clear(Color.Black);
 				ScoreGraph.DrawString(Convert.ToString(ScoreCounter),new Font("Microsoft Sans Serif",12),new SolidBrush(Color.White),0.5f*Width0-10,2);
 				if(FullScreenMode=="ON"&&FullScreenScorePicBox!=null) {
-					FullScreenScorePicBox.Image=ScoreBmp;
-					FullScreenScorePicBox.Invalidate();
+					SBPanel.ShowImage(FullScreenScorePicBox, ScoreBmp);
 				}
-				ScorePicBox.Image=ScoreBmp;
-				ScorePicBox.Invalidate();
+				SBPanel.ShowImage(ScorePicBox, ScoreBmp);
 			} catch {
 			}
 		}

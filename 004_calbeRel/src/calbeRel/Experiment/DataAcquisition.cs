@@ -720,8 +720,7 @@ namespace Experiment
 
                 for (i = 0; i < 14; i++)
                     g9.DrawLine(new Pen(Color.White), 0, i, pictureBoxElapsedTime.Width, i);
-                pictureBoxElapsedTime.Image = b9;
-                pictureBoxElapsedTime.Invalidate();
+                SBPanel.ShowImage(pictureBoxElapsedTime, b9);
                 if (RuningMode == 2)
                 {
                     for (i = 0; i < ProtocolNumbers; i++)
