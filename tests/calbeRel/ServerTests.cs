@@ -117,6 +117,25 @@ public class ServerTests
         using (var ws = await Connect())
         {
             Assert.Single(Of(await Ask(ws, "{\"type\":13}"), "techlist sent"));
+            // the patient screen (a client whose first message holds no 6) gets the animation files that request 1 lists
+            string stars = Path.Combine(Dir, "Protocol", "anim", "Stars");
+            Directory.CreateDirectory(stars);
+            System.IO.File.WriteAllText(Path.Combine(stars, "1.png"), "");
+            System.IO.File.WriteAllText(Path.Combine(stars, "2.png"), "");
+            using (var patient = new ClientWebSocket())
+            {
+                await patient.ConnectAsync(new Uri("ws://127.0.0.1:4000"), CancellationToken.None);
+                await Task.Delay(300);
+                await Send(patient, "{\"type\":24,\"folder\":\"Stars\",\"ID\":\"3\"}");
+                var buffer = new byte[1 << 16];
+                var r = await patient.ReceiveAsync(new ArraySegment<byte>(buffer), new CancellationTokenSource(15000).Token);
+                var anim = JObject.Parse(Encoding.UTF8.GetString(buffer, 0, r.Count));
+                Assert.Equal("animfiles", (string)anim["msgtype"]);
+                Assert.Equal("3", (string)anim["panelid"]);
+                Assert.Equal(new[] { "1.png", "2.png" }, anim["files"].Select(f => (string)f).OrderBy(f => f));
+                var listed = Of(await Ask(ws, "{\"type\":1,\"folder\":\"Stars\",\"ID\":\"3\"}"), "animfiles").Single();
+                Assert.Equal(listed.ToString(), anim.ToString());
+            }
         }
         // the plain TCP server (type 1): framed as [length][1 = text][text]
         EBridgeSocket.Address = "127.0.0.1";

@@ -1016,6 +1016,7 @@ namespace eBridge
             {
                 if (Basic.isLinux)
                 {
+                    path = Path.GetDirectoryName(Path.Combine(Basic.working_path, "Protocol", "anim", folder, "1"));
                 }
                 else
                 {
@@ -1030,7 +1031,7 @@ namespace eBridge
                 string[] fileEntries = Directory.GetFiles(path);
                 for (short i = 0; i < fileEntries.Length; i++)
                 {
-                    string[] parts = fileEntries[i].Split('\\');
+                    string[] parts = fileEntries[i].Split(Basic.isLinux ? '/' : '\\');
                     if (!parts[parts.Length - 1].Contains(".db"))
                     {
                         FilesArray.Add(parts[parts.Length - 1]);
