@@ -1008,6 +1008,11 @@ namespace DataBaseLibrary
             catch (Exception exp)
             {
                 ret += exp.ToString();
+                if (Row >= 0)
+                {
+                    DBProperites1[Base_DBNumber].RowPointer = Row;
+                }
+                Row = -1;
             }
             DBReq(0);
             if (ret == "" && Row >= 0)
@@ -1024,7 +1029,10 @@ namespace DataBaseLibrary
 
             foreach (FieldInfo field in info1)
             {
-                field.SetValue(DBRecord, DBProperites1[Base_DBNumber].Field[FieldNumber].DefaultValue);
+                object defaultValue = DBProperites1[Base_DBNumber].Field[FieldNumber].DefaultValue;
+                if (defaultValue is Array)
+                    defaultValue = ((Array)defaultValue).Clone();
+                field.SetValue(DBRecord, defaultValue);
                 FieldNumber++;
             }
         }
@@ -1143,7 +1151,7 @@ namespace DataBaseLibrary
             }
             if (DBNum != -1)
             {
-                DBReq(1);
+                DBProperites1[DBNum].BaseLock.EnterWriteLock();
                 try
                 {
                     string myPath = RemotDataBase_Path + DBProperites1[DBNum].DataBaseName;
@@ -1162,7 +1170,7 @@ namespace DataBaseLibrary
                 {
                     ret += exp.ToString();
                 }
-                DBReq(0);
+                DBProperites1[DBNum].BaseLock.ExitWriteLock();
             }
             return ret;
         }
@@ -1208,6 +1216,10 @@ namespace DataBaseLibrary
                 if (StartRow < 0)
                 {
                     StartRow = 0;
+                }
+                if (EndRow < StartRow)
+                {
+                    EndRow = StartRow;
                 }
 
                 int cc = StartRow;
@@ -1295,6 +1307,10 @@ namespace DataBaseLibrary
                     if (StartRow < 0)
                     {
                         StartRow = 0;
+                    }
+                    if (EndRow < StartRow)
+                    {
+                        EndRow = StartRow;
                     }
 
                     int cc = StartRow;
@@ -1638,7 +1654,7 @@ namespace DataBaseLibrary
                 int RecordSize1 = DBProperites1[Db_Num].RecordSize;
                 Name = DBProperites1[Db_Num].DataBaseName;
                 OuteBuffer = new byte[RecordSize1];
-                DBReq(1);
+                DBProperites1[Db_Num].BaseLock.EnterWriteLock();
                 try
                 {
                     DBProperites1[Db_Num].DataBase_FileStream.Position = RecordSize1 * Row;
@@ -1649,7 +1665,7 @@ namespace DataBaseLibrary
                     ret += exp.ToString();
 
                 }
-                DBReq(0);
+                DBProperites1[Db_Num].BaseLock.ExitWriteLock();
 
             }
             else
@@ -1959,8 +1975,8 @@ namespace DataBaseLibrary
             for (j1 = 0; j1 < DB_info1.Length; j1++)
             {
 
-                object objVal = DB_info1[j1].GetValue(NewBase_DB_Record);
-                Game_info1[j1].SetValue(DBRecord, objVal);
+                object objVal = DB_info1[j1].GetValue(DBRecord);
+                Game_info1[j1].SetValue(NewBase_DB_Record, objVal);
 
             }
 
