@@ -126,12 +126,12 @@ namespace DataBaseLibrary
                     if (Chr != 0)
                         St += Chr.ToString();
                 }
-                // SearchResult is overwritten for every element, so only the last element's match
-                // decides the return value.
+                // The first matching element ends the search with true; otherwise the result is
+                // false.
                 if (!proximateFlage)
                 {
                     if (SearchValueString.Equals(St))
-                        SearchResult = true;
+                        return true;
                     else
                         SearchResult = false;
                 }
@@ -140,7 +140,7 @@ namespace DataBaseLibrary
                     // With proximateFlage set, matching goes through SearchTool with the stored
                     // text first and the search text second.
                     if (SearchTool(St, SearchValueString))
-                        SearchResult = true;
+                        return true;
                     else
                         SearchResult = false;
                 }
