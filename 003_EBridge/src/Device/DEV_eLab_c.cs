@@ -283,12 +283,14 @@ namespace Device
                 if (PropertyStr.Contains("\a" + "UpgradePack"))
                 {
                     messageFromDevice = PropertyStr;
+                    bool upgradePackAccepted = false;
                     if (PropertyStr.Contains("\a" + "UpgradePack" + upgradePackNumber.ToString()))
                     {
                         // Progress is rounded down and offset by one. For example, with pack 49 of
                         // 100, 49 * 100 / 100 + 1 = 50%.
                         upgradeString = "Updating... " + ((upgradePackNumber * 100) / upgradePackLength + 1).ToString().PadLeft(3) + "%";
                         upgradePackNumber++;
+                        upgradePackAccepted = true;
                         packTransferErroeCntr = 0;
                         if (PropertyStr.Contains("endOfData"))
                         {
@@ -313,10 +315,10 @@ namespace Device
                         }
 
                     }
-                    // The next upgrade pack is written three times, 2 ms apart. The echo check
+                    // After a matching echo, the next upgrade pack is written three times, 2 ms apart. The echo check
                     // above moves past a pack only once, so repeated copies appear as mismatches
                     // in packTransferErroeCntr.
-                    if (!dontSendPack)
+                    if (!dontSendPack && upgradePackAccepted)
                     {
                         System.Threading.Thread.Sleep(2);
                         endOfPackInfo = SendUpgradePack(upgradePackNumber);
