@@ -22,7 +22,7 @@ namespace Device
         bool endOfPackInfo = false;
         /// <summary>
         /// Set when the device reports endOfData. Once set, no further info or upgrade packets are
-        /// sent from this class.
+        /// sent until a new transfer starts.
         /// </summary>
         bool dontSendPack = false;
 
@@ -209,6 +209,7 @@ namespace Device
                     else
                     {
                         stimInfoPackNumber = 0;
+                        dontSendPack = false;
                         endOfPackInfo = SendStimInfoPack(stimInfoPackNumber);
                     }
 
@@ -257,6 +258,7 @@ namespace Device
                         upgradeString = "Updating...  0%";
                         packTransferErroeCntr = 0;
                         upgradePackNumber = 0;
+                        dontSendPack = false;
                         SendUpgradePack(upgradePackNumber);
                     }
                     else
