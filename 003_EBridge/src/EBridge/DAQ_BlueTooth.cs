@@ -283,6 +283,7 @@ namespace eBridge
             }
             catch
             {
+                DaqIsClosed = 1;
                 Close();
             }
         }
