@@ -187,7 +187,7 @@ namespace eBridge
                 if (serialPort.IsOpen)
                 {
                     i = serialPort.BytesToRead;
-                    serialPort.Read(Bytes, 0, i);
+                    i = serialPort.Read(Bytes, 0, i);
                     DAQFIFO1.WriteFIFO(Bytes, i);
                 }
             }
