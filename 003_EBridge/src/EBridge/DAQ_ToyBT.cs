@@ -76,6 +76,7 @@ namespace eBridge
             }
             catch
             {
+                eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
                 Close();
             }
         }
