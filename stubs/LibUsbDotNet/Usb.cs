@@ -45,7 +45,7 @@ namespace LibUsbDotNet
 
 namespace LibUsbDotNet.Main
 {
-    public enum ErrorCode { None = 0, DeviceNotFound = -11 }
+    public enum ErrorCode { None = 0, IoTimedOut = -7, DeviceNotFound = -11 }
 
     public enum ReadEndpointID : byte { }
 

@@ -57,13 +57,14 @@ namespace eBridge
                     else
                     {
                         // A device with an empty FriendlyName is opened regardless of
-                        // connectionString. On Linux the name is never read, and every device with
-                        // this vendor ID is opened.
+                        // connectionString. On Linux the name is never read, and the first device
+                        // with this vendor ID that opens is used.
                         if (deviceName.ToString() == connectionString || deviceName.ToString() == "")
                         {
                             openIndex(i);
                         }
                     }
+                    if (DaqStatus >= 0) break;
                 }
                 i++;
             }
@@ -77,7 +78,9 @@ namespace eBridge
             // have filled mRegDevices first.
             for (int i = 0; i < mRegDevices.Count; i++)
             {
+                if (mRegDevices[i].Vid != 0x1A1A) continue;
                 openIndex(i);
+                if (DaqStatus >= 0) break;
             }
         }
 
@@ -159,8 +162,8 @@ namespace eBridge
                 LibUsbDotNet.Main.ErrorCode ec = mEpReader.Transfer(readBuffer, 0,
                         ReadBufferSize, Timeout, out xferred);
                 // Bytes are pushed before the error code is checked, so data from a transfer that
-                // ended with a timeout or other error is still kept. The loop has no break, so a
-                // non-None code does not end reading.
+                // ended with a timeout or other error is still kept. A timeout does not end
+                // reading; any other non-None code ends the loop.
                 if (xferred> 0) DAQFIFO1.WriteFIFO(readBuffer, xferred);
                     ReadBufferCounter += xferred;
                 if (ec == LibUsbDotNet.Main.ErrorCode.None)
@@ -182,6 +185,10 @@ namespace eBridge
                         Timeout = 100;
                         ReadOKFlag = 1;
                     }
+                }
+                else if (ec != LibUsbDotNet.Main.ErrorCode.IoTimedOut)
+                {
+                    break;
                 }
             }
                     try
@@ -458,10 +465,6 @@ namespace eBridge
                     data7b[i * 8 + 7] |= 0x80;
                     data7b[i * 8 + 7] |= (byte)(data8b[i * 7 + 6] & 0x7F);
                 }
-                for (int i = 0; i < data7b.Length; i++)
-                {
-                    data7b[i]= (byte)(0x80 | (i % 70));
-                }
                 WriteToPortBinary(data7b, 0, data7b.Length);
             }
         }
@@ -701,8 +704,8 @@ namespace eBridge
             Byte[] TempData = new Byte[1000000];
             int Count = 0;
             string ips = string.Empty;
-            // Only ArgumentNullException and SocketException are caught here. Any other exception
-            // ends the receive thread.
+            // ArgumentNullException and SocketException are reported and reading continues. An
+            // IOException or ObjectDisposedException ends the receive loop.
             while (DaqIsClosed == 0)
             {
                 try
@@ -728,6 +731,16 @@ namespace eBridge
                 {
                     eBridgeMessagesFlag = true;
                     eBridgeMessages = eBridgeMessages + "\nNew Message from " + this.ToString() + ": " + "SocketException: " + ex1;
+                }
+                catch (IOException ex1)
+                {
+                    eBridgeMessagesFlag = true;
+                    eBridgeMessages = eBridgeMessages + "\nNew Message from " + this.ToString() + ": " + "IOException: " + ex1;
+                    break;
+                }
+                catch (ObjectDisposedException)
+                {
+                    break;
                 }
                 // The loop sleeps only after a short or empty read, so it drains quickly during
                 // bursts but does not spin while idle.
