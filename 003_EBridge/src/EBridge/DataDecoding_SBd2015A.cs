@@ -43,7 +43,13 @@ namespace eBridge
                 BatteryLevelCounter = 0;
             }
 
-            int lostpackets = rr - PacketCounter;
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                // Duplicate or out-of-order packet: resync to the received counter without filling.
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
