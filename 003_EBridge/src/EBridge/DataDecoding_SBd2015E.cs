@@ -46,8 +46,14 @@ namespace eBridge
 
             //--------------------PacketLoss-------------------------------------------------
             int PacketCounterDiff = PacketCounterRx - PacketCounter;
-            // A negative difference, after a wrap or a resync, adds a negative amount to
-            // NumLossPackets and the fill loop does not run.
+            // A negative difference after a wrap is taken modulo 65536; a counter behind the
+            // expected one, as after a device restart, resyncs PacketCounter without a fill.
+            if (PacketCounterDiff < 0) PacketCounterDiff += 65536;
+            if (PacketCounterDiff >= 32768)
+            {
+                PacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
             if (PacketCounterDiff != 0)
             {
                 NumLossPackets += PacketCounterDiff;
