@@ -49,6 +49,12 @@ namespace eBridge
             }
             //..............................
             Int32 PacketCounterDiff = PacketCounterRx - PacketCounter;
+            if (PacketCounterDiff < 0) PacketCounterDiff += 65536;
+            if (PacketCounterDiff >= 32768)
+            {
+                PacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
             //--------------------PacketLoss-------------------------------------------------
             if (PacketCounterDiff != 0)
             {
