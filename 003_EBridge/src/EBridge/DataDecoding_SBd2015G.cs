@@ -44,8 +44,14 @@ namespace eBridge
 
             //--------------------PacketLoss-------------------------------------------------
             int PacketCounterDiff = PacketCounterRx - PacketCounter;
-            // A negative or wrapped difference adds to NumLossPackets, but no fill is written for
-            // it.
+            // A difference across the wrap is taken modulo 65536; a counter behind the expected
+            // one resyncs PacketCounter to the received counter, and no fill is written for it.
+            if (PacketCounterDiff < 0) PacketCounterDiff += 65536;
+            if (PacketCounterDiff >= 32768)
+            {
+                PacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
             if (PacketCounterDiff != 0)
             {
                 NumLossPackets += PacketCounterDiff;
