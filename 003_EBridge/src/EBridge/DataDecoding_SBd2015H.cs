@@ -41,6 +41,12 @@ namespace eBridge
 
             //--------------------PacketLoss-------------------------------------------------
             int PacketCounterDiff = PacketCounterRx - PacketCounter;
+            if (PacketCounterDiff < 0) PacketCounterDiff += 65536;
+            if (PacketCounterDiff >= 32768)
+            {
+                PacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
             if (PacketCounterDiff != 0)
             {
                 NumLossPackets += PacketCounterDiff;
