@@ -40,9 +40,10 @@ namespace eBridge
             }
             DataOut[DAQ1.DAQProperties1.NumberOfChannels - 2] *= 100000;
 
-            // A negative gap, as when the device counter wraps at 65535 before PacketCounter does,
-            // skips the fill loop entirely.
-            int howMuchLost = packetCN - PacketCounter;
+            // The gap is taken modulo 65536 so a wrap of the device counter is counted correctly;
+            // a counter behind the expected one resynchronises PacketCounter without filling.
+            int howMuchLost = (packetCN - PacketCounter) & 0xffff;
+            if (howMuchLost >= 32768) { PacketCounter = packetCN; howMuchLost = 0; }
             if (howMuchLost != 0)
             {
                 NumLossPackets += howMuchLost;
