@@ -52,9 +52,9 @@ namespace eBridge
                 NumLossPackets = NumLossPackets + lostpackets;
                 for (int Lost = 0; Lost < lostpackets; Lost++)
                 {
-                    // Loss filling adds 10 samples per missing packet, while a received packet
-                    // holds 16 samples.
-                    for (int Lostsample = 0; Lostsample < 10; Lostsample++)
+                    // Loss filling adds 16 samples per missing packet, the same number a received
+                    // packet holds.
+                    for (int Lostsample = 0; Lostsample < 16; Lostsample++)
                     {
                         for (int lostchannel = 0; lostchannel < DAQ1.DAQProperties1.NumberOfChannels; lostchannel++)
                         {
