@@ -44,7 +44,7 @@ namespace eBridge
               catch (System.ComponentModel.Win32Exception)
               {
               }
-              Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\calbeRel");
+              Microsoft.Win32.RegistryKey rkey = Basic.isLinux ? null : Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\calbeRel");
               // The current directory is used only when no working path has been set already.
               if (Basic.working_path == "") Basic.working_path = System.IO.Directory.GetCurrentDirectory();
               Basic.Activation();
