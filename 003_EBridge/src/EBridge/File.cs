@@ -782,6 +782,7 @@ namespace eBridge
                     ChannelStr = "Channels=" + ChannelStr + "\r\n";
 
                     retStr = ChannelStr;
+                    StoredArray.Clear();
                     StoredArray.Add(new MLDouble("Data", buf1));
                     MatFileWriter1 = new MatFileWriter(FileName + ".mat", StoredArray, true);
                     return retStr;
@@ -1161,9 +1162,9 @@ namespace eBridge
                                         {
                                             if (j == BackupChannels[0][k])
                                             {
-                                                if (BackupChannels[1][k] < ACCounter)
+                                                if (BackupChannels[1][k] > 0 && BackupChannels[1][k] <= ACCounter)
                                                 {
-                                                    bufChannel = BackupChannels[1][k];
+                                                    bufChannel = BackupChannels[1][k] - 1;
                                                 }
                                             }
                                         } 
@@ -2088,7 +2089,7 @@ namespace eBridge
                 }
 
                 VoltageScale = 1000000 * ADRange[0] / (ADGain[0] * Math.Pow(2, ADResulotion[0]));
-                int[] ActiveChannel = new int[130];
+                int[] ActiveChannel = new int[64];
                 if (Version >= (3) * 1000 + 5)
                     Array.Resize(ref ActiveChannel, 130);
                 int ACCounter = 0;
@@ -2280,6 +2281,7 @@ namespace eBridge
                     {
                         if (MyEvents[ev + 1] != null)
                         {
+                            infile.Position = (850 + DataPos + RecordedSignalTypesPos) + (long)MyEvents[ev].EventTime * ACCounter * 4;
                             using (System.IO.StreamWriter file1 = System.IO.File.CreateText(FileName + OutputFileType + MyEvents[ev].EventName+".txt"))
                             {
                                 file1.WriteLine(bufstr);
