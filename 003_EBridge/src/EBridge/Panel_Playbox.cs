@@ -327,6 +327,7 @@ namespace eBridge
                     if (c != ChanelIndex && Basic.ChannelsStringArray[c] == Basic.ChannelsStringArray[ChanelIndex])
                         ChannelsString = "";
 
+                ChannelsString = "";
                 for (i = 0; i < Basic.ChannelsStringArray.Length; i++)
                     ChannelsString = ChannelsString + Basic.ChannelsStringArray[i] + ",";
                 ChannelsString += "Custom";
@@ -529,6 +530,7 @@ namespace eBridge
                     RepDb.DBRecord.createdDate = RepDb.DBRecord.Date;
                     RepDb.Update(RepDb.DBRecord.ID);
                 }
+            }
                 // Samples are appended until the DAQ reports itself closed. Each read takes the
                 // next frame for this panel's read pointer and writes one value per enabled
                 // channel, in channel order, so the order matches the flag table in the header. A
@@ -553,7 +555,6 @@ namespace eBridge
                     }
 
                 }
-            }
 
             w.Close();
             f.Close();
