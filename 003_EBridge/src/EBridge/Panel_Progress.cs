@@ -156,12 +156,13 @@ namespace eBridge
             JsonObject.Add("barNames", JsonarrayBar);
             JsonObject.Add("scoreCount", games.Length);
             SendStringToClient(JsonConvert.SerializeObject(JsonObject));
-            // a and b are shared across all games and never reset per game. b turns 1 when a game
+            // a counts null logic panels of one game; b is shared across all games. b turns 1 when a game
             // has no logic panels, when all its logic panels are null, or when a logic panel holds
             // a null entry. When b is 1, no data is streamed or saved.
             int a = 0, b = 0;
             for (int k =0; k < games.Length; k++)
             {
+                a = 0;
                 if (games[k].LogicPanels.Length != 0)
                 {
                     for (int l = 0; l < games[k].LogicPanels.Length; l++)
