@@ -879,11 +879,10 @@ namespace eBridge
         private double AnalyzeFFT(int[] Data, double StartBand, double StopBand, int StartTime, int StopTime)
         {
             double Parameter11 = -1;
-            int TimeWindow = StopTime - StartTime;
-
             int N = FileDecoder1.SampleRate * 2;
             if (StopTime > Data.Length) StopTime = Data.Length;
             if (StartTime < 0) StartTime = 0;
+            int TimeWindow = StopTime - StartTime;
             if (StopTime <= Data.Length && TimeWindow >= 2 * N)
             {
                 Parameter11 = 0;
@@ -1151,7 +1150,7 @@ namespace eBridge
         }
         public override void NewThread()
         {
-            if (PanelMode == "Real Time")
+            if (PanelMode == "Real Time" || PanelMode == "RealTime")
             {
                 if (ExistanceStatus != 2)
                 {
@@ -1190,7 +1189,7 @@ namespace eBridge
                         {
                             speed = (int)SettingTable1.VariablePoint[i].Value;
                         }
-                        else if (VariableName == "Pattern")
+                        else if (VariableName == "PATTERN")
                         {
                             if (PanelMode == "File")
                             {
@@ -1546,8 +1545,11 @@ namespace eBridge
             if (AnalyzeMode == "Bands")
             {
                 string[] Bands = MultiSelectBand.Split(',');
-                ResultText = ResultText.Select(r => (string)null).ToArray();
-                ResultNumber = 0;
+                if (ResultNumber == 0 || (MultiDataBuffer.Length > 0 && DataBufShort == MultiDataBuffer[0]))
+                {
+                    ResultText = ResultText.Select(r => (string)null).ToArray();
+                    ResultNumber = 0;
+                }
 
                 if (FileDecoder1.IsEventPresent)
                 {
@@ -1845,12 +1847,12 @@ namespace eBridge
                 double[] NumberTem1 = new double[4];
                 while (eBridgeDAQ.SBDAQ1.DaqIsClosed == 0)
                 {
-                    eBridgeDAQ.SBDAQ1.DecodeFIFO.DecoderReadNext(PanelNumber, 1, 1);
+                    eBridgeDAQ.SBDAQ1.DecodeFIFO.DecoderReadNext(PanelNumber + 100, 1);
                     for (i = 0; i < 4; i++)
                     {
                         if (SaveChannel1[i] == 1)
                         {
-                            double Temp2 = eBridgeDAQ.SBDAQ1.DecodeFIFO.DataChannel[SignalChannel, eBridgeDAQ.SBDAQ1.DecodeFIFO.ReadPointer[PanelNumber + 100]];
+                            double Temp2 = eBridgeDAQ.SBDAQ1.DecodeFIFO.DataChannel[i, eBridgeDAQ.SBDAQ1.DecodeFIFO.ReadPointer[PanelNumber + 100]];
                             NumberTem1[i] = LPF1[i].OnLineFilter(Temp2);
                             NumberTem1[i] = HPF1[i].OnLineFilter(NumberTem1[i]);
                         }
