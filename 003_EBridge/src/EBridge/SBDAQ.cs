@@ -916,6 +916,8 @@ namespace eBridge
         {
             bool StimOrderEnd = false;
             string StimStr = "\nStimInfo;";
+            if (stimInfoPackNumber == 0)
+                sendStimInfoTrigger = 0;
             
             for (int i = stimInfoPackNumber * AT00Constant_CountOfNumPerMsg; i < (stimInfoPackNumber + 1) * AT00Constant_CountOfNumPerMsg; i++)
             {
@@ -930,12 +932,11 @@ namespace eBridge
             }
             StimStr = StimStr + "\n";
             // sendStimInfoTrigger turns 1 on the first padded chunk and 3 after it is sent, so
-            // only one padded chunk is ever written.
+            // only one padded chunk is written per sequence.
             if (sendStimInfoTrigger < 3)
             WriteToPort(StimStr);
 
-            // The flag is never reset here, so later sequences send no padded chunk until the
-            // object is recreated.
+            // The flag is reset when chunk 0 of a new sequence is sent.
             if (sendStimInfoTrigger == 1)
                 sendStimInfoTrigger |= 0x2;
 
