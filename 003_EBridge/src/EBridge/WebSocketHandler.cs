@@ -29,18 +29,28 @@ namespace eBridge
             // this should be enough to save more data than one would send to or collect from this device.
             byte[] bytes = new byte[100000];
             int sizeOfData = 0;
+            int buffered = 0;
             while (StopAll == 0)
             {                
                 sleeper = 1;
                 sizeOfData = socket.Available;
+                if (sizeOfData == 0 && socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0)
+                {
+                    NetStream.Close();
+                    socket.Close();
+                    return;
+                }
                 if (sizeOfData > 8000) sizeOfData = 8000;
+                if (sizeOfData > bytes.Length - buffered) sizeOfData = bytes.Length - buffered;
                 if (sizeOfData != 0)
                 {
                     sleeper = 0;
+                    int received = 0;
                     if (NetStream.CanRead)
                     {
-                        NetStream.Read(bytes, 0, sizeOfData);
+                        received = NetStream.Read(bytes, buffered, sizeOfData);
                     }
+                    sizeOfData = buffered + received;
 
                     //decode:
                     byte[] decoded = new byte[Math.Max(sizeOfData - 6, 0)];
@@ -78,14 +88,52 @@ namespace eBridge
                     }
                     else
                     {
-                        string receivedData = GetDecodedData(bytes, sizeOfData);
-                        DataReceived(receivedData, NetStream);
+                        int frameLength;
+                        while ((frameLength = GetFrameLength(bytes, sizeOfData)) > 0 && frameLength <= sizeOfData)
+                        {
+                            int opcode = bytes[0] & 0x0F;
+                            string receivedData = GetDecodedData(bytes, frameLength);
+                            if (opcode == 0x8)
+                            {
+                                byte[] closeFrame = new byte[] { 0x88, 0x00 };
+                                NetStream.Write(closeFrame, 0, closeFrame.Length);
+                                NetStream.Close();
+                                socket.Close();
+                                return;
+                            }
+                            if (opcode == 0x9)
+                            {
+                                int payloadLength = bytes[1] & 127;
+                                byte[] pong = new byte[payloadLength + 2];
+                                pong[0] = 0x8A;
+                                pong[1] = (byte)payloadLength;
+                                Array.Copy(bytes, 6, pong, 2, payloadLength);
+                                NetStream.Write(pong, 0, pong.Length);
+                            }
+                            else if (opcode < 0x8)
+                            {
+                                DataReceived(receivedData, NetStream);
+                            }
+                            Buffer.BlockCopy(bytes, frameLength, bytes, 0, sizeOfData - frameLength);
+                            sizeOfData -= frameLength;
+                        }
+                        buffered = sizeOfData;
                     }
                 }
                 if(sleeper==1) Thread.Sleep(1);
             }
         }
 
+
+        private static int GetFrameLength(byte[] buffer, int length)
+        {
+            if (length < 2) return 0;
+            int len = buffer[1] & 127;
+            if (len < 126) return len + 6;
+            if (len == 126) return length < 4 ? 0 : ((buffer[2] << 8) | buffer[3]) + 8;
+            if (length < 10) return 0;
+            return (int)BitConverter.ToInt64(new byte[] { buffer[9], buffer[8], buffer[7], buffer[6], buffer[5], buffer[4], buffer[3], buffer[2] }, 0) + 14;
+        }
 
         private string GetDecodedData(byte[] buffer, int length)
         {
@@ -105,7 +153,7 @@ namespace eBridge
 
                 if (b - 128 == 126)
                 {
-                    dataLength = BitConverter.ToInt16(new byte[] { buffer[3], buffer[2] }, 0);
+                    dataLength = BitConverter.ToUInt16(new byte[] { buffer[3], buffer[2] }, 0);
                     keyIndex = 4;
                     totalLength = dataLength + 8;
                 }
