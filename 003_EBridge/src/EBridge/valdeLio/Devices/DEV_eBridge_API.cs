@@ -14,8 +14,7 @@ namespace eBridge.valdeLio.Devices
         private static RestClient USB_RestClient = new RestClient("http://" + USBBaseURL + ":3478/");
         private static RestClient HotSpot_RestClient = new RestClient("http://192.168.12.1:3478/");
         /// <summary>
-        /// Built once when the class is first used, so a later change to eBridgeDAQ.wifiIP does not
-        /// reach this client.
+        /// Rebuilt before each Wi-Fi call so that it follows the current eBridgeDAQ.wifiIP.
         /// </summary>
         private static RestClient WiFi_RestClient = new RestClient("http://" + eBridgeDAQ.wifiIP + ":3478/");
 
@@ -43,6 +42,7 @@ namespace eBridge.valdeLio.Devices
             }
             else
             {
+                WiFi_RestClient = new RestClient("http://" + eBridgeDAQ.wifiIP + ":3478/");
                 WiFi_RestClient.Timeout = 500;
                 response = WiFi_RestClient.Execute(request);
             }
@@ -74,6 +74,7 @@ namespace eBridge.valdeLio.Devices
             }
             else
             {
+                WiFi_RestClient = new RestClient("http://" + eBridgeDAQ.wifiIP + ":3478/");
                 WiFi_RestClient.Timeout = 500;
                 response = WiFi_RestClient.Execute(request);
             }
