@@ -81,12 +81,11 @@ namespace FiFo
                 int Part1Size = FIFOSize - WritePointer;
                 int Part2Size = Size - Part1Size;
                 Array.Copy(DataBuff, 0, Data, WritePointer, Part1Size);
+                Array.Copy(DataBuff, Part1Size, Data, 0, Part2Size);
+                WritePointer = Part2Size;
                 // Marks that the writer is one lap ahead, which changes how the readers work out
                 // how much is filled.
-                Flag = 1;
-                WritePointer = 0;
-                Array.Copy(DataBuff, Part1Size, Data, WritePointer, Part2Size);
-                WritePointer = Part2Size;
+                Volatile.Write(ref Flag, 1);
             }
         }
 
@@ -102,10 +101,9 @@ namespace FiFo
                 int Part1Size = FIFOSize - WritePointer;
                 int Part2Size = Size - Part1Size;
                 Array.Copy(DataIn, 0, Data, WritePointer, Part1Size);
-                Flag = 1;
-                WritePointer = 0;
-                Array.Copy(DataIn, Part1Size, Data, WritePointer, Part2Size);
+                Array.Copy(DataIn, Part1Size, Data, 0, Part2Size);
                 WritePointer = Part2Size;
+                Volatile.Write(ref Flag, 1);
             }
         }
 
