@@ -143,11 +143,11 @@ namespace FiFo
                 WritePointer++;
             else
             {
-                WritePointer = 0;
                 for (int flagIndex = 0; flagIndex < FlagNumbers; flagIndex++)
                 {
                     Flag[flagIndex] = 1;
                 }
+                Volatile.Write(ref WritePointer, 0);
             }
         }
 
