@@ -17,9 +17,9 @@ namespace Analysis
             Value = 0;
             for (i = 0; i < str1.Length; i++)
             {
-                if (str1[i] == '0' || str1[i] == '1' || str1[i] == '2' || str1[i] == '3' || str1[i] == '4' || str1[i] == '5' || str1[i] == '6' || str1[i] == '7' || str1[i] == '8' || str1[i] == '9' || str1[i] == '.' || str1[i] == '-') tmpstr = tmpstr + str1[i];
+                if (str1[i] == '0' || str1[i] == '1' || str1[i] == '2' || str1[i] == '3' || str1[i] == '4' || str1[i] == '5' || str1[i] == '6' || str1[i] == '7' || str1[i] == '8' || str1[i] == '9' || (str1[i] == '.' && tmpstr.IndexOf('.') < 0) || (str1[i] == '-' && tmpstr == "")) tmpstr = tmpstr + str1[i];
             }
-            if (tmpstr == "" || tmpstr == "-")
+            if (tmpstr == "" || tmpstr == "-" || tmpstr == "." || tmpstr == "-.")
             {
 
                 // An empty or lone minus sign becomes 0, but the returned text stays as it was
