@@ -101,9 +101,8 @@ namespace Analysis
 
         public double vDataToValue(int Data)
         {
-            // Uses the horizontal scale, not the vertical gain and scale, so it returns the same
-            // value as hDataToValue.
-            double a = (int)(Data / (HorizentalScale * HorizentalScale0));
+            // Uses the vertical gain and scale of the current channel, matching vDataToPixel.
+            double a = (int)(Data * (Gain[ChannelNumber] / (VerticalScale * GraphicVerticalScale0[ChannelNumber])));
             return a;
         }
 
