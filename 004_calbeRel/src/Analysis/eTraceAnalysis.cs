@@ -1594,9 +1594,9 @@ namespace Analysis
 									{
 										k = MemoryAllocationNumber;
 										SamplePoint[k].Name = str[1];
-										// A POINT line needs four fields; str[3] is read after
-										// checking only for three.
-										if ((str[3] == "VAR"))
+										// A POINT line without a fourth field is taken as a
+										// fixed point.
+										if (str.Length > 3 && (str[3] == "VAR"))
 										{
 											SamplePoint[k].Type = 1;
 											// VAR points keep their current position, clamped to
