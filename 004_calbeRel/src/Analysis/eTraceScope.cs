@@ -987,7 +987,7 @@ namespace Analysis
         public Bitmap Image()
         {
             Bitmap b = new Bitmap(Width, Height, PixelFormat.Format32bppRgb);
-            BitmapData bmpData = b.LockBits(new Rectangle(0, 0, Width, Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppRgb);
+            BitmapData bmpData = b.LockBits(new Rectangle(0, 0, Width, Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             IntPtr ptr = bmpData.Scan0;
             Marshal.Copy(MainScreen, 0, bmpData.Scan0, bytes);
             b.UnlockBits(bmpData);
@@ -1304,9 +1304,9 @@ namespace Analysis
             {
                 if (Setting.FileStatus == 0)
                 {
-                    // OpenOrCreate does not truncate, so a shorter recording leaves old bytes at
-                    // the end of an existing file.
-                    Setting.RecordingFileStream = new System.IO.FileStream(Setting.RecordingFileName + ".Trace", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                    // Create truncates an existing file, so each recording starts from an empty
+                    // file.
+                    Setting.RecordingFileStream = new System.IO.FileStream(Setting.RecordingFileName + ".Trace", System.IO.FileMode.Create, System.IO.FileAccess.Write);
                     Setting.RecordingBinaryWriter = new System.IO.BinaryWriter(Setting.RecordingFileStream);
                     Setting.FileStatus = 1;
                 }
