@@ -32,11 +32,13 @@ namespace CrazyEbridge
             var bytes = new Byte[100000];
 
             int ava = 0;
+            var pending = new MemoryStream();
             while (StopAll == 0)
             {
                 sleep = 1;
                 string appendData = "";
                 ava = socket.Available;
+                if (ava == 0 && socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0) break;
                 if (ava > 8000) ava = 8000;
                 if (ava != 0)
                 {
@@ -44,8 +46,9 @@ namespace CrazyEbridge
                     sleep = 0;
 
 
+                    int read = 0;
                     if (NetStream.CanRead)
-                        NetStream.Read(bytes, 0, ava);
+                        read = NetStream.Read(bytes, 0, ava);
 
                     var eee = new byte[Math.Max(bytes.Length - 6, 0)];
 
@@ -91,12 +94,42 @@ namespace CrazyEbridge
                     }
                     else
                     {
-                        data = GetDecodedData(bytes, bytes.Length);
-                        DataReceived(data, NetStream);
+                        pending.Write(bytes, 0, read);
+                        byte[] buf = pending.ToArray();
+                        int offset = 0;
+                        int frameLength;
+                        bool closed = false;
+                        while ((frameLength = GetFrameLength(buf, offset)) > 0 && offset + frameLength <= buf.Length)
+                        {
+                            byte[] frame = new byte[frameLength];
+                            Array.Copy(buf, offset, frame, 0, frameLength);
+                            offset += frameLength;
+                            if ((frame[0] & 0x0F) == 8) { closed = true; break; }
+                            data = GetDecodedData(frame, frameLength);
+                            DataReceived(data, NetStream);
+                        }
+                        pending.SetLength(0);
+                        pending.Write(buf, offset, buf.Length - offset);
+                        if (closed) break;
                     }
                 }
                 if (sleep == 1) Thread.Sleep(1);
             }
+            NetStream.Close();
+            socket.Close();
+        }
+
+        private int GetFrameLength(byte[] buffer, int offset)
+        {
+            int available = buffer.Length - offset;
+            if (available < 2) return -1;
+            int b = buffer[offset + 1] & 0x7F;
+            if (b <= 125) return b + 6;
+            if (b == 126) return available < 4 ? -1 : ((buffer[offset + 2] << 8) | buffer[offset + 3]) + 8;
+            if (available < 10) return -1;
+            long len = 0;
+            for (int k = 2; k < 10; k++) len = (len << 8) | buffer[offset + k];
+            return (int)(len + 14);
         }
 
         private string GetDecodedData(byte[] buffer, int length)
@@ -119,7 +152,7 @@ namespace CrazyEbridge
 
                 if (b - 128 == 126)
                 {
-                    dataLength = BitConverter.ToInt16(new byte[] { buffer[3], buffer[2] }, 0);
+                    dataLength = BitConverter.ToUInt16(new byte[] { buffer[3], buffer[2] }, 0);
                     keyIndex = 4;
                     totalLength = dataLength + 8;
                 }
