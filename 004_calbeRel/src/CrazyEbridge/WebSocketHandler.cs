@@ -35,7 +35,7 @@ namespace CrazyEbridge
             IPEndPoint _server;
             if (Basic.isLinux)
             {
-                _server = new IPEndPoint(IPAddress.Parse("192.168.0.159"), port);
+                _server = new IPEndPoint(IPAddress.Any, port);
                 Console.WriteLine("ipEND INITIATED");
 
             }
