@@ -68,7 +68,7 @@ namespace CrazyEbridge.database
             {
                 str = "0" + number.ToString();
             }
-            else if (number < 10000)
+            else
             {
                 str = Convert.ToString(number);
             }
