@@ -14,7 +14,7 @@ namespace Experiment
     /// </summary>
     public class Audio : ISampleProvider
     {
-        public double Audivolume;
+        public double Audivolume = 1;
         private int sample = 0;
         private bool genBeep = false;
         private int beepCounter = 0;        
@@ -148,6 +148,7 @@ namespace Experiment
                     }
                 }
                 
+                buffer[i + offset] *= (float)Audivolume;
                 sample++;
                 // Wraps the running sample position once per second of output.
                 if (sample >= sampleRate) sample = 0;
@@ -696,7 +697,7 @@ namespace Experiment
         {
             int i = 0;
             int Length = 0 ;            
-            Bitmap image = new Bitmap(Height, Width);
+            Bitmap image = new Bitmap(Width, Height);
             Graphics g;            
             g = Graphics.FromImage(image);
             
