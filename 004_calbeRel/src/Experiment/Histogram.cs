@@ -234,7 +234,9 @@ namespace Experiment
         }
         public void Refresh()
         {
-            PicBox.Image = BMP;
+            Image old = PicBox.Image;
+            PicBox.Image = (Image)BMP.Clone();
+            if (old != null && old != BMP) old.Dispose();
             PicBox.Refresh();
         }
         /// <summary>
@@ -284,7 +286,7 @@ namespace Experiment
                             for (i = 0; i < PSTH_Hscale; i++)
                                 Graph.DrawLine(new Pen(Color.Red), t * PSTH_Hscale + 30 + i, Height - 12, t * PSTH_Hscale + 30 + i, (float)Height - 12 - (float)PSTH_Vscale * LTime[t]);
 
-                        PicBox.Image = BMP;
+                        if (!PicBox.IsDisposed) PicBox.Invoke((MethodInvoker)Refresh);
                     }
                 }
                 System.Threading.Thread.Sleep(500);
@@ -343,7 +345,7 @@ namespace Experiment
                             Graph.DrawLine(new Pen(Color.Black), 30 + t * 100, Height - 11, 30 + t * 100, Height - 8);
                             // The zero label is in seconds: (TimeFrom + 0) / 1000 for t = 0.
                             if (t == 0) Graph.DrawString(WSI.ConverToString((TimeFrom + hh * t * 100d) / 1000, 3) + "S", new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);//zero
-                            else Graph.DrawString(WSI.ConverToString(TimeFrom + hh * t * 100d / (1000 * PSTH_Hscale), 3), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);
+                            else Graph.DrawString(WSI.ConverToString((TimeFrom + hh * t * 100d / PSTH_Hscale) / 1000, 3), new System.Drawing.Font("Microsoft Sans Serif", 8f), new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), t * 100 + 30, Height - 11);
                         }
                         double dt = 0;
                         for (int kk = 0; kk < SpikeNumber; kk++)
@@ -363,7 +365,7 @@ namespace Experiment
                         for (int t = 0; t < LTime_Max; t++)
                             for (i = 0; i < PSTH_Hscale; i++)
                                 Graph.DrawLine(new Pen(Color.Red), t * PSTH_Hscale + 30 + i, Height - 12, t * PSTH_Hscale + 30 + i, (float)Height - 12 - (float)PSTH_Vscale * LTime[t]);
-                        PicBox.Image = BMP;
+                        if (!PicBox.IsDisposed) PicBox.Invoke((MethodInvoker)Refresh);
                     }
                 }
                 System.Threading.Thread.Sleep(500);
@@ -455,7 +457,7 @@ namespace Experiment
                 {
                     if (drawn == 1)
                     {
-                        Refresh();
+                        if (!PicBox.IsDisposed) PicBox.Invoke((MethodInvoker)Refresh);
                         DrawScope(Color.FromArgb(60, 60, 60));
                         drawn = 0;
                     }
