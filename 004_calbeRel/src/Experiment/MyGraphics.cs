@@ -107,9 +107,9 @@ namespace Experiment
                 k = (double)d1 / (double)d0;
 
                 // Shallow slopes step one pixel per x and steep ones one pixel per y, so the line
-                // has no gaps. The x loop assumes x1 <= x2.
-                if (d0 >= Math.Abs(d1))
-                    for (i = x1; i <= x2; i++)
+                // has no gaps. The x loop runs from the smaller x to the larger.
+                if (Math.Abs(d0) >= Math.Abs(d1))
+                    for (i = Math.Min(x1, x2); i <= Math.Max(x1, x2); i++)
                     {
                         j = (int)Math.Round(k * (i - x1) + y1);
                         SetPixel(pen.Color, i, j);
@@ -158,8 +158,8 @@ namespace Experiment
                 double k;
                 k = (double)d1 / (double)d0;
 
-                if (d0 >= Math.Abs(d1))
-                    for (i = x1; i <= x2; i++)
+                if (Math.Abs(d0) >= Math.Abs(d1))
+                    for (i = Math.Min(x1, x2); i <= Math.Max(x1, x2); i++)
                     {
                         j = (int)Math.Round(k * (i - x1) + y1);
                         SetGreenPixel(i, j);
@@ -207,8 +207,8 @@ namespace Experiment
                 double k;
                 k = (double)d1 / (double)d0;
 
-                if (d0 >= Math.Abs(d1))
-                    for (i = x1; i <= x2; i++)
+                if (Math.Abs(d0) >= Math.Abs(d1))
+                    for (i = Math.Min(x1, x2); i <= Math.Max(x1, x2); i++)
                     {
                         j = (int)Math.Round(k * (i - x1) + y1);
                         SetRedPixel(i, j);
