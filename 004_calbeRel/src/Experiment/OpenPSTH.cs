@@ -219,9 +219,10 @@ namespace Experiment {
 				// The scroll range is the bin count. For example, a RecoringTime of 60000 with a
 				// BinSize of 100 gives 600.
 				hScrollBar1.Maximum = PSTHControl1.FileBuffer.RecoringTime / PSTHControl1.FileBuffer.BinSize;
-				// textBox_scale must hold a whole number here, because Convert.ToInt32 throws on
-				// text such as "2.5" or an empty string.
-				PSTHControl1.FileBuffer.BinScale = Convert.ToInt32(textBox_scale.Text);
+				// BinScale keeps its previous value when textBox_scale does not hold a whole
+				// number, such as "2.5" or an empty string.
+				int binScale;
+				if (int.TryParse(textBox_scale.Text, out binScale)) PSTHControl1.FileBuffer.BinScale = binScale;
 				PSTHControl1.FileBuffer.BinFrom = (int)BinFromNumericUpDown.Value;
 				PSTHControl1.FileBuffer.BinTo = (int)BinToNumericUpDown.Value;
 				// BinTo is kept within the bin count. Writing it back to BinToNumericUpDown raises
@@ -253,11 +254,12 @@ namespace Experiment {
 					BinToNumericUpDown.Value = PSTHControl1.FileBuffer.BinFrom;
 				}
 				// SpikeChannel				
-				int ch = Convert.ToInt32(SpikeChannelCombo.Text);
+				int ch;
+				bool chValid = int.TryParse(SpikeChannelCombo.Text, out ch);
 				// The combo holds channels 1 to 8, and the buffer takes a one-bit mask rather than
 				// the channel number: channel 1 gives 1, channel 3 gives 4, and channel 8 gives
 				// 128.
-				PSTHControl1.FileBuffer.CurrentChannelNumber = (int)Math.Pow(2,ch-1);
+				if (chValid) PSTHControl1.FileBuffer.CurrentChannelNumber = (int)Math.Pow(2,ch-1);
 			}
 		}
 
@@ -314,8 +316,9 @@ namespace Experiment {
 					&& shift_range[i] != '8' && shift_range[i] != '9' && shift_range[i] != '.') flag_error = 1;
 			}
 			if (textBox_scale.Text == "" || textBox_scale.Text == ".") flag_error = 1;				
-			if (flag_error == 0) {
-				PSTHControl1.FileBuffer.Scale = Convert.ToDouble(textBox_scale.Text);
+			double scale;
+			if (flag_error == 0 && double.TryParse(textBox_scale.Text, out scale)) {
+				PSTHControl1.FileBuffer.Scale = scale;
 				PSTHControl1.psth(ref PSTHControl1.FileBuffer);
 				PSTHControl1.DrawPSTH(ref bPSTH,ref PSTHControl1.FileBuffer); 
 				PSTHpictureBox.Image = bPSTH;
@@ -414,6 +417,8 @@ namespace Experiment {
 							sw1.Write("File Name");
 							sw1.Write((char)TAB);
 							sw1.Write("Comment");
+							sw1.Write((char)TAB);
+							sw1.Write("Channel");
 							sw1.Write((char)TAB);
 							// The loop runs up to and including PSTHResultNumbers, so PSTHResult
 							// must hold PSTHResultNumbers + 1 entries. The header and data loops
