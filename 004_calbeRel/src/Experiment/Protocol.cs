@@ -1128,6 +1128,7 @@ namespace Experiment
 		private void Pattern_Load(object sender, System.EventArgs e)
 		{
 			this.Text="New Protocol";
+			Saveradio1.Checked=true;
 			select();
 			
 			clearSimpleMode();
@@ -1224,6 +1225,8 @@ namespace Experiment
 				try
 				{
 					Protocolfilename=openFileDialog1.FileName;
+					ActiveChannel=0;
+					Saveradio1.Checked=true;
 
 					// Opened read-only with the default FileShare.Read, which lets the loader open
 					// the same file again for reading while this stream is still open.
@@ -1406,6 +1409,8 @@ namespace Experiment
 
 			AdvancedRiseTimeValue[0] =bf.ReadUInt32();
 			AdvancedRiseTimeValue[1] =bf.ReadUInt32();
+			AdvancedRiseTime1.Value=AdvancedRiseTimeValue[0];
+			AdvancedRiseTime2.Value=AdvancedRiseTimeValue[1];
 			ActiveChannelChanged=1;
 			ActiveChannelChanged=0;
 			UpDownRiseTime1.Value=RiseTime1;
@@ -1429,7 +1434,7 @@ namespace Experiment
 
 		/// <summary>
 		/// Reads the subversion 3 layout that SimpleSave1 writes, with the mixer words going into
-		/// Advancedmix.
+		/// mix.
 		/// </summary>
 		private void SBC_Ver1file_open1()
 		{
@@ -1491,28 +1496,28 @@ namespace Experiment
 					for (c = 0; c < 6; c++)
 					{
 						k=(uint)Math.Pow(2,(j*6 + c));
-						if((sbcBuf & k)==k)Advancedmix[i*21+j*6 + c] = true;
-						else Advancedmix[i*21+j*6 + c] = false;
+						if((sbcBuf & k)==k)mix[i*21+j*6 + c] = true;
+						else mix[i*21+j*6 + c] = false;
 						n++;
 					}
 				}
 				for (c = 0; c < 8; c++)
 				{
 					k=(uint)Math.Pow(2,(12 + c));
-					if((sbcBuf & k)==k)Advancedmix[i*21+12 + c] = true;
-					else Advancedmix[i*21+12 + c] = false;
+					if((sbcBuf & k)==k)mix[i*21+12 + c] = true;
+					else mix[i*21+12 + c] = false;
 				}
 				k=(uint)Math.Pow(2,(20));
-				if((sbcBuf & k)==k)Advancedmix[i*21+20] = true;
-				else Advancedmix[i*21+20]= false;
+				if((sbcBuf & k)==k)mix[i*21+20] = true;
+				else mix[i*21+20]= false;
 			}
 
 			sbcBuf=bf.ReadUInt32();
-			if(sbcBuf==1)mix[215] = true;
-			else mix[215] = false;
+			if(sbcBuf==1)mix[84] = true;
+			else mix[84] = false;
 			sbcBuf=bf.ReadUInt32();
-			if(sbcBuf==1)mix[216] = true;
-			else mix[216] = false;
+			if(sbcBuf==1)mix[85] = true;
+			else mix[85] = false;
 
 			for (i=0; i<5; i++)
 			{
@@ -1794,7 +1799,7 @@ namespace Experiment
 
 		private void Tiger1checkedList_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			int Sel = MixercomboBox.SelectedIndex*21+Tiger1checkedList.SelectedIndex;
+			int Sel = MixercomboBox.SelectedIndex*21+e.Index;
 			if(Sel<0)return;
 			if (e.NewValue == System.Windows.Forms.CheckState.Checked)
 			{
@@ -1809,7 +1814,7 @@ namespace Experiment
 		private void Tiger2checkedList_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			// The +6 puts trigger 2 entries in slots 6–11 of the output's block.
-			int Sel = MixercomboBox.SelectedIndex*21+Tiger2checkedList.SelectedIndex+6;
+			int Sel = MixercomboBox.SelectedIndex*21+e.Index+6;
 			if(Sel<0)return;
 			if (e.NewValue == System.Windows.Forms.CheckState.Checked)
 			{
