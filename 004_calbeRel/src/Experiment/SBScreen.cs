@@ -138,7 +138,7 @@ namespace Experiment
 
         /// <summary>
         /// Allocates 4 bytes per pixel, e.g. 800 x 600 gives 1,920,000 bytes. The bytes field,
-        /// which Image copies, is left at 0 here.
+        /// which Image copies, is set to the buffer size here.
         /// </summary>
         public SBScreen(int Width, int Height)
         {
@@ -146,6 +146,7 @@ namespace Experiment
             this.Height = Height;
             int Bytes = Height * Width * 4;
             this.Screen3 = new Byte[Bytes];
+            this.bytes = Bytes;
         }
 
         /// <summary>
