@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -412,7 +413,9 @@ namespace Experiment
                     // columns, limiting bitmap copies. ShowStep is set from T/D in InitSetting.
                     if (Setting.ShowPointer >= Setting.ShowStep * Setting.ScopeSampleRate / 10)
                     {
+                        System.Drawing.Image oldImage = PB1.Image;
                         PB1.Image = Image();
+                        if (oldImage != null) oldImage.Dispose();
                         PB1.Refresh();
                         Setting.ShowPointer = 0;
                     }
@@ -592,7 +595,7 @@ namespace Experiment
 
         /// <summary>
         /// The expected format is "Name:label,value,label,value,...". Even-indexed fields are
-        /// display labels and odd-indexed fields are numbers parsed with the current culture. A
+        /// display labels and odd-indexed fields are numbers parsed with the invariant culture. A
         /// text without ':' throws. A trailing label without a value is kept as a state but gets no
         /// entry in value, so selecting it throws.
         /// </summary>
@@ -616,7 +619,7 @@ namespace Experiment
                     SettingBarParameters[ParamNumber].Text += reads[i];
                 }
                 else
-                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i]);
+                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i], CultureInfo.InvariantCulture);
             }
             reads = SettingBarParameters[ParamNumber].Text.Split(',');
             num = reads.Length;
@@ -668,7 +671,7 @@ namespace Experiment
                     SettingBarParameters[ParamNumber].Text += reads[i];
                 }
                 else
-                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i]);
+                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i], CultureInfo.InvariantCulture);
             }
             reads = SettingBarParameters[ParamNumber].Text.Split(',');
             num = reads.Length;
@@ -711,7 +714,7 @@ namespace Experiment
                     SettingBarParameters[ParamNumber].Text += reads[i];
                 }
                 else
-                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i]);
+                    SettingBarParameters[ParamNumber].value[i / 2] = Convert.ToDouble(reads[i], CultureInfo.InvariantCulture);
             }
             reads = SettingBarParameters[ParamNumber].Text.Split(',');
             num = reads.Length;
@@ -1122,7 +1125,9 @@ namespace Experiment
         }
         public void Refresh()
         {
+            System.Drawing.Image oldImage = PB1.Image;
             PB1.Image = Image();
+            if (oldImage != null) oldImage.Dispose();
             PB1.Refresh();
         }
 
@@ -1396,9 +1401,8 @@ namespace Experiment
             {
                 if (Setting.FileStatus == 0)
                 {
-                    // OpenOrCreate does not truncate. A shorter recording leaves the old file's
-                    // trailing bytes in place.
-                    Setting.RecordingFileStream = new FileStream(Setting.RecordingFileName + ".Trace", FileMode.OpenOrCreate, FileAccess.Write);
+                    // Create truncates any existing file, so no earlier recording's bytes remain.
+                    Setting.RecordingFileStream = new FileStream(Setting.RecordingFileName + ".Trace", FileMode.Create, FileAccess.Write);
 
                     Setting.RecordingBinaryWriter = new BinaryWriter(Setting.RecordingFileStream);
 
