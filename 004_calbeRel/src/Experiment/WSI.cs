@@ -101,6 +101,11 @@ namespace Experiment
         public static void DrawPSTH(ref Bitmap b, ref WSI.SpikeFileBuffer FileBuffer)
         {
             Graphics g = Graphics.FromImage(b);
+            Pen redPen = new Pen(Color.Red);
+            Pen blackPen = new Pen(Color.Black);
+            Pen yellowPen = new Pen(Color.Yellow);
+            Font labelFont = new Font("Microsoft Sans Serif", 10);
+            SolidBrush labelBrush = new SolidBrush(Color.FromArgb(0, 0, 0));
             int length = FileBuffer.PSTH.Length;
             int d=b.Height-5;
             if (FileBuffer.SimplePSTH == 0)
@@ -110,24 +115,24 @@ namespace Experiment
                 // or the end of PSTH; the plot starts 50 pixels in to leave room for axis labels.
                 for (int i = 0; i < b.Width && i < (length - FileBuffer.BinFrom); i++)
                 {
-                    g.DrawLine(new Pen(Color.Red), i + 50, d - 20, i + 50, d - 20 -  (float)FileBuffer.PSTH[i + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
+                    g.DrawLine(redPen, i + 50, d - 20, i + 50, d - 20 -  (float)FileBuffer.PSTH[i + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
                 }
                 // Gridlines are stepped in tenths of a pixel, with each label converting a height
                 // back to a count by dividing by Scale.
                 for (int i = 0; i < d*10; i+=d+5-20)
                 {
-                    g.DrawLine(new Pen(Color.Black), 49, d - i / 10 + 1 - 20, 1000, d - i / 10 + 1 - 20);
-                    g.DrawString(ConverToString(i * 0.1 / (double)FileBuffer.Scale, 2), new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), 5, d - i / 10 - 30);
+                    g.DrawLine(blackPen, 49, d - i / 10 + 1 - 20, 1000, d - i / 10 + 1 - 20);
+                    g.DrawString(ConverToString(i * 0.1 / (double)FileBuffer.Scale, 2), labelFont, labelBrush, 5, d - i / 10 - 30);
                 }
 
-                g.DrawLine(new Pen(Color.Black), 49, 0, 49, d - 20);
+                g.DrawLine(blackPen, 49, 0, 49, d - 20);
                 for (int i = 0; i < 10; i++)
                 {
-                    g.DrawLine(new Pen(Color.Yellow), 50 + 100 * i, d -18, 50 + 100 * i,  d  -15);
+                    g.DrawLine(yellowPen, 50 + 100 * i, d -18, 50 + 100 * i,  d  -15);
                     // Tick labels are placed every 100 bins and show the time as
                     // BinSize*(BinFrom+100*i)/1000; only the first label carries the unit suffix.
-                    if (i == 0) g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3) + "S", new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), i * 100 + 50, d -14);
-                    else g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3), new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), i * 100 + 50, d - 14);
+                    if (i == 0) g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3) + "S", labelFont, labelBrush, i * 100 + 50, d -14);
+                    else g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3), labelFont, labelBrush, i * 100 + 50, d - 14);
                 }
 
             }
@@ -136,25 +141,31 @@ namespace Experiment
                 g.Clear(Color.FromArgb(255, 255, 255));
                 for (int i = 0; i < b.Width && i < (length - FileBuffer.BinFrom); i++)
                 {
-                    g.DrawLine(new Pen(Color.Black), i + 50, d - 20, i + 50, d-20 - (float)FileBuffer.PSTH[i + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
+                    g.DrawLine(blackPen, i + 50, d - 20, i + 50, d-20 - (float)FileBuffer.PSTH[i + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
                 }
                 for (int i = 0; i < d*10; i += d+5-20)
                 {
-                    if (i == 0) g.DrawLine(new Pen(Color.Black), 49, d - i / 10 + 1 - 20, 1000, d - i / 10 + 1 - 20);
-                    g.DrawString(ConverToString(i * 0.1 / (double)FileBuffer.Scale, 2), new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), 5, d - i / 10-30);
+                    if (i == 0) g.DrawLine(blackPen, 49, d - i / 10 + 1 - 20, 1000, d - i / 10 + 1 - 20);
+                    g.DrawString(ConverToString(i * 0.1 / (double)FileBuffer.Scale, 2), labelFont, labelBrush, 5, d - i / 10-30);
                 }
 
-                g.DrawLine(new Pen(Color.Black), 49, 0, 49, d - 20);
+                g.DrawLine(blackPen, 49, 0, 49, d - 20);
 
                 for (int i = 0; i < 10; i++)
                 {
-                    g.DrawLine(new Pen(Color.Yellow), 50 + 100 * i, d - 18, 50 + 100 * i, d - 15);
-                    if (i == 0) g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3) + "S", new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), i * 100 + 50, d - 14);
-                    else g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3), new Font("Microsoft Sans Serif", 10), new SolidBrush(Color.FromArgb(0, 0, 0)), i * 100 + 50, d - 14);
+                    g.DrawLine(yellowPen, 50 + 100 * i, d - 18, 50 + 100 * i, d - 15);
+                    if (i == 0) g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3) + "S", labelFont, labelBrush, i * 100 + 50, d - 14);
+                    else g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3), labelFont, labelBrush, i * 100 + 50, d - 14);
                 }
             }
             // Runs on every draw, so redrawing divides Latency by BinScale again.
             FileBuffer.Latency = FileBuffer.Latency / FileBuffer.BinScale;
+            labelBrush.Dispose();
+            labelFont.Dispose();
+            yellowPen.Dispose();
+            blackPen.Dispose();
+            redPen.Dispose();
+            g.Dispose();
         }
 
 
