@@ -128,6 +128,13 @@ namespace Experiment
                 {
                     HistogramPannel[c].Remove();
                 }
+            for (c = 2; c < 10; c++)
+                if (Tabs[c] != null)
+                {
+                    TabControl1.TabPages.Remove(Tabs[c]);
+                    Tabs[c].Dispose();
+                    Tabs[c] = null;
+                }
         
             if (File.Exists(filepath))
             {
