@@ -22,6 +22,7 @@ namespace FiFo
 
         public int FlagNumbers = 0;
         public int DaqIsClosed = 0;
+        private readonly object pointerLock = new object();
 
         public DecodeFIFOs(int size)
         {
@@ -126,17 +127,20 @@ namespace FiFo
         /// </summary>
         public void AddWritePointer()
         {
-            if (WritePointer + 1 >= FIFOSize)
+            lock (pointerLock)
             {
-                WritePointer = 0;
-                for (int i = 0; i < FlagNumbers; i++)
+                if (WritePointer + 1 >= FIFOSize)
                 {
-                    Flag[i] = 1;
+                    for (int i = 0; i < FlagNumbers; i++)
+                    {
+                        Flag[i] = 1;
 
+                    }
+                    WritePointer = 0;
                 }
+                else
+                    WritePointer++;
             }
-            else
-                WritePointer++;
 
         }
         /// <summary>
@@ -212,13 +216,16 @@ namespace FiFo
         public int DecoderDataAvailable(int Index)
         {
             int a = 0;
-            int d = Math.Abs(WritePointer - ReadPointer[Index]);
-            if (Flag[Index] == 0)
-                if (d >= 0)
-                    a = d;
-            if (Flag[Index] == 1)
-                if ((FIFOSize - d) >= 0)
-                    a = FIFOSize - d;
+            lock (pointerLock)
+            {
+                int d = Math.Abs(WritePointer - ReadPointer[Index]);
+                if (Flag[Index] == 0)
+                    if (d >= 0)
+                        a = d;
+                if (Flag[Index] == 1)
+                    if ((FIFOSize - d) >= 0)
+                        a = FIFOSize - d;
+            }
             return a;
         }
 
