@@ -215,7 +215,7 @@ calbeRel
                     {
                         ratio *= 0.000001;
                     }
-                    else if (sa[kk] == 'K' || sa[kk] == 'K')
+                    else if (sa[kk] == 'k' || sa[kk] == 'K')
                     {
                         ratio *= 0.001;
                     }
@@ -304,7 +304,7 @@ calbeRel
             char UnitStr = sa[0];
             double temp1 = 1;
             if (UnitStr == 'M') temp1 = 0.000001;
-            if (UnitStr == 'k' || UnitStr == 'K') temp1 = 1000;
+            if (UnitStr == 'k' || UnitStr == 'K') temp1 = 0.001;
             if (UnitStr == 'm') temp1 = 1000;
             if (UnitStr == 'u' || UnitStr == 'U' || UnitStr == (char) 181) temp1 = 1000000;
             if (UnitStr == 'n') temp1 = 1/0.000000001;
