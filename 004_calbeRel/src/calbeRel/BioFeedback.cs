@@ -766,10 +766,15 @@ namespace calbeRel
                                 // TotalPagenumber holds the highest page index, which is the
                                 // number of pages minus one.
                                 TotalPagenumber = pagesNames.Count - 1;
-                                for (i = 0; i < pagesNames.Count; i++)
+                                for (i = 0; i < PagesName.Length; i++)
                                 {
-                                    PagesName[i] = pagesNames.GetValue("P" + Convert.ToString(i + 1) + "Name").ToString();
-                                    PagesStatus[i] = 1;
+                                    JToken pageName = pagesNames.GetValue("P" + Convert.ToString(i + 1) + "Name");
+                                    PagesStatus[i] = pageName != null ? 1 : 0;
+                                    if (pageName != null)
+                                    {
+                                        PagesName[i] = pageName.ToString();
+                                        TotalPagenumber = i;
+                                    }
                                 }
                             }
                             // Entry SBPanelN goes into Panel[N − 1], because index 0 is reserved
