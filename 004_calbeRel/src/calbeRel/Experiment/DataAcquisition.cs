@@ -493,18 +493,13 @@ namespace Experiment
                                 if (Basic.calbeRelMode == Basic.calbeRelModes.SpikeSorting_online)
                                 {
                                     // Existing output is checked for every protocol. A No on any
-                                    // prompt stops the start, but a later Yes resets j and allows
-                                    // it.
+                                    // prompt stops the start.
                                     if (File.Exists(Protocol[i].RecordingFile + ".Stream"))
                                     {
                                         DialogResult result = MessageBox.Show("The file " + Protocol[0].RecordingFile +
                                                                               " already exists, Do you want to replace the existing file?",
                                                                               "!", MessageBoxButtons.YesNo);
-                                        if (result == DialogResult.Yes)
-                                        {
-                                            j = 0;
-                                        }
-                                        else if (result == DialogResult.No) j = 1;
+                                        if (result == DialogResult.No) j = 1;
                                     }
                                 }
                                 else
@@ -514,11 +509,7 @@ namespace Experiment
                                         DialogResult result = MessageBox.Show("The file " + Protocol[0].RecordingFile +
                                                                               " already exists, Do you want to replace the existing file?",
                                                                               "!", MessageBoxButtons.YesNo);
-                                        if (result == DialogResult.Yes)
-                                        {
-                                            j = 0;
-                                        }
-                                        else if (result == DialogResult.No) j = 1;
+                                        if (result == DialogResult.No) j = 1;
                                     }
                                 }
                             }
@@ -642,6 +633,11 @@ namespace Experiment
                     else
                     {
                         if (Basic.calbeRelMode == Basic.calbeRelModes.RawData_AD_Scope) timer1.Start();
+                        if (Basic.calbeRelMode == Basic.calbeRelModes.SpikeSorting_online)
+                        {
+                            Scope2.Start();
+                            timer1.Start();
+                        }
                     }
                     SetboxDialogThread.Start();
                     if (Basic.calbeRelMode == Basic.calbeRelModes.eSorter)
@@ -727,11 +723,14 @@ namespace Experiment
                     {
                         Traces[i] = new FileStream(Protocol[i].RecordingFile + ".Trace",FileMode.Create, FileAccess.Write);
                         TraceWriter[i] = new BinaryWriter(Traces[i]);
-                        EventWriter[0] = File.CreateText(Protocol[0].RecordingFile + ".Event");
-                        EventWriter[0].Write("Time(ms)");
-                        EventWriter[0].Write((char)Tab);
-                        EventWriter[0].Write("Comment");
-                        EventWriter[0].WriteLine();
+                        if (i == 0)
+                        {
+                            EventWriter[0] = File.CreateText(Protocol[0].RecordingFile + ".Event");
+                            EventWriter[0].Write("Time(ms)");
+                            EventWriter[0].Write((char)Tab);
+                            EventWriter[0].Write("Comment");
+                            EventWriter[0].WriteLine();
+                        }
 
                         // .Trace header: "SBC ", then ints for mode 1, version 3, data offset
                         // (TrialNumbers + 200), trials, trial period, recording time, two
@@ -860,7 +859,7 @@ namespace Experiment
                 }
             }
             // Only the first trace and event files are closed.
-            if (RuningMode == 2)
+            if (RuningMode == 2 && Traces[0] != null)
             {
                 Traces[0].Close();
                 EventWriter[0].Close();
@@ -1668,7 +1667,7 @@ namespace Experiment
         /// Feeds the demo file into the FIFO at 500 samples per 10 ms tick, nominally 50 samples
         /// per ms. multiply = 50 / file rate in kHz. A new file sample is read only every
         /// multiply-th slot and held in between. For example, a 25 kHz file gives multiply 2, so
-        /// each file value fills two FIFO samples. Rates above 50 give a multiply of 0.
+        /// each file value fills two FIFO samples. Rates above 50 use a multiply of 1.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -1681,6 +1680,7 @@ namespace Experiment
             int multiply = 1;
 
             multiply = 50 / Convert.ToInt32(SimulationFileName[2]);
+            if (multiply < 1) multiply = 1;
             // Filters are rebuilt here on request, so cutoff changes from the UI take effect on
             // the next tick. New Filter objects start with no history.
             if(FilterCommand[0]==1)
@@ -2445,7 +2445,7 @@ namespace Experiment
                 }
             }
             number_of_all_trials = 0;
-            int ProtocolsChecked = 0;
+            int ProtocolsChecked = ProtocolNumbers - s;
             while (s != 0)
             {
                 // A new Random is seeded from the time of day plus the attempt count j. The added
