@@ -176,7 +176,7 @@ namespace calbeRel.Experiment
             // Wraps the window start around the ring, e.g. n 500 with FIFOSize 10000 gives 8500.
             if (N500Post < 0)
                 N500Post = N500Post + FIFOSize;
-            SumABS[0] = SumABS[0] + Math.Abs(AnalogChannel[ChannelNumber, n] - AnalogChannel[ChannelNumber, N500Post]);
+            SumABS[0] = SumABS[0] + Math.Abs(AnalogChannel[ChannelNumber, n]) - Math.Abs(AnalogChannel[ChannelNumber, N500Post]);
             AnalogChannel[510, n] = SumABS[0];
             for (int i = 0; i < 500; i++)
             {
