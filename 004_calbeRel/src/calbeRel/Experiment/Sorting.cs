@@ -146,6 +146,9 @@ namespace calbeRel.Experiment
 
             gCluster = Graphics.FromImage(bCluster);
             gCluster2 = Graphics.FromImage(bCluster2);
+            Pcluster1.MouseDown += Pcluster1_MouseDown;
+            Pcluster1.MouseUp += Pcluster1_MouseUp;
+            Pcluster1.MouseMove += Pcluster1_MouseMove;
             // Added to scaled coordinates only when drawing, so points down to -100 still fall
             // inside the picture.
             Yoffset = 100;
@@ -402,8 +405,11 @@ namespace calbeRel.Experiment
                         Mean++;
                     }
                 }
-                Clusterinfo[ClusterNumber].Center.X = (int)(MeanX / Mean);
-                Clusterinfo[ClusterNumber].Center.Y = (int)(RMeanX / Mean);
+                if (Mean > 0)
+                {
+                    Clusterinfo[ClusterNumber].Center.X = (int)(MeanX / Mean);
+                    Clusterinfo[ClusterNumber].Center.Y = (int)(RMeanX / Mean);
+                }
                 ShowPcluster = 0;
                 PaintClusters();
                 Pcluster1.Image = bCluster;
@@ -428,8 +434,8 @@ namespace calbeRel.Experiment
             }
         }
         /// <summary>
-        /// Labels the current row by matching the bCluster2 colour at its position against the slot
-        /// colours. The label is 8 when nothing matches or the point is off the plane.
+        /// Labels the current row by reading the slot code in the blue channel of bCluster2 at its
+        /// position. The label is 8 when nothing matches or the point is off the plane.
         /// </summary>
         public int DrawSpike0()
         {
@@ -445,7 +451,7 @@ namespace calbeRel.Experiment
                     clr1 = bCluster2.GetPixel(i, j);
                     for (l = 0; l < 9; l++)
                     {
-                        if ((clr1.R == Clusterinfo[l].ClusterColor.R) && (clr1.G == Clusterinfo[l].ClusterColor.G) && (clr1.B == Clusterinfo[l].ClusterColor.B))
+                        if ((clr1.R == 0) && (clr1.G == 0) && (clr1.B == l))
                             SpikeClusterNumber = l;
                     }
                     if (ShowPcluster == 1)
@@ -476,7 +482,7 @@ namespace calbeRel.Experiment
                 if (Clusterinfo[l].Defined == 1)
                     A[l] = Math.Pow(i - (int)(Clusterinfo[l].Center.X / SpikeFeatureScale[PC1]), 2) + Math.Pow(j - (int)(Clusterinfo[l].Center.Y / SpikeFeatureScale[PC2]), 2);
             }
-            B = A[0];
+            B = double.MaxValue;
             for (l = 0; l < 9; l++)
             {
                 if (Clusterinfo[l].Defined == 1)
