@@ -120,7 +120,7 @@ namespace calbeRel
                 if (Version == 3002)
                     Open_SBC3000_2(FileName, ref DataBuffer, ref DataLable, HPFCutoff, LPFCutoff, panel1, ref AnalyzeChannels);
                 else
-                if (Version >= 3003)
+                if (Version >= 3003 && Version != 5001)
                     Open_SBC3000_3(FileName, ref DataBuffer, ref DataLable, HPFCutoff, LPFCutoff, panel1, ref AnalyzeChannels);
                 else
                 if (Version == 5001)
@@ -456,6 +456,7 @@ namespace calbeRel
                     panel1.Graph2.FillRectangle(System.Drawing.Brushes.YellowGreen, left, high, width * (i + 1) / DotCount, thick);
                     panel1.Refresh();
                 }
+                fp.Close();
             }
         }
 
@@ -598,6 +599,7 @@ namespace calbeRel
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid Data");
                 }
+                fp.Close();
             }
 
 
@@ -846,6 +848,7 @@ namespace calbeRel
                 {
                     System.Windows.Forms.MessageBox.Show("Invalid Data");
                 }
+                fp.Close();
 
             }
 
@@ -1125,6 +1128,7 @@ namespace calbeRel
                     System.Windows.Forms.MessageBox.Show("Disrupted Data");
                     error = -1;
                 }
+                fp.Close();
 
             }
             IsEventPresent = false;
