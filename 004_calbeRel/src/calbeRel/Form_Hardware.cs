@@ -167,9 +167,9 @@ namespace calbeRel
 
             eBridgeDAQ.WriteToPort(command);
 
-            // The match is case-sensitive. A match toggles the connection after the command is
+            // The match ignores case. A match toggles the connection after the command is
             // sent.
-            if (command.Contains("jump"))
+            if (command.IndexOf("jump", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 buttonConnect_Click(null, null);
             }
