@@ -179,8 +179,8 @@ namespace calbeRel
                                 // RewardTime * sampleRate / 200, counted over passes and panels
                                 // while on target. Example: RewardTime 2, sampleRate 500 gives 5,
                                 // so one point per 5 on-target counts. If the quotient truncates
-                                // to 0 the modulo throws DivideByZeroException.
-                                if (count % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 200) == 0)
+                                // to 0 a point is earned on every on-target count.
+                                if (count % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 200)) == 0)
                                 {
                                     ScoreCounter++;
                                 }
@@ -463,7 +463,7 @@ namespace calbeRel
                         count++;
                         // Same point rule as the game loops, with divisor 80 matching the 80 ms
                         // sleep of this loop.
-                        if (count % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 80) == 0) ScoreCounter++;
+                        if (count % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 80)) == 0) ScoreCounter++;
                         
                     }
                     else
@@ -498,7 +498,7 @@ namespace calbeRel
                     {
                         count++;
                         // Divisor 100 matches the 100 ms sleep of this loop.
-                        if (count % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100) == 0) ScoreCounter++;
+                        if (count % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100)) == 0) ScoreCounter++;
                         if (!axWindowsMediaPlayer1.IsDisposed) axWindowsMediaPlayer1.Ctlcontrols.play();
                     }
                     else
@@ -554,7 +554,7 @@ namespace calbeRel
                             VTickness -= 2 * DeltaY;
                         }
                         count++;
-                        if (count % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 80) == 0)
+                        if (count % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 80)) == 0)
                         {
                             ScoreCounter++;
                         }
@@ -595,7 +595,7 @@ namespace calbeRel
                     if (PanelOut[0] == 1)
                     {
                         count++;
-                        if (count % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100) == 0) ScoreCounter++;
+                        if (count % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100)) == 0) ScoreCounter++;
                         if (!axWindowsMediaPlayer1.IsDisposed) axWindowsMediaPlayer1.Ctlcontrols.play();
                     }
                     else
