@@ -133,8 +133,8 @@ namespace calbeRel
                     // Each tick is 100 ms, so the divisor is RewardTime times sampleRate over 100
                     // ticks. For example, RewardTime 2 at sampleRate 500 gives 10, so one point is
                     // scored per 10 consecutive in-zone ticks. If the product is below 100 the
-                    // divisor truncates to 0 and the modulo throws.
-                    if (PanelCounter % ((int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100)) == 0) ScoreCounter += 1;
+                    // divisor is held at 1, so every in-zone tick scores.
+                    if (PanelCounter % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100)) == 0) ScoreCounter += 1;
                 }
                 else
                 {
