@@ -94,7 +94,7 @@ namespace calbeRel
                 }
                 WordCount++;
                 // The display is redrawn only when the word counter is a multiple of 50000.
-                if ((f % 50000) == 0)
+                if ((WordCount % 50000) == 0)
                 {
                     if (HistogramType == "PSTH")
                     {
