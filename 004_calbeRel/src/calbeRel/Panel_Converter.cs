@@ -343,7 +343,11 @@ namespace calbeRel {
 			Button1.Text="Converting";
 			Button1.Enabled=false;
 			if(CheckBox1.Checked) {
-				DirectoryConverter(FileBox.Text);
+				try {
+					DirectoryConverter(FileBox.Text);
+				} catch(Exception) {
+					Button1.Text="Convert";
+				}
 			} else {
 				Button1.Text=eBridge.File.Open(FileBox.Text,OutputFileType,NotchFilterEnable,Qeeg_Scale,BackUpChannels);
 			}
