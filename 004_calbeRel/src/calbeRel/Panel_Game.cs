@@ -199,7 +199,7 @@ namespace calbeRel
                         if (tmp == "MOVIESTARTTIME")
                         {
                             // The movie position is moved only while not playing.
-                            if (!BioFeedback.RunningPlay)  //Cant able to change movie curposition while playing
+                            if (!BioFeedback.RunningPlay && Movie1 != null)  //Cant able to change movie curposition while playing
                             {
                                 Movie1.MoveTimePostion((int)SettingTable1.VariablePoint[i].Value);
                             }
