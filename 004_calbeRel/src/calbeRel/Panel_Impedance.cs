@@ -42,7 +42,7 @@ namespace calbeRel
 			double[] amplitude = new double[2];
 			ClearFFTBuffer();
 			int downSample = 1;
-			if (eBridge.eBridgeDAQ.eBridgeProperties.sampleRate != 1000.0)
+			if (eBridge.eBridgeDAQ.eBridgeProperties.sampleRate > 1000.0)
 			{
 				// Rates above 1 kHz are reduced to about 1 kHz by keeping every downSample-th
 				// sample; integer division truncates, for example 2500 Hz gives 2.
