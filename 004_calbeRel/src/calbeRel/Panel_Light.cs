@@ -73,10 +73,10 @@ namespace calbeRel
                     if (SignalValue1 < Threshold[0]) Ready = 2;
                     if (SignalValue1 >= Threshold[0] && value < Threshold[1]) Ready = 1;
                     if (SignalValue1 > Threshold[1]) Ready = 0;
-                    // The image is redrawn only once per 200 read positions, offset by the channel
+                    // The image is redrawn only once per 200 processed positions, offset by the channel
                     // so panels on different channels redraw at different moments. For example,
-                    // channel 3 redraws at positions 3, 203 and 403.
-                    if (eBridge.eBridgeDAQ.DecodeFIFO.ReadPointer[PanelNumber] % 200 == SignalChannel)
+                    // at 1000 Hz channel 3 redraws at positions 3, 203 and 403.
+                    if ((eBridge.eBridgeDAQ.DecodeFIFO.ReadPointer[PanelNumber] / downSample) % 200 == SignalChannel % 200)
                     {
                         Clear(true);
                         if (Ready == 2)
