@@ -31,7 +31,7 @@ namespace calbeRel
             Init(PanelData);
             // Template pointers are only loaded for a named template mode, not for band analysis
             // or an empty mode.
-            if (AnalyzeMode != "BAND" && AnalyzeMode != "") LoadTemplatePointers(AnalyzeMode);
+            if (AnalyzeMode != "BAND" && AnalyzeMode != "Bands" && AnalyzeMode != "") LoadTemplatePointers(AnalyzeMode);
             if (ViewGroup.Contains("File")) PanelMode = "File";
 
             // In real-time hospital EEG mode, the shared montage settings are seeded from this
