@@ -1554,7 +1554,7 @@ public partial class Panel_Scope : SBPanel
             }
 
 
-            if (SignalType == "Field")
+            else if (SignalType == "Field")
 
 
             {
