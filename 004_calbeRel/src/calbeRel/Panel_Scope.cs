@@ -141,7 +141,7 @@ namespace calbeRel
 									PrintGraph.DrawString("End", new Font("Times New Roman", 20f), new SolidBrush(Color.White), (float)(PrintProperties1.HorizontalOffset + Col -10), (float)(PrintProperties1.VerticalOffset - 20));
 									CurrentEvent = -1;
 								}
-								else
+								else if (EventNumber < FileDecoder1.Event1.Length)
 								{
 									// EventNumber was already advanced past the matched event, so
 									// this label uses the name at the advanced index.
@@ -164,7 +164,7 @@ namespace calbeRel
 					// label of an event already running at the left edge.
 					if(IsPageReNewed)
 					{
-						if (CurrentEvent != -1)
+						if (CurrentEvent > 0)
 						{
 							PrintGraph.DrawString(FileDecoder1.Event1[CurrentEvent].EventName, new Font("Times New Roman", 14f), new SolidBrush(EventPen.Color), (float)(PrintProperties1.HorizontalOffset + Col-10), (float)(PrintProperties1.VerticalOffset - 20));
 						}
@@ -381,7 +381,7 @@ namespace calbeRel
 										Graph2.DrawString("End", new Font("Times New Roman", 14f), new SolidBrush(EventPen.Color), (float)(Col-10), 10f);
 										CurrentEvent = -1;
 									}
-									else
+									else if (EventNumber < FileDecoder1.Event1.Length)
 									{
 										Graph2.DrawString(FileDecoder1.Event1[EventNumber].EventName, new Font("Times New Roman", 14f), new SolidBrush(EventPen.Color), (float)(Col), 5f);
 										CurrentEvent = EventNumber;
@@ -400,7 +400,7 @@ namespace calbeRel
 						}
 						if (IsPageReNewed)
 						{
-							if (CurrentEvent != -1)
+							if (CurrentEvent > 0)
 							{
 								Graph2.DrawString(FileDecoder1.Event1[CurrentEvent].EventName, new Font("Times New Roman", 14f), new SolidBrush(EventPen.Color), (float)(Col), 5f);
 							}
@@ -553,8 +553,12 @@ namespace calbeRel
 			Config.DefaultPageSettings.Landscape = true;
 			Config.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
 			var sizes = Config.PaperSizes.Cast<PaperSize>();
-			// If the printer lists no A4 size, ps1 is null and the lines below throw.
+			// If the printer lists no A4 size, the printer's default paper size is used.
 			PaperSize ps1 = sizes.FirstOrDefault(size => size.Kind == PaperKind.A4);
+			if (ps1 == null)
+			{
+				ps1 = Config.DefaultPageSettings.PaperSize;
+			}
 			PrintDoc.DefaultPageSettings.Landscape = true;
 			// Width and height are swapped to make an explicit landscape page. PaperSize units are
 			// hundredths of an inch.
