@@ -445,6 +445,7 @@ namespace calbeRel
             // from that stream.
             Stream s = new MemoryStream();
             bitmap.Save(s, ImageFormat.Bmp);
+            s.Position = 0;
             Anim[0] = Image.FromStream(s);
         }
         void AddText1(int x,int y, int Width, int Height, string Text, System.Drawing.Graphics Graph, Color color)
@@ -889,9 +890,10 @@ namespace calbeRel
                 {
                     if (ChName == SBPanel.QChannel[i])
                     {
-                        // The row is the channel index times 4 plus the band's position. For
-                        // example, channel index 2 with band "13-15" gives row 8 + 2 = 10.
-                        RowIndex = i * 4;
+                        // The row is the channel index times 4, plus 5 for each earlier Fz
+                        // channel, plus the band's position. For example, channel index 2 with
+                        // band "13-15" and no earlier Fz gives row 8 + 2 = 10.
+                        RowIndex = i * 4 + SBPanel.QChannel.Take(i).Count(c => c == "Fz") * 5;
                         if (ChName == "Fz")
                         {
                             BandArray = "1-3,3-7,8-9,11-12,8-12,13-15,16-25,20-32,28-40".Split(',');
