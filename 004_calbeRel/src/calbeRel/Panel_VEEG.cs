@@ -106,7 +106,7 @@ namespace calbeRel
         {
             if (PanelMode== "Record")
             {
-                if (BioFeedback.SaveActive == "Enable")
+                if (BioFeedback.SaveActive == "Enable" && captureDevice.VideoDevice != null && captureDevice.VideoDevice.VideoResolution != null)
                 {
                     // Gives the camera time to deliver a first frame, because video is written
                     // straight after Open.
@@ -269,6 +269,8 @@ namespace calbeRel
 
             // This uses the same truncating aspect calculation as the preview, based on the
             // full-screen form's width.
+            if (captureDevice == null || captureDevice.VideoDevice == null || captureDevice.VideoDevice.VideoResolution == null)
+                return;
             int x = form.Width * 100;
             int y = x / captureDevice.VideoDevice.VideoResolution.FrameSize.Width;
             float z = captureDevice.VideoDevice.VideoResolution.FrameSize.Height * y / 100;
