@@ -241,7 +241,7 @@ namespace calbeRel
                             // The text is redrawn roughly once every 200 processed pointers.
                             // Comparing the remainder against the channel index offsets the redraw
                             // timing between channels.
-                            if (eDAQ.DecodeFIFO.ReadPointer[PanelNumber] % 200 == SignalChannel)
+                            if ((eDAQ.DecodeFIFO.ReadPointer[PanelNumber] / downSample) % 200 == SignalChannel % 200)
                             {
                                 Clear(true);
 
@@ -506,6 +506,7 @@ namespace calbeRel
                         MinPressure = (int)((Window[0].Min * eDAQ.eBridgeProperties.voltageScale * 1000000.0 - (-185)) / Slope);
                     }
                     Window[0].Triger = 1;
+                    Window[0].BufferCounter = 0;
                     Window[0].Max = (int)RawSignalIn;
                     Window[0].MaxPosition = Time;
 
@@ -528,6 +529,7 @@ namespace calbeRel
                     Window[0].Triger = 0;
                     Window[0].Min = (int)RawSignalIn;
                     Window[0].MinPosition = Time;
+                    Window[0].MinBufferCounter = 0;
 
 
                     // A cycle only counts if the above-threshold phase lasted more than 200
@@ -550,8 +552,8 @@ namespace calbeRel
                             // 1.25 Hz.
                             if (Window[0].LastMaxPosition != 0)
                             {
-                                IBPHeartRate = eDAQ.eBridgeProperties.sampleRate / Math.Abs(Window[0].MaxPosition - Window[0].LastMaxPosition);
-                                dp_dt = eDAQ.eBridgeProperties.sampleRate * DevelopPressure / (Window[0].MaxPosition - MinTime);
+                                IBPHeartRate = (eDAQ.eBridgeProperties.sampleRate / downSample) / Math.Abs(Window[0].MaxPosition - Window[0].LastMaxPosition);
+                                dp_dt = (eDAQ.eBridgeProperties.sampleRate / downSample) * DevelopPressure / (Window[0].MaxPosition - MinTime);
                                 Manometer = Convert.ToString(Window[0].MaxPosition) + "\r\t" + Convert.ToString(DevelopPressure) + "\r\t" + Convert.ToString(MinPressure) + "\r\t" + Convert.ToString(MaxPressure) + "\r\t" + string.Format("{0:#.##}", IBPHeartRate) + "\r\t" + string.Format("{0:#.##}", dp_dt) + "\r\n";
                             }
 
