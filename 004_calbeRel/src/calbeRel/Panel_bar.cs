@@ -319,6 +319,7 @@ namespace calbeRel
                         {
                             SignalValue1 = Value * eBridgeProperties.voltageScale;
                             double KValue = 0;
+                            Threshold0 = Threshold[0] + DisplayProperties1.SignalVerticalOffset * DisplayProperties1.VerticalScale * eBridgeProperties.verticalScale * eBridgeProperties.voltageScale;
 
                             if (SignalValue1 != 0)
                             {
@@ -419,7 +420,7 @@ namespace calbeRel
                             double Value33 = Value3;
                             if (Value33 > 10000) Value33 = 10000;
                             if (Value33 < 0) Value33 = 0;
-                            Counter[(int)Value33]++;
+                            if (!double.IsNaN(Value33)) Counter[(int)Value33]++;
                             if (DecodeFIFO.ReadPointer[PanelNumber] % (int)(5 * eBridgeProperties.sampleRate) == 0)
                             {
                                 double AAAA = 0;
