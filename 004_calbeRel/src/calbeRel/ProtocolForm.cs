@@ -1412,6 +1412,7 @@ namespace calbeRel
 					// The trial values reach their controls before the lock flags below. So if
 					// setting t4N2_lock fires its handler, N2T4lock copies the loaded trial period
 					// and count into every locked pattern.
+					ActiveChannel=0;
 					RecordingTimeNumericUpDown.Value =Stimulator[0];
 					TrialPeriodNumericUpDown.Value =Stimulator[1];
 					TrialNumbersNumericUpDown.Value =Stimulator[2];
@@ -1522,20 +1523,20 @@ namespace calbeRel
 					for(m=0;m<6;m++)
 					{
 						M=(uint)Math.Pow((double)2,(double)(j*6+m));
-						if((temp32&M)==M)Advancedmix[i*21+j*6+m]= true;
-						else Advancedmix[i*21+j*6+m]=false;
+						if((temp32&M)==M)mix[i*21+j*6+m]= true;
+						else mix[i*21+j*6+m]=false;
 					}
 					
 				}
 				for (m=0;m<8;m++)
 				{
 					M=(uint)Math.Pow((double)2,(double)(12+m));
-					if((temp32&M)==M)Advancedmix[i*21+12+m]=true;
-					else Advancedmix[i*21+12+m]=false;
+					if((temp32&M)==M)mix[i*21+12+m]=true;
+					else mix[i*21+12+m]=false;
 				}
                 M=(uint)Math.Pow((double)2,(double)(20));
-				if((temp32&M)==M)Advancedmix[i*21+20]=true;
-				else Advancedmix[i*21+20]=false;
+				if((temp32&M)==M)mix[i*21+20]=true;
+				else mix[i*21+20]=false;
 
 			}
 			
@@ -1543,14 +1544,14 @@ namespace calbeRel
 
 
 
-			if (temp32 == 1) mix[215]=true;
-			else mix[215]=false;
+			if (temp32 == 1) mix[84]=true;
+			else mix[84]=false;
 
 			
 
 			temp32 = br.ReadUInt32();
-			if (temp32 == 1) mix[216]=true;
-			else mix[216]=false;
+			if (temp32 == 1) mix[85]=true;
+			else mix[85]=false;
 
 
 			for(i=0;i<5;i++)
@@ -1558,6 +1559,7 @@ namespace calbeRel
 					Stimulator[i]= br.ReadUInt32();
 					}
            
+					ActiveChannel=0;
 					RecordingTimeNumericUpDown.Value =Stimulator[0];
 					TrialPeriodNumericUpDown.Value =Stimulator[1];
 					TrialNumbersNumericUpDown.Value =Stimulator[2];
@@ -1747,6 +1749,7 @@ namespace calbeRel
 						Stimulator[i]= br.ReadUInt32();
 					}
            
+					ActiveChannel=0;
 					RecordingTimeNumericUpDown.Value =Stimulator[0];
 					TrialPeriodNumericUpDown.Value =Stimulator[1];
 					TrialNumbersNumericUpDown.Value =Stimulator[2];
@@ -1838,8 +1841,8 @@ namespace calbeRel
 
 		private void Tiger1checkedList_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			// The slot is the target times 21 plus the list's selected row (0-5).
-			int itemTagListBox = MixercomboBox.SelectedIndex * 21+ Tiger1checkedList.SelectedIndex;
+			// The slot is the target times 21 plus the checked item's row (0-5).
+			int itemTagListBox = MixercomboBox.SelectedIndex * 21+ e.Index;
 
 			if (itemTagListBox >= 0)
 			{
@@ -1858,7 +1861,7 @@ namespace calbeRel
 		{
 			// The offset 6 places Output Trigger 2's rows after Trigger 1's six rows in the same
 			// block.
-			int itemTagListBox = MixercomboBox.SelectedIndex * 21 + Tiger2checkedList.SelectedIndex+ 6;
+			int itemTagListBox = MixercomboBox.SelectedIndex * 21 + e.Index+ 6;
 			if (itemTagListBox >= 0)
 			{
 				if (e.NewValue == CheckState.Checked)  
