@@ -390,9 +390,10 @@ namespace calbeRel
                         string[] Packs = spliterCommand[i].Split(spliter2, System.StringSplitOptions.None);
                         int j = 0;
                         int startch = 0;
-                        // DataMixer1 is rebuilt for every ';' group. Only the mixers from the last
-                        // group survive this loop.
-                        this.DataMixer1 = new DataMixer[0];
+                        // DataMixer1 is emptied before the first ';' group, and each later group
+                        // adds its mixers after those already built.
+                        if (i == 0) this.DataMixer1 = new DataMixer[0];
+                        else if (spliterCommand[i] == "") continue;
                         for (int ik = 0; ik < Packs.Length; ik++)
                         {
                             int TempInt = this.DataMixer1.Length;
@@ -413,14 +414,14 @@ namespace calbeRel
                             {
                                     // This step looks only at slot 0. If it is null, no code names
                                     // get bracketed, even when later slots are filled. If it is
-                                    // set, the whole array is read, so every slot is expected to
-                                    // be filled.
+                                    // set, the whole array is read, and empty slots are
+                                    // skipped.
                                     if (Pre_expression[0] != null)
                                     {
                                         string[] Names = new string[this.Pre_expression.Length];
                                         for (int ii = this.Pre_expression.Length - 1; ii >= 0; ii--)
                                         {
-                                            Names[ii] = this.Pre_expression[ii].var;
+                                            if (this.Pre_expression[ii] != null) Names[ii] = this.Pre_expression[ii].var;
                                         }
                                         // Names are sorted by length, shortest first, and then
                                         // scanned from the end, so longer names are tried first.
@@ -428,9 +429,9 @@ namespace calbeRel
                                         // bracketed, because the loop breaks there. For example,
                                         // with "Fz" and "Fz2", "Fz2" is wrapped and "Fz" is left
                                         // alone.
-                                        Names = Names.OrderBy(aux => aux.Length).ToArray();
+                                        Names = Names.Where(aux => !string.IsNullOrEmpty(aux)).OrderBy(aux => aux.Length).ToArray();
                                         string tmp = Replace;
-                                        for (int ii = this.Pre_expression.Length - 1; ii >= 0; ii--)
+                                        for (int ii = Names.Length - 1; ii >= 0; ii--)
                                         {
                                             tmp = tmp.Replace(Names[ii], "[" + Names[ii] + "]");
                                             if (tmp != Replace)
