@@ -489,6 +489,7 @@ namespace calbeRel
                         MinValue = Window[0].Min;
                     }
                     Window[0].Triger = 1;
+                    Window[0].BufferCounter = 0;
                     Window[0].Max = (int)RawSignalIn;
                 }
                 else
@@ -503,6 +504,7 @@ namespace calbeRel
                 {
                     Window[0].Triger = 0;
                     Window[0].Min = (int)RawSignalIn;
+                    Window[0].MinBufferCounter = 0;
                     if (Window[0].BufferCounter > 200)
                     {
                         Window[0].BufferCounter = 0;
@@ -538,6 +540,7 @@ namespace calbeRel
                     Window[0].Max = (int)RawSignalIn;
                     Window[0].MaxPosition = Time;
                     MinValue = Window[0].Min;
+                    Window[0].BufferCounter = 0;
                 }
                 else
                 {
