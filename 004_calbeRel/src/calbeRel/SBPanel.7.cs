@@ -354,6 +354,7 @@ namespace calbeRel
             /// samples.
             /// </summary>
             private double TimeWindow = (1 * eBridge.eBridgeDAQ.eBridgeProperties.sampleRate);
+            private bool IsTimeWindowInSamples = false;
             public int FFTStartTimer = 0;
             public DataMixer_Band(double timeWindow)
             {
@@ -362,9 +363,12 @@ namespace calbeRel
             public void SimpleFFTVolt(int n)
             {
 
-                // This runs on every call. After the first call TimeWindow is already in samples,
-                // so each later call multiplies it by the sample rate again.
-                TimeWindow = (int)(TimeWindow * eBridge.eBridgeDAQ.eBridgeProperties.sampleRate);
+                // This runs on the first call only. After that TimeWindow is already in samples.
+                if (!IsTimeWindowInSamples)
+                {
+                    TimeWindow = (int)(TimeWindow * eBridge.eBridgeDAQ.eBridgeProperties.sampleRate);
+                    IsTimeWindowInSamples = true;
+                }
 
                 if (FFTStartTimer != -1)
                 {
