@@ -162,9 +162,9 @@ namespace calbeRel
 					CounterTime++;
 					// The score rises once per RewardTime * sampleRate / 100 loop passes while the
 					// state is held; for example RewardTime 2 and sampleRate 500 give 10 passes,
-					// about one second at the 100 ms sleep. A product below 100 truncates to zero
-					// and the modulo throws.
-					if (CounterTime % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100) == 0) ScoreCounter++;
+					// about one second at the 100 ms sleep. A product below 100 counts every
+					// pass.
+					if (CounterTime % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 100)) == 0) ScoreCounter++;
 					#endregion
 				}
 				else
