@@ -232,15 +232,18 @@ namespace calbeRel
                 }
             }
             WordArray1 = OutValue.Split('-');
+            int Parsed;
             if (WordArray1.Length > 2)
             {
                 // With three or more dash parts, Idx + 1 is also written, so Answer2 at slot 4 can
                 // write slot 5 and TimeOut at slot 0 can write GazeTime's slot 1.
-                ArrayStr[Idx] = System.Convert.ToInt32(WordArray1[1]);
-                ArrayStr[Idx + 1] = System.Convert.ToInt32(WordArray1[2]);
+                if (Int32.TryParse(WordArray1[1], out Parsed))
+                    ArrayStr[Idx] = Parsed;
+                if (Int32.TryParse(WordArray1[2], out Parsed))
+                    ArrayStr[Idx + 1] = Parsed;
             }
-            if (WordArray1.Length == 2)
-                ArrayStr[Idx] = System.Convert.ToInt32(WordArray1[1]);
+            if (WordArray1.Length == 2 && Int32.TryParse(WordArray1[1], out Parsed))
+                ArrayStr[Idx] = Parsed;
         }
 
 
