@@ -44,6 +44,7 @@ namespace calbeRel.valdeLio.Forms
             ToolStripMenuItem mnuRemove = new ToolStripMenuItem("Delete");
             mnuRemove.Click += new EventHandler(mnuRemove_Click);
             Remove.Items.AddRange(new ToolStripItem[] { mnuRemove });
+            listBox1.ContextMenuStrip = Remove;
         }
 
         public void ShowFiles()
@@ -173,7 +174,15 @@ namespace calbeRel.valdeLio.Forms
                     }
                     if (!Exist)
                     {
-                        File.Copy(openFileDialog.FileName, Path.Combine(BioFeedback.ProtocolPath, Name[Name.Length - 1]));
+                        try
+                        {
+                            File.Copy(openFileDialog.FileName, Path.Combine(BioFeedback.ProtocolPath, Name[Name.Length - 1]));
+                            ShowFiles();
+                        }
+                        catch
+                        {
+                            MessageBox.Show(" Can not copy. You do not have permision to to Copy file in this path.");
+                        }
                     }
                     else
                     {
