@@ -1196,7 +1196,11 @@ namespace calbeRel
             Byte hand = 0;
             if (json.GetValue("userID").ToString() != "")
             {
-                ulong.TryParse(json.GetValue("userID").ToString(), out userID);
+                if (!ulong.TryParse(json.GetValue("userID").ToString(), out userID))
+                {
+                    MessageBox.Show("Enter a valid ID");
+                    return;
+                }
                 byte gender;
                 eBridge.database.UserDatabase userDatabase = new eBridge.database.UserDatabase();
                 int find = userDatabase.Find(userID, "userID");
