@@ -77,8 +77,8 @@ public class SocketInput : MonoBehaviour
                     Input = 0;
                                      }
                  
-                   // Shutdown and Close run only on success, so a failed connect or receive leaves
-                   // the socket unclosed.
+                   // Shutdown runs only on success; the finally block below closes the socket
+                   // on every path.
                    sender.Shutdown(SocketShutdown.Both);  
                     sender.Close();  
   
@@ -89,6 +89,8 @@ public class SocketInput : MonoBehaviour
                 } catch (Exception e) {  
                     msg(String.Format("Unexpected exception : {0}", e.ToString()));
                   
+                } finally {
+                    sender.Close();
                 }  
               
 		}catch(Exception e){
