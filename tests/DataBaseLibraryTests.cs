@@ -26,6 +26,21 @@ namespace Tests
         }
     }
 
+    public class NoteTable : DataBase
+    {
+        public My_DB_Record DBRecord = new My_DB_Record();
+
+        public NoteTable()
+        {
+            SetDataBase_Property(DBRecord, "notes", "00019");
+        }
+
+        public class My_DB_Record : Base_DB_Record
+        {
+            public string[] tags = { "    ", "    " };
+        }
+    }
+
     public class DataBaseLibraryTests
     {
         static readonly string Folder = Path.Combine(Path.GetTempPath(), "dblib-" + Guid.NewGuid().ToString("N"));
@@ -57,6 +72,33 @@ namespace Tests
             Assert.Equal(sara, table.Find(9350000000L, nameof(PatientTable.My_DB_Record.telephone)));
             Assert.Equal(-1, table.Find(1L, nameof(PatientTable.My_DB_Record.telephone)));
             Assert.Equal("Record No Exist", table.Read(500));
+        }
+
+        [Fact]
+        public void FailedAddIsReported_ClearKeepsDefaults_SearchPastEndFindsNothing()
+        {
+            var table = new PatientTable();
+            int next = table.GetCurrentRow();
+            table.Close_FileStreams();
+            Assert.Equal(-1, table.Add());
+            table.Open_FileStreams();
+            Assert.Equal(next, table.Add());
+
+            table.Clear();
+            table.DBRecord.drugs[0] = 7;
+            table.Clear();
+            Assert.Equal(-1, table.DBRecord.drugs[0]);
+
+            Assert.Empty(table.Search(0L, nameof(PatientTable.My_DB_Record.telephone), false, 10, next + 5, next + 9, false));
+        }
+
+        [Fact]
+        public void StringArraySearchFindsAnyElement()
+        {
+            var table = new NoteTable();
+            table.DBRecord.tags = new[] { "eeg", "ecg" };
+            int row = table.Add();
+            Assert.Equal(new[] { row }, table.Search("eeg", nameof(NoteTable.My_DB_Record.tags), false));
         }
 
         [Fact]
