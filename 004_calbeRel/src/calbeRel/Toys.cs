@@ -145,8 +145,8 @@ namespace calbeRel
 					record++;
 					// The score rises once per RewardTime * sampleRate / 200 passes while the
 					// state is held; for example RewardTime 2 and sampleRate 500 give 5 passes. A
-					// product below 200 truncates to zero and the modulo throws.
-					if (record % (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 200) == 0)
+					// product below 200 is held at one pass.
+					if (record % Math.Max(1, (int)(RewardTime * eBridgeDAQ.eBridgeProperties.sampleRate / 200)) == 0)
 					{
 						ScoreCounter++;
 					}
