@@ -368,8 +368,8 @@ namespace midaTra
                                 // Score counts 50 ms ticks in a row on target. The divisor is the
                                 // number of ticks in RewardTime, e.g. 2 s at 250 samples/s gives
                                 // 2*250/50 = 10, so a point is added every 10th tick. If that
-                                // product is under 1 the cast gives 0 and the modulo throws.
-                                if (Score % (int)(RewardTime * midaTraDAQ.eBridgeProperties.sampleRate / 50d) == 0)
+                                // product is under 1 it is held at 1, so every tick scores.
+                                if (Score % Math.Max(1, (int)(RewardTime * midaTraDAQ.eBridgeProperties.sampleRate / 50d)) == 0)
                                     ScoreCounter++;
                             }
                             else
