@@ -116,6 +116,23 @@ public class PanelsTests
     }
 
     [Fact]
+    public void ImpedancePanel_OnA500HzDevice_ReadsOn()
+    {
+        Device(Sine, 3000, 4000);
+        eBridgeDAQ.SBDAQ1.DAQProperties1.sampleRate = 500;
+        var panel = Make("{Type:'IMPEDANCE',Name:'Imp1',X:0,Y:0,W:0.3,H:0.3,DataStream:'Ch1'}");
+        Exception error = null;
+        var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        for (int t = 0; t < 300 && eBridgeDAQ.DecodeFIFO.ReadPointer[panel.PanelNumber] < 2988 && error == null; t++) Thread.Sleep(10);
+        int read = eBridgeDAQ.DecodeFIFO.ReadPointer[panel.PanelNumber];
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = eBridgeDAQ.DecodeFIFO.DaqIsClosed = 1;
+        Assert.True(thread.Join(5000));
+        Assert.Null(error);
+        Assert.True(read >= 2988);
+    }
+
+    [Fact]
     public void ConverterPanel_Txt_WritesHeaderAndOneLinePerSample()
     {
         string dir = Path.Combine(Path.GetTempPath(), "panels-conv-" + Guid.NewGuid().ToString("N"));
