@@ -283,6 +283,7 @@ namespace Device
                 if (PropertyStr.Contains("\u0007UpgradePack"))
                 {
                     messageFromDevice = PropertyStr;
+                    bool upgradePackAccepted = false;
                     if (PropertyStr.Contains("\u0007UpgradePack" + upgradePackNumber.ToString()))
                     {
 
@@ -291,6 +292,7 @@ namespace Device
                         upgradeString = "Updating... " + (upgradePackNumber * 100 / upgradePackLength + 1).ToString().PadLeft(3) + "%";
 
                         upgradePackNumber++;
+                        upgradePackAccepted = true;
                         packTransferErroeCntr = 0;
                         if (PropertyStr.Contains("endOfData"))
                         {
@@ -317,7 +319,7 @@ namespace Device
                             DaqIsClosed = 1;
                         }
                     }
-                    if (!dontSendPack)
+                    if (!dontSendPack && upgradePackAccepted)
                     {
                         // Each pack is sent three times, 2 ms apart. The device acknowledges by
                         // index, so the extra copies bring no advance.
