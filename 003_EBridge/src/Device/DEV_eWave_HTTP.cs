@@ -43,10 +43,11 @@ namespace Device
 
             for (int i = 0; i < mRegDevices.Count; ++i)
             {
-                // Every matching device is opened, not only the first one found.
+                // The first matching device that opens is used.
                 if (mRegDevices[i].Vid == 0x1A1A)
                 {
                     openIndex(i);
+                    if (DaqStatus >= 0) break;
                 }
             }
         }
