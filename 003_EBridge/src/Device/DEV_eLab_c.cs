@@ -221,6 +221,7 @@ namespace Device
                     else
                     {
                         stimInfoPackNumber = 0;
+                        dontSendPack = false;
                         endOfPackInfo = SendStimInfoPack(stimInfoPackNumber);
                     }
                     messageFromDevice = PropertyStr;
@@ -228,8 +229,8 @@ namespace Device
                 if (PropertyStr.Contains("\a" + "StimInfo"))
                 {
                     // Each acknowledged info page advances the page counter. A reply containing
-                    // "endOfData" stops further sends through dontSendPack, which nothing in this
-                    // class resets.
+                    // "endOfData" stops further sends through dontSendPack until a new transfer
+                    // starts.
                     if (PropertyStr.Contains("\a" + "StimInfo" + stimInfoPackNumber.ToString()))
                     {
                         stimInfoPackNumber++;
@@ -262,6 +263,7 @@ namespace Device
                         upgradeString = "Updating...  0%";
                         packTransferErroeCntr = 0;
                         upgradePackNumber = 0;
+                        dontSendPack = false;
                         SendUpgradePack(upgradePackNumber);
                     }
                     else
