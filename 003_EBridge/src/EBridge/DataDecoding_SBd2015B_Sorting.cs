@@ -27,7 +27,12 @@ namespace eBridge
             rr = 256 * Convert.ToInt32(data4[3]) + Convert.ToInt32(data4[2]);
             //Number of Packets Lost
 
-            int lostpackets = rr - PacketCounter;
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
