@@ -43,9 +43,14 @@ namespace eBridge
                 BatteryLevelCounter = 0;
             }
 
-            // Each missing packet is filled with 10 copies of the last output. A negative
-            // difference is only counted, not filled.
-            int lostpackets = rr - PacketCounter;
+            // Each missing packet is filled with 10 copies of the last output. A counter behind
+            // the expected one resyncs PacketCounter and is not filled.
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
