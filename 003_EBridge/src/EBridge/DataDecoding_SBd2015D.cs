@@ -39,9 +39,14 @@ namespace eBridge
                 BatteryLevelCounter = 0;
             }
 
-            // Ten held samples fill each missing packet. A negative difference, as after
-            // wraparound, is only counted.
-            int lostpackets = rr - PacketCounter;
+            // Ten held samples fill each missing packet, also across the wraparound. A counter
+            // behind the expected one resyncs PacketCounter and is not filled.
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
