@@ -29,7 +29,12 @@ namespace eBridge
             DataOut[DAQ1.DAQProperties1.NumberOfChannels - 1] = Data4[0] & 0b11111111;
 
             //--------------------PacketLoss-------------------------------------------------
-            int PacketCounterDiff = PacketCounterRx - TestPacketCounter;
+            int PacketCounterDiff = (PacketCounterRx - TestPacketCounter) & 0xFFFF;
+            if (PacketCounterDiff >= 0x8000)
+            {
+                TestPacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
             if (PacketCounterDiff != 0)
             {
                 NumLossPackets += PacketCounterDiff;
