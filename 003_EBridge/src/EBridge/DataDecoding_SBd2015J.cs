@@ -51,8 +51,14 @@ namespace eBridge
             //..............................
 
             //--------------------PacketLoss-------------------------------------------------
-            Int32 PacketCounterDiff = PacketCounterRx - PacketCounter;
-            // A negative or zero difference skips the fill. Only a forward gap inserts samples.
+            Int32 PacketCounterDiff = (PacketCounterRx - PacketCounter) & 0xFFFF;
+            if (PacketCounterDiff >= 0x8000)
+            {
+                PacketCounter = PacketCounterRx;
+                PacketCounterDiff = 0;
+            }
+            // A zero difference skips the fill. A counter behind the expected one resyncs
+            // PacketCounter; only a forward gap, also across the wrap, inserts samples.
             if (PacketCounterDiff != 0)
             {
                 NumLossPackets += PacketCounterDiff;
