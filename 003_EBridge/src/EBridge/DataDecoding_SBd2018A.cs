@@ -20,7 +20,12 @@ namespace eBridge
             // packet.
             Byte StimEvent = DAQ1.DAQFIFO1.ReadNextMatch(1);
             
-            int howMuchLost = packetCN - TestPacketCounter;
+            int howMuchLost = (packetCN - TestPacketCounter) & 0xFFFF;
+            if (howMuchLost >= 0x8000)
+            {
+                TestPacketCounter = packetCN;
+                howMuchLost = 0;
+            }
             if (howMuchLost != 0)
             {
                 NumLossPackets += howMuchLost;
