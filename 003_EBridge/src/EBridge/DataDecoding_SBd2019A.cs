@@ -49,9 +49,14 @@ namespace eBridge
                 BatteryLevelCounter = 0;
             }
 
-            // A zero difference means the packet is in sequence. A negative difference, as after
-            // the counter wraps, skips the fill loop but is still added to NumLossPackets.
-            int lostpackets = rr - PacketCounter;
+            // A zero difference means the packet is in sequence. A gap across the counter wrap is
+            // filled; a counter behind the expected one resyncs PacketCounter without a fill.
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
