@@ -46,7 +46,12 @@ namespace eBridge
                 BatteryLevelCounter = 0;
             }
 
-            int lostpackets = rr - PacketCounter;
+            int lostpackets = (rr - PacketCounter) & 0xFFFF;
+            if (lostpackets >= 0x8000)
+            {
+                PacketCounter = rr;
+                lostpackets = 0;
+            }
             if (lostpackets != 0)
             {
                 NumLossPackets = NumLossPackets + lostpackets;
