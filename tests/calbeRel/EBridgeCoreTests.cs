@@ -169,6 +169,32 @@ namespace Tests
         }
 
         [Fact]
+        public void DataDecodingFillsPacketsLostAcrossTheCounterWrap()
+        {
+            var daq = new SBDAQ { PropertyStr = "DataPackFormat=SBd2019A;AvailableChannels=2;SampleRate=1000", DaqStatus = 0 };
+            daq.DecodeProperty();
+            daq.DAQFIFO1 = new FiFo.DAQFIFO(8192);
+            daq.DataDecoding1.PacketCounter = 65535;
+            // packets 65535 and 0 are lost: the next frame carries counter 1
+            var frame = new System.Collections.Generic.List<byte> { 0x9B, 85, 189, 103, 0, 1, 0, 80 };
+            for (int s = 0; s < 16; s++)
+            {
+                frame.Add(3); frame.Add(0x20);
+                frame.AddRange(new byte[s == 0 ? 6 : 4]);
+            }
+            frame.AddRange(new byte[7]);
+            var reader = new Thread(daq.DataDecodingFunction) { IsBackground = true };
+            reader.Start();
+            daq.DAQFIFO1.WriteFIFO(frame.ToArray(), frame.Count);
+            for (int t = 0; t < 200 && daq.DecodeFIFO.WritePointer < 48; t++) Thread.Sleep(10);
+            daq.DaqIsClosed = 1; daq.DAQFIFO1.DaqIsClosed = 1;
+            reader.Join(2000);
+
+            // two lost packets of 16 samples each, then the 16 received ones
+            Assert.Equal(48, daq.DecodeFIFO.WritePointer);
+        }
+
+        [Fact]
         public void NotchAndBandFiltersOnKnownSines()
         {
             // peak of the output over the last second of a 2 s sine
