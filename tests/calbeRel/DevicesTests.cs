@@ -183,6 +183,30 @@ public class DevicesTests
         Assert.InRange(fifo.ReadPointer[scope.PanelNumber], fifo.WritePointer - 300, fifo.WritePointer);
     }
 
+    /// <summary>The eLab-c driver with its port writes recorded.</summary>
+    class RecordingELab : Device.DEV_eLab_c
+    {
+        public readonly System.Collections.Generic.List<string> Writes = new System.Collections.Generic.List<string>();
+        public override void WriteToPort(string Data) { Writes.Add(Data); }
+    }
+
+    [Fact]
+    public void UpgradeSendsEachPackThreeTimesWhileTheDeviceEchoesEveryCopy()
+    {
+        var elab = new RecordingELab { DAQFIFO1 = new FiFo.DAQFIFO(8192), upgradePackLength = 10 };
+        // pack 1 went out three times; the device echoes each copy, then each copy of pack 2
+        foreach (int pack in new[] { 1, 1, 1, 2, 2, 2 })
+        {
+            byte[] echo = System.Text.Encoding.ASCII.GetBytes("\aUpgradePack" + pack);
+            int sum = echo.Sum(b => (int)b);
+            elab.DAQFIFO1.WriteFIFO(new byte[] { 0, (byte)echo.Length }.Concat(echo).Concat(new byte[] { 0, (byte)(sum >> 8), (byte)sum }).ToArray(), echo.Length + 5);
+        }
+        elab.DAQFIFO1.DaqIsClosed = 1;
+        elab.upgradePackNumber = 1;
+        for (int k = 0; k < 6; k++) elab.DecodeReceivedString();
+        Assert.Equal(new[] { "2", "2", "2", "3", "3", "3" }, elab.Writes.Select(w => w.Split(';')[1]).ToArray());
+    }
+
     [Fact]
     public void SearchesFindNoDevice_NetworkWithoutAnswerIsOffline()
     {
