@@ -133,6 +133,19 @@ namespace Tests
         }
 
         [Fact]
+        public void FileOpenCutsAnEventSegmentFromItsTime()
+        {
+            string path = Path.Combine(NewDir(), "000004");
+            Write3007(path, 3 * Rate, (ch, n) => n);
+            System.IO.File.WriteAllText(path + ".Event", "Rest=1000\n");
+
+            Assert.Equal("Converted", eBridge.File.Open(path, "RawData", "Off", 1, ""));
+            string[] rest = System.IO.File.ReadAllLines(path + "RawDataRest.txt");
+            Assert.Equal(2 * Rate + 1, rest.Length);
+            Assert.Equal("1000\t1000\t", rest[1]);
+        }
+
+        [Fact]
         public void DataDecodingTurnsDeviceFramesIntoChannelSamples()
         {
             var daq = new SBDAQ { PropertyStr = "DataPackFormat=SBd2019A;AvailableChannels=2;SampleRate=1000", DaqStatus = 0 };

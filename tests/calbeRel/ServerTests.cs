@@ -291,4 +291,20 @@ public class ServerTests
             Basic.PasswordValid[Basic.valdeLio] = 0;
         }
     }
+
+    /// <summary> A request longer than one read (a protocol of some 40 kB) is read whole. </summary>
+    [Fact]
+    public async Task ALongRequestIsReadWhole()
+    {
+        using (var ws = await Connect())
+        {
+            Basic.PasswordValid[Basic.valdeLio] = 1;
+            var saved = JObject.Parse(Protocol);
+            saved.Add("SBPanel7", JObject.Parse("{\"Type\":\"FFT\",\"Name\":\"" + new string('L', 40000) + "\"}"));
+            var save = new JObject { { "type", 21 }, { "refresh", "true" }, { "value", saved.ToString() } };
+            var all = await Ask(ws, save.ToString(Newtonsoft.Json.Formatting.None), "get all data");
+            Assert.Equal(new string('L', 40000), (string)Of(all, "createpanel").Last()["panelname"]);
+            Basic.PasswordValid[Basic.valdeLio] = 0;
+        }
+    }
 }
