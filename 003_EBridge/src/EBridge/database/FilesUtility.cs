@@ -64,7 +64,7 @@ namespace eBridge.database
 
         /// <summary>
         /// Pads to six digits despite the name, so 7 gives "000007" and 12345 gives "012345".
-        /// Inputs of 100000 and above return an empty string.
+        /// Inputs of 100000 and above are written as they are.
         /// </summary>
         public static string Get4DigitsNumber(int number)
         {
@@ -88,6 +88,10 @@ namespace eBridge.database
             else if (number < 100000)
             {
                 retVal = "0" + number.ToString();
+            }
+            else
+            {
+                retVal = number.ToString();
             }
 
             return retVal;
