@@ -64,6 +64,7 @@ namespace eBridge
                 {
                     if (ServerListener.Pending())
                     {
+                        foreach (SocketHandler closed in sockets.Where(s => s.StopAll != 0).ToArray()) sockets.Remove(closed);
                         SocketHandler newSocket=new SocketHandler();
                         Socket socket = ServerListener.AcceptSocket();
                         socket.ReceiveTimeout = 60000; // receives are blockig so we need a maximum time before returning

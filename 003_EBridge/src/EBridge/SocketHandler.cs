@@ -31,6 +31,7 @@ namespace eBridge
             {                
                 sleeper = 1;
                 sizeOfData = socket.Available;
+                if (sizeOfData == 0 && socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0) break;
                 if (sizeOfData > 8000) sizeOfData = 8000;
                 if (sizeOfData != 0)
                 {
@@ -43,6 +44,9 @@ namespace eBridge
                 }
                 if(sleeper==1) Thread.Sleep(1);
             }
+            NetStream.Close();
+            socket.Close();
+            StopAll = 1;
         }
 
 
