@@ -97,11 +97,21 @@ public class ExperimentTests
         string txt = Path.Combine(dir, "rat.txt");
         Answer(txt);
         MenuClick(form, "Save As Text");
+        form.StartTextBox.Text = "1.2.5";   // a second dot typed by mistake is left out
         form.Close();
         string[] cells = File.ReadAllLines(txt)[0].Split('\t');
         Assert.Equal("rat-Tr.1-2-Ch.1-", cells[0]);
         // Sample 40 is the trials' mean, 60 counts, at 10 V / 2^12 per count in µV.
         Assert.Equal(string.Format("{0:#.#}", 60 * 1e7 / 4096), cells[41]);
+    }
+
+    [Fact]
+    public void ETraceTemplateTakesAPointWithoutItsKindAsAFixedPoint()
+    {
+        File.WriteAllText(Path.Combine(dir, "eTraceTemplate.txt"), "TEMPLATE,Mine\r\nPOINT,A,2\r\nPOINT,B,1,VAR\r\nEND OF TEMPLATE\r\n");
+        var analysis = new Analysis.eTraceAnalysis { RecordingTime = 10 };
+        Assert.Equal("B,", analysis.TemplateInit(0, "MINE"));
+        Assert.Equal(20, analysis.SamplePoint[0].n);   // 2 ms at 10 samples a ms
     }
 
     [Fact]
@@ -174,6 +184,16 @@ public class ExperimentTests
         form.Controls.Find("ResultFileNametextBox", true)[0].Text = isi;
         ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
         Press(form, "SaveResultbutton");
+        // the PSTH results: the row's channel mask stands under "Channel"
+        string results = Path.Combine(dir, "results.txt");
+        form.Controls.Find("ResultFileNametextBox", true)[0].Text = results;
+        ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 0;
+        Press(form, "SaveResultbutton");
+        string[] lines = File.ReadAllLines(results);
+        Assert.Equal(new[] { "Channel", "1" }, new[] { lines[1].Split('\t')[2], lines[2].Split('\t')[2] });
+        // a cleared scale box, then a new bin size
+        form.Controls.Find("textBox_scale", true)[0].Text = "";
+        ((NumericUpDown)form.Controls.Find("BinSizeUpDown", true)[0]).Value = 500;
         form.Close();
         // File, comment, channel mask, then the counts for 0..1000 ms.
         string[] row = File.ReadAllLines(isi)[2].Split('\t');
