@@ -503,32 +503,32 @@ namespace Experiment
                 //----------------------------------------hist------------------
                 for (int x = 0; x < b.Width && x < times - FileBuffer.BinFrom; x++)
                 {
-                    g.DrawLine(new Pen(Color.Red), x + 50, hh - 20,
+                    g.DrawLine(Pens.Red, x + 50, hh - 20,
                     x + 50, hh - 20 - FileBuffer.PSTH[x + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
                 }
                 //------------------------------------------------------------
                 for (int x = 0; x < hh * 10; x = x + hh)//y
                 {
-                    g.DrawLine(new Pen(Color.Black), 49, hh - x / 10 + 1 - 20, 1000, hh - x / 10 + 1 - 20);
+                    g.DrawLine(Pens.Black, 49, hh - x / 10 + 1 - 20, 1000, hh - x / 10 + 1 - 20);
                     double DD;
                     // Gridlines are hh / 10 pixels apart, and each label turns that pixel height
                     // back into a count through Scale. With hh = 300 and Scale 2, the first line
                     // above the axis reads 15.
                     DD = x * 0.1 / (double)FileBuffer.Scale;
-                    g.DrawString(ConverToString(DD, 2), new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), (float)5, (float)(hh - x / 10 - 30));
+                    g.DrawString(ConverToString(DD, 2), new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)5, (float)(hh - x / 10 - 30));
                 }
-                g.DrawLine(new Pen(Color.Black), 49, 0, 49, hh - 20);//y
+                g.DrawLine(Pens.Black, 49, 0, 49, hh - 20);//y
 
 
                 for (int x = 0; x < 10; x++)//x
                 {
-                    g.DrawLine(new Pen(Color.Yellow), 50 + 100 * x, hh - 18, 50 + 100 * x, hh - 15);//x
+                    g.DrawLine(Pens.Yellow, 50 + 100 * x, hh - 18, 50 + 100 * x, hh - 15);//x
                     // One pixel column is one bin, and a tick every 100 px is 100 bins. The label
                     // is BinSize·(BinFrom + 100x)/1000 seconds; with BinSize 10 and BinFrom 0 the
                     // ticks read 0, 1, 2 … 9.
-                    g.DrawString(ConverToString((double)FileBuffer.BinSize * (double)(FileBuffer.BinFrom + 100 * x) / 1000, 3), new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), (float)(x * 100 + 40), (float)(hh - 14));
+                    g.DrawString(ConverToString((double)FileBuffer.BinSize * (double)(FileBuffer.BinFrom + 100 * x) / 1000, 3), new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)(x * 100 + 40), (float)(hh - 14));
                 }
-                g.DrawString("(S)", new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.Black), (float)17, (float)(hh - 17));
+                g.DrawString("(S)", new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)17, (float)(hh - 17));
             }
             else
             {
@@ -536,31 +536,32 @@ namespace Experiment
                 //----------------------------------------hist------------------
                 for (int x = 0; x < b.Width && x < times - FileBuffer.BinFrom; x++)
                 {
-                    g.DrawLine(new Pen(Color.Black), x + 50, hh - 20,
+                    g.DrawLine(Pens.Black, x + 50, hh - 20,
                      x + 50, hh - 20 - FileBuffer.PSTH[x + FileBuffer.BinFrom] * (float)FileBuffer.Scale);
                 }
                 //------------------------------------------------------------
                 for (int x = 0; x < hh * 10; x = x + hh)//y
                 {
-                    if (x == 0) g.DrawLine(new Pen(Color.Black), 49, hh - x / 10 + 1 - 20, 1000, hh - x / 10 + 1 - 20);
+                    if (x == 0) g.DrawLine(Pens.Black, 49, hh - x / 10 + 1 - 20, 1000, hh - x / 10 + 1 - 20);
                     double DD;
                     DD = x * 0.1 / (double)FileBuffer.Scale;
-                    g.DrawString(ConverToString(DD, 2), new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), (float)5, (float)(hh - x / 10 - 30));
+                    g.DrawString(ConverToString(DD, 2), new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)5, (float)(hh - x / 10 - 30));
                 }
-                g.DrawLine(new Pen(Color.Black), 49, 0, 49, hh - 20);//y
+                g.DrawLine(Pens.Black, 49, 0, 49, hh - 20);//y
 
 
                 for (int x = 0; x < 10; x++)//x
                 {
-                    g.DrawLine(new Pen(Color.Black), 50 + 100 * x, hh - 18, 50 + 100 * x, hh - 15);//x
-                    g.DrawString(ConverToString((double)FileBuffer.BinSize * (double)(FileBuffer.BinFrom + 100 * x) / 1000, 3), new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.FromArgb(0, 0, 0)), (float)(x * 100 + 40), (float)(hh - 14));
+                    g.DrawLine(Pens.Black, 50 + 100 * x, hh - 18, 50 + 100 * x, hh - 15);//x
+                    g.DrawString(ConverToString((double)FileBuffer.BinSize * (double)(FileBuffer.BinFrom + 100 * x) / 1000, 3), new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)(x * 100 + 40), (float)(hh - 14));
                 }
-                g.DrawString("(S)", new Font("Microsoft Sans Serif", 10), new SolidBrush(System.Drawing.Color.Black), (float)17, (float)(hh - 17));
+                g.DrawString("(S)", new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)17, (float)(hh - 17));
             }
             // Every call divides the stored Latency by BinScale in place, so the value left in the
             // buffer depends on how many times this has run. A BinScale of 0 gives infinity or
             // NaN.
             FileBuffer.Latency = FileBuffer.Latency / FileBuffer.BinScale;
+            g.Dispose();
         }
         public void SpectrogrammRefresh(ref Bitmap b, ref SpikeFileBuffer FileBuffer)
         {
