@@ -245,6 +245,33 @@ public class ExperimentTests
     }
 
     [Fact]
+    public void ESpikeScopesTheDemoFile()
+    {
+        File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");
+        Basic.ToolBoxNames = null;   // Init's Activation then keeps the gate set here
+        Basic.PasswordValid[Basic.eSpikeEx] = 1;
+        try
+        {
+            var main = Menu("eSpikeExperimentToolStripMenuItem_Click");
+            var form = (Form)typeof(valdeLioForm).GetField("eSpike1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Press(form, "Scopebutton");
+            Assert.Equal(1, Basic.Simulation);
+            // The demo timer feeds the file into the FIFO the scope draws from.
+            for (int t = 0; t < 1000 && Program.DataAq.DecodeFIFO.WritePointer <= 500; t++) { Application.DoEvents(); Thread.Sleep(10); }
+            int fed = Program.DataAq.DecodeFIFO.WritePointer;
+            Press(form, "Stopbutton");
+            for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+            form.Close();
+            Assert.True(fed > 500, fed + " samples");
+            Assert.Equal(0, SBscope.RunningStatus);
+        }
+        finally
+        {
+            Basic.ToolBoxNames = new string[5];
+        }
+    }
+
+    [Fact]
     public void ESpikeScopesAndRecordsTheNetworkDevice()
     {
         string rfn = Path.Combine(dir, "cell"), sfn = Path.Combine(dir, "p.stm");
