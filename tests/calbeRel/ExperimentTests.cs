@@ -245,6 +245,17 @@ public class ExperimentTests
     }
 
     [Fact]
+    public void ESorterBuildsTheTemplatesTabOnceWhenTheTemplateIsChosenAgain()
+    {
+        Menu("eSorToolStripMenuItem_Click");
+        var sorter = Program.eSorter1;
+        sorter.eLab1.TemplateInit(0, sorter.TemplateBox.Text);
+        var tabs = sorter.tabControl1.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+        sorter.Close();
+        Assert.Equal(new[] { "Sorter", "eLab", "HISTOGRAMS" }, tabs);
+    }
+
+    [Fact]
     public void ESpikeScopesTheDemoFile()
     {
         File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");
