@@ -41,7 +41,7 @@ public class LivePanelsTests
     /// The main window opens a template of the play box and the given entries (SBPanel1 on), with
     /// the channel names its start-up gives.
     /// </summary>
-    static BioFeedback Open(string dir, string panels)
+    static BioFeedback Open(string dir, string panels, string pages = "P1Name:'P1'")
     {
         var main = (valdeLioForm)FormatterServices.GetUninitializedObject(typeof(valdeLioForm));
         typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
@@ -50,7 +50,7 @@ public class LivePanelsTests
         var bio = new BioFeedback(new Form { Width = 1000, Height = 800 }, new Form());
         main.BioFeedBack1 = bio;
         BioFeedback.ProtocolFileName = Path.Combine(dir, "Live.SBT");
-        System.IO.File.WriteAllText(BioFeedback.ProtocolFileName, "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'}," + panels + ",PagesNames:{P1Name:'P1'},Version:'96'}");
+        System.IO.File.WriteAllText(BioFeedback.ProtocolFileName, "{SBPanel0:{Type:'PLAYBOX',Name:'PlayBox'}," + panels + ",PagesNames:{" + pages + "},Version:'96'}");
         Basic.NumberofMachineActiveChannels = 5;   // the start-up default without a settings file
         Assert.Empty(AnalysisAndSetupTests.Answer(main.OpenTemplate));   // no message: the template is taken
         return bio;
@@ -239,6 +239,23 @@ public class LivePanelsTests
             Basic.ChannelsStringArray = names;
             BioFeedback.TotalPanelNumbers = 0;   // the next main window starts with an empty panel list
         }
+    }
+
+    [Fact]
+    public void Template_SavedAfterAPageWasDeleted_OpensWithTheOtherPages()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        var names = Basic.ChannelsStringArray;
+        var playBox = BioFeedback.PlayBoxPanel;
+        Device();
+        Open(dir, "SBPanel1:{Type:'TEXT',Name:'Text1',PanelMode:'Table',X:0,Y:0,W:0.3,H:0.3,DataStream:'Ch1'}", "P1Name:'Rest',P3Name:'Task'");
+        Basic.ChannelsStringArray = names;
+        BioFeedback.PlayBoxPanel = playBox;
+        BioFeedback.TotalPanelNumbers = 0;
+        Assert.Equal(new[] { 1, 0, 1 }, new[] { BioFeedback.PagesStatus[0], BioFeedback.PagesStatus[1], BioFeedback.PagesStatus[2] });
+        Assert.Equal("Task", BioFeedback.PagesName[2]);
+        Assert.Equal(2, BioFeedback.TotalPagenumber);
     }
 
     [Fact]
