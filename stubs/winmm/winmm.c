@@ -2,7 +2,8 @@
    without a speaker. Each opened device plays the buffers written to it in order, one after another:
    a buffer is held for the time its bytes last at the wave format's byte rate, then its header is
    marked done and the callback event is set, so the player pulls samples at a sound card's pace.
-   The callback event is a Mono wait handle, set through the runtime's own SetEvent.
+   The callback event is a Mono wait handle, set through the runtime's own SetEvent from a thread
+   attached to the runtime.
    Build: gcc -shared -fPIC -o libwinmmstub.so winmm.c -lpthread */
 #include <pthread.h>
 #include <stdint.h>
@@ -66,8 +67,11 @@ static void done(device *d, WAVEHDR *h)
 {
     h->dwFlags = (h->dwFlags & ~WHDR_INQUEUE) | WHDR_DONE;
     if (d->event) {
+        void *dummy, *cookie;
         pthread_mutex_unlock(&d->lock);
+        cookie = mono_threads_attach_coop(0, &dummy);
         SetEvent(d->event);
+        mono_threads_detach_coop(cookie, &dummy);
         pthread_mutex_lock(&d->lock);
     }
 }
