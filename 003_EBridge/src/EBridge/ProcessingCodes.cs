@@ -174,8 +174,15 @@ namespace eBridge
                                 {
                                     JObject pagenames = JObject.Parse(JasonTemplate.GetValue("PagesNames").ToString());
                                     TotalPagenumber = pagenames.Count - 1;
-                                    for (int i = 0; i < pagenames.Count; i++)
-                                        PagesName[i] = pagenames.GetValue("P" + Convert.ToString(i + 1) + "Name").ToString();
+                                    for (int i = 0; i < PagesName.Length; i++)
+                                    {
+                                        JToken pageName = pagenames.GetValue("P" + Convert.ToString(i + 1) + "Name");
+                                        if (pageName != null)
+                                        {
+                                            PagesName[i] = pageName.ToString();
+                                            TotalPagenumber = i;
+                                        }
+                                    }
                                 }
                                 for (int i = 0; i < (NumPanels + 1); i++)
                                 {
