@@ -53,6 +53,7 @@ namespace calbeRel
                     // Entering the peak phase starts Max at the crossing sample, so the peak is
                     // never lower than the first value above zero.
                     Window[0].Triger = 1;
+                    Window[0].BufferCounter = 0;
                     Window[0].Max = (int)RawSignalIn;
                     Window[0].MaxPosition = Time;
                 }
@@ -77,9 +78,9 @@ namespace calbeRel
                     Window[0].Triger = 0;
                     Window[0].Min = (int)RawSignalIn;
                     Window[0].MinPosition = Time;
+                    Window[0].MinBufferCounter = 0;
 
-                    // A peak shorter than 201 samples is not marked, and BufferCounter keeps
-                    // counting into the next peak because it is only reset inside this block.
+                    // A peak shorter than 201 samples is not marked.
                     if (Window[0].BufferCounter > 200)
                     {
                         Window[0].BufferCounter = 0;
