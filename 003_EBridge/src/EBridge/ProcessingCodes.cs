@@ -1306,7 +1306,11 @@ namespace eBridge
 
             ulong ID = 0;
 
-            ulong.TryParse(json.GetValue("userID").ToString(), out ID);
+            if (!ulong.TryParse(json.GetValue("userID").ToString(), out ID) && json.GetValue("userID").ToString() != "")
+            {
+                SendSimpleText("useradd", "false");
+                return;
+            }
 
             short age;
 
