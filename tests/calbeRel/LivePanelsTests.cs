@@ -354,6 +354,24 @@ public class LivePanelsTests
     }
 
     [Fact]
+    public void GamePanel_ValdeLioWithARewardTimeShorterThanATick_ScoresOnTarget()
+    {
+        Device();
+        BioFeedback.ProtocolPath = Path.GetTempPath();
+        var game = Add(Bio(1), "{Type:'GAME',Name:'Game1',X:0,Y:0,W:0.4,H:0.4,GameType:'valdeLio',RewardTime:0.05}");
+        game.valdeLio1.PanelOut[0] = 1;
+        Exception error = null;
+        var thread = new Thread(() => { try { game.valdeLio1.MovieAction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        for (int t = 0; t < 100 && game.valdeLio1.ScoreCounter < 2 && error == null; t++) Thread.Sleep(10);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
+        BioFeedback.TotalPanelNumbers = 0;
+        Assert.True(thread.Join(3000));
+        Assert.Null(error);
+        Assert.True(game.valdeLio1.ScoreCounter >= 2);
+    }
+
+    [Fact]
     public void GamePanel_ValdeLio_SendsOneOnTargetAndZeroOffToTheCribOfItsSetting()
     {
         // The address as calbeRel.exe reads it from its configuration file.

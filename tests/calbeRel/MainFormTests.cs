@@ -197,6 +197,10 @@ namespace Tests
             Assert.Equal(new[] { "Enter a valid tech" }, Answer(users.AddUser));
             users.UserIDBox.Text = "";
             Assert.Equal(new[] { "Fill out the ID section" }, Answer(users.AddUser));
+            users.TechBox.Text = "Tara";
+            users.AddTech();
+            users.UserIDBox.Text = "A12";
+            Assert.Equal(new[] { "Enter a valid ID" }, Answer(users.AddUser));
             Assert.Equal(before, new AddUserForm().listBox1.Items.Count);
             users.Close();
         }
@@ -219,6 +223,28 @@ namespace Tests
             Assert.Equal(file, again.Protocolfilename);
             Assert.Equal(120u, again.Stim[0].T1);
             Assert.Equal(7m, Field<NumericUpDown>(again, "TrialNumbersNumericUpDown").Value);
+            again.Close();
+        }
+
+        [Fact]
+        public void AProtocolOpenedWhilePattern2IsShownKeepsPattern2()
+        {
+            Main();
+            var first = new ProtocolForm();
+            first.Show();
+            Field<RadioButton>(first, "Saveradio2").Checked = true;
+            Field<ComboBox>(first, "Stim1to4").SelectedIndex = 1;
+            Field<NumericUpDown>(first, "NumericUpDown_T1").Value = 130;
+            Field<NumericUpDown>(first, "TrialNumbersNumericUpDown").Value = 7;
+            string file = Path.Combine(Dir, "pattern2.pro");
+            Answer(() => first.GetType().GetMethod("SaveMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(first, new object[] { null, EventArgs.Empty }), file);
+            first.Close();
+
+            var again = new ProtocolForm();
+            again.Show();
+            Field<ComboBox>(again, "Stim1to4").SelectedIndex = 1;
+            Answer(() => again.GetType().GetMethod("OpenMenu_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, new object[] { null, EventArgs.Empty }), file);
+            Assert.Equal(130u, again.Stim[1].T1);
             again.Close();
         }
 

@@ -133,6 +133,37 @@ public class PanelsTests
     }
 
     [Fact]
+    public void BarPanel_AlphaThetaOnAFlatSignalWithAnAutomaticThreshold_ReadsOn()
+    {
+        Device(i => 0, 3000, 4000);
+        var bar = Make("{Type:'BAR',Name:'Bar1',X:0,Y:0,W:0.2,H:0.3,DataStream:'Ch1',Band:'AlphaTheta',Threshold:'70%'}");
+        Exception error = null;
+        var thread = new Thread(() => { try { bar.ThreadFunction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        for (int t = 0; t < 300 && eBridgeDAQ.DecodeFIFO.ReadPointer[bar.PanelNumber] < 2988 && error == null; t++) Thread.Sleep(10);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = eBridgeDAQ.DecodeFIFO.DaqIsClosed = 1;
+        Assert.True(thread.Join(5000));
+        Assert.Null(error);
+    }
+
+    [Fact]
+    public void VeegPanel_RecordingAfterTheDeviceDialogWasCancelled_RunsToTheEnd()
+    {
+        Device(Sine, 3000, 4000);
+        var veeg = Make("{Type:'VEEG',Name:'Video1',X:0,Y:0,W:0.3,H:0.3,PanelMode:'Record'}");
+        BioFeedback.SaveActive = "Enable";
+        Exception error = null;
+        var thread = new Thread(() => { try { veeg.ThreadFunction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        Thread.Sleep(200);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
+        bool ended = thread.Join(5000);
+        BioFeedback.SaveActive = "Disable";
+        Assert.True(ended);
+        Assert.Null(error);
+    }
+
+    [Fact]
     public void ConverterPanel_Txt_WritesHeaderAndOneLinePerSample()
     {
         string dir = Path.Combine(Path.GetTempPath(), "panels-conv-" + Guid.NewGuid().ToString("N"));
