@@ -47,7 +47,7 @@ namespace eBridge
         }
         public SBPanel[] Panel = new SBPanel[1];
 
-        public Newtonsoft.Json.Linq.JObject JasonTemplate = new Newtonsoft.Json.Linq.JObject();
+        public Newtonsoft.Json.Linq.JObject JsonTemplate = new Newtonsoft.Json.Linq.JObject();
         public static int TotalPanelNumbers = 0;
         public static int TotalPagenumber = 0;
         public static string[] PagesName = new string[50];
@@ -89,10 +89,10 @@ namespace eBridge
             string str0 = "";
 
 
-            JasonTemplate = new JObject();
+            JsonTemplate = new JObject();
 
             int pi = 0;
-            PlayBoxPanel.SaveSetting(ref JasonTemplate, pi);
+            PlayBoxPanel.SaveSetting(ref JsonTemplate, pi);
 
 
             for (int i = 0; (i < TotalPanelNumbers); i++)
@@ -100,16 +100,16 @@ namespace eBridge
                 if (Panel[i].ExistanceStatus != 2)
                 {
                     pi = pi + 1;
-                    Panel[i].SaveSetting(ref JasonTemplate, pi);
+                    Panel[i].SaveSetting(ref JsonTemplate, pi);
                 }
             }
             JObject pagenames = new JObject();
             for (int i = 0; (i <= TotalPagenumber); i++)
                 pagenames.Add("P" + Convert.ToString(i + 1) + "Name", PagesName[i]);
 
-            JasonTemplate.Add("PagesNames", pagenames);
-            JasonTemplate.Add("Version", "96");
-            str0 = JsonConvert.SerializeObject(JasonTemplate);
+            JsonTemplate.Add("PagesNames", pagenames);
+            JsonTemplate.Add("Version", "96");
+            str0 = JsonConvert.SerializeObject(JsonTemplate);
 
 
             using (StreamWriter file = System.IO.File.CreateText(ProtocolFileName))
@@ -164,15 +164,15 @@ namespace eBridge
                             text = file.ReadToEnd();
                             try
                             {
-                                JasonTemplate = JObject.Parse(text);
-                                int NumPanels = JasonTemplate.Count - 3;
+                                JsonTemplate = JObject.Parse(text);
+                                int NumPanels = JsonTemplate.Count - 3;
                                 if (NumPanels > 0)
                                 {
                                     Array.Resize<SBPanel>(ref Panel, NumPanels);
                                 }
-                                if (JasonTemplate.GetValue("PagesNames") != null)
+                                if (JsonTemplate.GetValue("PagesNames") != null)
                                 {
-                                    JObject pagenames = JObject.Parse(JasonTemplate.GetValue("PagesNames").ToString());
+                                    JObject pagenames = JObject.Parse(JsonTemplate.GetValue("PagesNames").ToString());
                                     TotalPagenumber = pagenames.Count - 1;
                                     for (int i = 0; i < PagesName.Length; i++)
                                     {
@@ -187,9 +187,9 @@ namespace eBridge
                                 for (int i = 0; i < (NumPanels + 1); i++)
                                 {
                                     string Sbpanelname = "SBPanel" + Convert.ToString(i);
-                                    if (JasonTemplate.GetValue(Sbpanelname) != null)
+                                    if (JsonTemplate.GetValue(Sbpanelname) != null)
                                     {
-                                        JObject PanelData = JObject.Parse(JasonTemplate.GetValue(Sbpanelname).ToString());
+                                        JObject PanelData = JObject.Parse(JsonTemplate.GetValue(Sbpanelname).ToString());
                                         if (PanelData.GetValue("Type").ToString().ToUpper() != "PLAYBOX")
                                         {
                                             TotalPanelNumbers = TotalPanelNumbers + 1;

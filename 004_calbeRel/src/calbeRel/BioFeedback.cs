@@ -100,7 +100,7 @@ namespace calbeRel
             };
 
         public SBPanel[] Panel = new SBPanel[1];
-        public JObject JasonTemplate = new JObject();
+        public JObject JsonTemplate = new JObject();
         public static int TotalPanelNumbers = 0;
         public static int TotalPagenumber = 0;
         public class UnDo
@@ -137,9 +137,9 @@ namespace calbeRel
                 string json = "";
                 // Starts from an empty object so that panels deleted since the last save do not
                 // linger in the file.
-                JasonTemplate = new JObject();
+                JsonTemplate = new JObject();
                 int j = 0;
-                PlayBoxPanel.SaveSetting(ref JasonTemplate, j);
+                PlayBoxPanel.SaveSetting(ref JsonTemplate, j);
 
                 for (int i = 0; i < TotalPanelNumbers; i++)
                 {
@@ -149,7 +149,7 @@ namespace calbeRel
                         {
                             j++;
 
-                            Panel[i].SaveSetting(ref JasonTemplate, j);
+                            Panel[i].SaveSetting(ref JsonTemplate, j);
 
 
                         }
@@ -168,9 +168,9 @@ namespace calbeRel
 
                 // The loader subtracts three from the top-level count to get the number of panels,
                 // so the top level must hold only the panel entries plus PagesNames and Version.
-                JasonTemplate.Add("PagesNames", pagesNames);
-                JasonTemplate.Add("Version", "96");
-                json = Newtonsoft.Json.JsonConvert.SerializeObject(JasonTemplate);
+                JsonTemplate.Add("PagesNames", pagesNames);
+                JsonTemplate.Add("Version", "96");
+                json = Newtonsoft.Json.JsonConvert.SerializeObject(JsonTemplate);
 
                 using (StreamWriter sw = File.CreateText(ProtocolFileName))
                 {
@@ -472,13 +472,13 @@ namespace calbeRel
                 {
 
                     int a = Panel[i].ExistanceStatus;
-                    JObject tjason = JObject.Parse(Panel[i].PanelData.ToString());
+                    JObject tjson = JObject.Parse(Panel[i].PanelData.ToString());
                     Panel[i].Remove();
                     MakeSubClasses(UnDoList[LastIdxOfList].PanelData, i);
                     Panel[i].PanelNumber = i + 1;
                     Panel[i].ExistanceStatus = UnDoList[LastIdxOfList].LastStatus;
                     UnDoList[LastIdxOfList].LastStatus = a;
-                    UnDoList[LastIdxOfList].PanelData = tjason;
+                    UnDoList[LastIdxOfList].PanelData = tjson;
                     // Status 0 and 1 are shown, and 2 is the deleted state.
                     switch (Panel[i].ExistanceStatus)
                     {
@@ -553,21 +553,21 @@ namespace calbeRel
 
                 if (SBPanel.SelectedTool != 0)
                 {
-                    JObject tJason = new JObject();
-                    tJason.Add("Page", Convert.ToString(PageNumber));
-                    tJason.Add("Type", SBPanel.ToolBarItems[SBPanel.SelectedTool]);
-                    tJason.Add("X", Convert.ToString((double)e.X / (double)form1.Width));
-                    tJason.Add("Y", Convert.ToString((double)e.Y / (double)form1.Height));
+                    JObject tJson = new JObject();
+                    tJson.Add("Page", Convert.ToString(PageNumber));
+                    tJson.Add("Type", SBPanel.ToolBarItems[SBPanel.SelectedTool]);
+                    tJson.Add("X", Convert.ToString((double)e.X / (double)form1.Width));
+                    tJson.Add("Y", Convert.ToString((double)e.Y / (double)form1.Height));
                     // New panels start 100 px square, stored as a fraction of the form size. On a
                     // 1000×800 form that is W = 0.1 and H = 0.125.
-                    tJason.Add("W", Convert.ToString(100d / (double)form1.Width));
-                    tJason.Add("H", Convert.ToString(100d / (double)form1.Height));
+                    tJson.Add("W", Convert.ToString(100d / (double)form1.Width));
+                    tJson.Add("H", Convert.ToString(100d / (double)form1.Height));
                     if (SBPanel.ToolBarItems[SBPanel.SelectedTool].ToUpper() == "STATE")
-                        tJason.Add("Name", "State" + Convert.ToString(TotalStateNumber + 1));
+                        tJson.Add("Name", "State" + Convert.ToString(TotalStateNumber + 1));
                     else
-                        tJason.Add("Name", SBPanel.ToolBarItems[SBPanel.SelectedTool]);
+                        tJson.Add("Name", SBPanel.ToolBarItems[SBPanel.SelectedTool]);
 
-                    AddNewObject(tJason,"");
+                    AddNewObject(tJson,"");
                     // The tool is reset after one placement, so each click on the tool bar places
                     // a single object.
                     SBPanel.SelectedTool = 0;
@@ -706,7 +706,7 @@ namespace calbeRel
         }
 
         //// main initialization subroutine
-        public void TemplateNameInitJason()
+        public void TemplateNameInitJson()
         {
             // Reloads everything from ProtocolFileName. Acquisition is stopped, any full-screen
             // windows are closed and all existing panels are removed before the counters are
@@ -751,18 +751,18 @@ namespace calbeRel
                         //* Json template things Initialization
                         try
                         {
-                            JasonTemplate = JObject.Parse(json);
+                            JsonTemplate = JObject.Parse(json);
                             // The top-level count minus the three other entries gives the panel
                             // array size. With SBPanel0 for the play box, SBPanel1 to SBPanel4,
                             // PagesNames and Version, that is 7 − 3 = 4 slots.
-                            int jasonTemplateObjectNumber = JasonTemplate.Count - 3;
-                            if (jasonTemplateObjectNumber > 0)
+                            int jsonTemplateObjectNumber = JsonTemplate.Count - 3;
+                            if (jsonTemplateObjectNumber > 0)
 
-                                Array.Resize(ref Panel, jasonTemplateObjectNumber);
+                                Array.Resize(ref Panel, jsonTemplateObjectNumber);
 
-                            if (JasonTemplate.GetValue("PagesNames") != null)
+                            if (JsonTemplate.GetValue("PagesNames") != null)
                             {
-                                JObject pagesNames = JObject.Parse(JasonTemplate.GetValue("PagesNames").ToString());
+                                JObject pagesNames = JObject.Parse(JsonTemplate.GetValue("PagesNames").ToString());
                                 // TotalPagenumber holds the highest page index, which is the
                                 // number of pages minus one.
                                 TotalPagenumber = pagesNames.Count - 1;
@@ -779,12 +779,12 @@ namespace calbeRel
                             }
                             // Entry SBPanelN goes into Panel[N − 1], because index 0 is reserved
                             // for the play box and is kept outside the panel array.
-                            for (i = 0; i < (jasonTemplateObjectNumber + 1); i++)
+                            for (i = 0; i < (jsonTemplateObjectNumber + 1); i++)
                             {
                                 string PanelNameTemp = "SBPanel" + Convert.ToString(i);
-                                if (JasonTemplate.GetValue(PanelNameTemp) != null)
+                                if (JsonTemplate.GetValue(PanelNameTemp) != null)
                                 {
-                                    JObject panelsData = JObject.Parse(JasonTemplate.GetValue(PanelNameTemp).ToString());
+                                    JObject panelsData = JObject.Parse(JsonTemplate.GetValue(PanelNameTemp).ToString());
                                     if (((string)(panelsData.GetValue("Type"))).ToUpper() != "PLAYBOX")
                                     {
                                         TotalPanelNumbers++;
@@ -813,8 +813,8 @@ namespace calbeRel
             catch(Exception ex)
             { MessageBox.Show(ex.ToString()); }
         }
-        // This subroutine initialize the Jason template
-        public void TemplateInitJason(JObject PanelsData, int PanelNumberCounter)
+        // This subroutine initialize the Json template
+        public void TemplateInitJson(JObject PanelsData, int PanelNumberCounter)
         {
             if (((string)(PanelsData.GetValue("Type"))).ToUpper() != "PLAYBOX")
             {

@@ -80,12 +80,12 @@ namespace calbeRel
             // Add throws if this index is already stored.
             AllPanelsData.Add("SBPanel" + index.ToString(), PanelData);
         }
-        public void SaveSettingJason0(ref Newtonsoft.Json.Linq.JObject JasonData)
+        public void SaveSettingJson0(ref Newtonsoft.Json.Linq.JObject JsonData)
         {
-            JasonData.Add("Type", ObjectType);
+            JsonData.Add("Type", ObjectType);
 
             for (int i1 = 0; i1 < SettingTable1.MemoryAllocationNumber; i1++)
-                JasonData.Add(SettingTable1.VariablePoint[i1].Name, SettingTable1.VariablePoint[i1].ValueString);
+                JsonData.Add(SettingTable1.VariablePoint[i1].Name, SettingTable1.VariablePoint[i1].ValueString);
         }
         public virtual void Visiblity(bool State)
         {

@@ -579,7 +579,7 @@ namespace calbeRel
                 eBridge.Basic.ChannelsStringArray[i] = "Ch" + Convert.ToString(i + 1);
             }   
 
-            BioFeedBack1.TemplateNameInitJason();
+            BioFeedBack1.TemplateNameInitJson();
 
 
 
