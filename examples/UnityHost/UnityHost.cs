@@ -1,4 +1,4 @@
-// Short host for the Unity scripts of 005_part/006_part: it does the Unity player's part for one scene
+// Short host for the Unity scripts of UnityScripts: it does the Unity player's part for one scene
 // (creates the objects and components, sends Start, then Update and LateUpdate each frame, and the
 // trigger and collision messages, and presses Escape for the pause menu) against the UnityEngine stand-in,
 // with the sensor stand-in on port 8888 of the address SocketInput connects to: the first address of this

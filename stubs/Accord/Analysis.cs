@@ -1,4 +1,4 @@
-// Stand-in for Accord.NET: principal component analysis and k-means clustering as 004_calbeRel's spike sorting uses them.
+// Stand-in for Accord.NET: principal component analysis and k-means clustering as calbeRel's spike sorting uses them.
 using System;
 using System.Collections.ObjectModel;
 using MathNet.Numerics.LinearAlgebra;

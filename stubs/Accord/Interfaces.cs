@@ -1,4 +1,4 @@
-// Stand-in for Accord.NET: the interfaces the 001_Accord test doubles implement (names, bases and members as the stubs use them).
+// Stand-in for Accord.NET: the interfaces the Accord.Fakes test doubles implement (names, bases and members as the stubs use them).
 using System;
 using System.Collections.Generic;
 using System.Threading;

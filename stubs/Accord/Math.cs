@@ -1,4 +1,4 @@
-// Stand-in for Accord.NET: Rational and Distance (used by 004_calbeRel and the Rational converter).
+// Stand-in for Accord.NET: Rational and Distance (used by calbeRel and the Rational converter).
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Stand-in for Accord.NET: the classes, structs, enums and delegates the 001_Accord test doubles derive from or name.
+// Stand-in for Accord.NET: the classes, structs, enums and delegates the Accord.Fakes test doubles derive from or name.
 // Members the class stubs call through base do their real work; the rest only need to exist.
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in for the Fakes runtime: delegate types and the Uncurrify adapters the 001_Accord stubs and shims use.
+// Stand-in for the Fakes runtime: delegate types and the Uncurrify adapters the Accord.Fakes stubs and shims use.
 using System;
 
 namespace Microsoft.QualityTools.Testing.Fakes

@@ -1,4 +1,4 @@
-// Stand-in for the Fakes runtime: the stub side (behaviours, observers, backing fields, delegate maps) the 001_Accord stubs call.
+// Stand-in for the Fakes runtime: the stub side (behaviours, observers, backing fields, delegate maps) the Accord.Fakes stubs call.
 using System;
 using System.Reflection;
 

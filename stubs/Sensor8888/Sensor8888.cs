@@ -1,4 +1,4 @@
-// Stand-in for the sensor that 006_part/src/SocketInput.cs polls on TCP port 8888: for each connection it
+// Stand-in for the sensor that UnityScripts/src/SocketInput.cs polls on TCP port 8888: for each connection it
 // reads the request up to "<EOF>", answers Reply ("1" jump, "0" stop) and closes, as the script expects.
 using System;
 using System.Net;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement): only the
-// types and members the scripts of 005_part/006_part use, plus what a host needs to create objects and
+// types and members the scripts of UnityScripts use, plus what a host needs to create objects and
 // send messages. Plain: components kept per object, positions, active state, time scale, keys the host
 // presses; no physics, rendering or sound.
 using System;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The 003 eBridge layer: recordings read back, converted to txt/EDF, device frames decoded, filters.
+    // The eBridge layer: recordings read back, converted to txt/EDF, device frames decoded, filters.
     public class EBridgeCoreTests
     {
         const int Rate = 1000;
