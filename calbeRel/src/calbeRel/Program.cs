@@ -46,9 +46,9 @@ namespace calbeRel
             Boolean FirstInstance;
             // The named mutex, keyed by product name, detects a second copy of the program.
             Mutex1 = new System.Threading.Mutex(true, Application.ProductName.ToString(), out FirstInstance);
-            // Mono keeps named mutexes inside one process, so a lock on a file in the temp folder,
-            // held while the program runs, is what other processes see.
-            InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "calbeRel.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            // Mono keeps named mutexes inside one process, so a lock on a file of this user's in the
+            // temp folder, held while the program runs, is what other processes see.
+            InstanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "calbeRel-" + Environment.UserName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
             try
             {
                 InstanceLock.Lock(0, 1);
