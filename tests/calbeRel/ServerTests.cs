@@ -142,6 +142,8 @@ public class ServerTests
         var server = new EBridgeSocket();
         string received = null;
         server.DataReceived += (data, stream) => received = data;
+        // a client that connects after another one left gets the replies
+        for (int c = 0; c < 2; c++, received = null, Thread.Sleep(200))
         using (var client = new TcpClient("127.0.0.1", 4001))
         {
             client.GetStream().Write(Encoding.UTF8.GetBytes("get users"), 0, 9);
@@ -149,6 +151,7 @@ public class ServerTests
             Assert.Equal("get users", received);
             server.SendToSocket(ProcessingCodes.SendTypes.nothing, Encoding.UTF8.GetBytes("ok"), ProcessingCodes.MessageType.Text, false);
             var frame = new byte[7];
+            client.GetStream().ReadTimeout = 5000;
             for (int n = 0; n < 7;) n += client.GetStream().Read(frame, n, 7 - n);
             Assert.Equal(new byte[] { 3, 0, 0, 0, 1, (byte)'o', (byte)'k' }, frame);
         }
