@@ -593,12 +593,12 @@ namespace eBridge
             // Any previous connection is closed before reconnecting, so Open can be called again.
             if (stream != null) stream.Close();
             if (client != null) client.Close();
-            Thread WIFIOpenTread = new Thread(WIFIOpenFunction);
+            Thread WIFIOpenThread = new Thread(WIFIOpenFunction);
             Thread SendDataThread = new Thread(this.SendData);
             // The send thread starts before the connection exists. WriteToPort uses stream, so
             // nothing should be queued until connected.
             SendDataThread.Start();
-            WIFIOpenTread.Start();
+            WIFIOpenThread.Start();
             int j;
             // This polls up to 50 × 100 ms, so it waits about 5 s for the connect thread before
             // giving up.
@@ -608,7 +608,7 @@ namespace eBridge
             }
             // The connect thread is aborted whether or not it finished. If no connection exists by
             // now, the method returns with DaqStatus still -1.
-            WIFIOpenTread.Abort();
+            WIFIOpenThread.Abort();
             if (client != null) if (client.Connected)
                 {
                     DaqStatus = 0;
