@@ -94,9 +94,9 @@ namespace ClassLibrary2
              OperatingSystem os = Environment.OSVersion;
              Version vs = os.Version;
              bool IsWin7 = false;
-             // The check is true for version 6.2 and above; 6.1 and earlier never run the driver
-             // tool.
-             if (vs.Major > 6 || (vs.Major == 6 && vs.Minor >= 2))
+             // The check is true for version 6.1 (Windows 7) and above; 6.0 and earlier never run
+             // the driver tool.
+             if (vs.Major > 6 || (vs.Major == 6 && vs.Minor >= 1))
              { IsWin7 = true; }
              // Both operands are evaluated; neither has side effects.
              if ((Context.Parameters["IsUsbInstall"] == "1") & IsWin7 )
