@@ -32,4 +32,20 @@ public class UnityScriptsTests
             Assert.Equal(0, Time.timeScale);
         }
     }
+
+    [Fact]
+    public void CoinStandsStillWhilePaused_MovesAfterPlay()
+    {
+        using (var sensor = new Sensor(UnityHost.SensorAddress) { Reply = "0" })
+        {
+            UnityHost.CreateScene();
+            var coin = UnityHost.Scene[2];
+            UnityHost.Frames(3);
+            Assert.Equal(0, coin.transform.position.x);
+            sensor.Reply = "1";
+            Manager.Game.GetComponent<Manager>().Play();
+            UnityHost.Frames(2);
+            Assert.True(coin.transform.position.x < 0);
+        }
+    }
 }
