@@ -364,4 +364,18 @@ public class ExperimentTests
         Assert.All(bins, b => Assert.Equal(1, psth[102 + b]));
         Assert.StartsWith("Time(ms)\tComment", File.ReadAllText(rfn + ".Event"));
     }
+
+    [Fact]
+    public void SettingBarShowsItsEntriesInTheFormAndStepsThemOnAClick()
+    {
+        using (var form = new Form { ClientSize = new Size(300, 100) })
+        {
+            var bar = new SettingBar(form, 1);
+            bar.LoadSettingBar("Zoom:1x,1,2x,2");
+            var box = form.Controls.OfType<PictureBox>().Single();
+            Assert.NotNull(box.Image);
+            bar.PB2MouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, bar.SettingBarParameters[0].XPosition + 2, 5, 0));
+            Assert.Equal(1, bar.SettingBarParameters[0].StateNumber);
+        }
+    }
 }

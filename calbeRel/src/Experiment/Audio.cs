@@ -441,6 +441,13 @@ namespace Experiment
         //-----------------------
         public SettingBar(System.Windows.Forms.Form form1, int ParamNumbers)
         {                        
+            PicBox = new System.Windows.Forms.PictureBox();
+            PicBox.BackColor = System.Drawing.Color.Black;
+            PicBox.Size = new System.Drawing.Size(form1.ClientSize.Width, 20);
+            PicBox.TabStop = false;
+            form1.Controls.Add(PicBox);
+            Width = PicBox.Width;
+            Height = PicBox.Height;
             // Starts the trace offset at a multiple of the grid near half the width.
             Setting.VerticalOffset = Setting.ScopeGrid * (int)Math.Ceiling(Width / (double)Setting.ScopeGrid / 2);
             ParamNumbers1 = ParamNumbers;
