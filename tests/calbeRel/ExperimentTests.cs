@@ -217,6 +217,17 @@ public class ExperimentTests
     }
 
     [Fact]
+    public void WsiPsthKeepsItsLatencyWhenRedrawn()
+    {
+        var buffer = new WSI.SpikeFileBuffer { RecoringTime = 100, BinSize = 10, buf = new int[100], Scale = 1, BinScale = 2, Latency = 4 };
+        WSI.psth(ref buffer);
+        var bmp = new Bitmap(200, 100);
+        WSI.DrawPSTH(ref bmp, ref buffer);
+        WSI.DrawPSTH(ref bmp, ref buffer);   // a repaint
+        Assert.Equal(4, buffer.Latency);
+    }
+
+    [Fact]
     public void ESorterOpensItsPanelsFromTheTemplateAndSortsTheDemoFileToTheSoundCard()
     {
         File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");

@@ -158,8 +158,6 @@ namespace Experiment
                     else g.DrawString(ConverToString((double)(FileBuffer.BinSize) * (double)(FileBuffer.BinFrom + 100 * i) / 1000.0, 3), labelFont, labelBrush, i * 100 + 50, d - 14);
                 }
             }
-            // Runs on every draw, so redrawing divides Latency by BinScale again.
-            FileBuffer.Latency = FileBuffer.Latency / FileBuffer.BinScale;
             labelBrush.Dispose();
             labelFont.Dispose();
             yellowPen.Dispose();
