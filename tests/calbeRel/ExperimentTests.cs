@@ -389,4 +389,33 @@ public class ExperimentTests
             Assert.Equal(1, bar.SettingBarParameters[0].StateNumber);
         }
     }
+
+    [Fact]
+    public void ToyCheersWhenTheScoreReachesTen()
+    {
+        // A short silent tada.Wav in the working folder, named as the toy looks it up.
+        using (var w = new BinaryWriter(File.Create(Basic.working_path + @"\tada.Wav")))
+        {
+            w.Write("RIFF".ToCharArray()); w.Write(36 + 1600); w.Write("WAVEfmt ".ToCharArray());
+            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+            w.Write("data".ToCharArray()); w.Write(1600); w.Write(new byte[1600]);
+        }
+        eBridgeDAQ.SBDAQ1 = new SBDAQ();
+        eBridgeDAQ.ToySBDAQ = new SBDAQ();
+        int x = 0, y = 0;
+        string files = "";
+        // A reward time of 0 scores a point on every pass while the state is held.
+        var toy = new Toys(new Form(), null, ref x, ref y, 100, 20, ref files, 20, new PictureBox(), 0, "Front");
+        toy.PanelOut[0] = 1;
+        var play = new Thread(toy.ToyAction);
+        play.Start();
+        for (int t = 0; t < 500 && toy.ScoreCounter < 11; t++) Thread.Sleep(10);
+        toy.ThreadAbort = true;
+        play.Join();
+        eBridgeDAQ.ToySBDAQ = null;
+        var cheer = (System.Media.SoundPlayer)typeof(Toys).GetField("CheerUpSound", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(toy);
+        for (int t = 0; t < 200 && !cheer.IsLoadCompleted; t++) Thread.Sleep(10);
+        Assert.True(toy.ScoreCounter >= 11, toy.ScoreCounter + " points");
+        Assert.True(cheer.IsLoadCompleted);   // the cheer was played
+    }
 }

@@ -134,11 +134,12 @@ namespace calbeRel
 
                 if (previousstate != ScoreCounter)
                 {
-                    // The cheer sound plays on every tenth score point, and only on the pass where
+                    // The cheer sound plays on every tenth score point, and only on the pass after
                     // the count changes.
                     if (ScoreCounter > 0 && ScoreCounter % 10 == 0)
                         if (CheerUpSound != null) CheerUpSound.Play();
                 }
+                previousstate = ScoreCounter;
 
 				if (PanelOut[0] == 1)
 				{
@@ -213,7 +214,6 @@ namespace calbeRel
 
 					WriteScore(Width0,Convert.ToString(ScoreCounter) + "  :  " + Convert.ToString(Volume));
 					System.Threading.Thread.Sleep(100);
-					previousstate = ScoreCounter;
 					System.Threading.Thread.Sleep(100);
 				}
 			}
