@@ -267,6 +267,19 @@ public class ExperimentTests
     }
 
     [Fact]
+    public void ESorterTakesASpikesStdAboutItsMean()
+    {
+        Menu("eSorToolStripMenuItem_Click");
+        var sorting = Program.DataAq.Sorting1;
+        // A fast-mode cut of 61 samples swinging 100 either side of zero; the rest of the buffer is 0.
+        int[] wave = new int[100];
+        for (int i = 0; i < 61; i++) wave[i] = i % 2 == 0 ? 100 : -100;
+        sorting.FeatureExtraction(ref wave);
+        Program.eSorter1.Close();
+        Assert.Equal(100, sorting.SpikeFeature[sorting.SpikeNumber, 7]);
+    }
+
+    [Fact]
     public void ESpikeScopesTheDemoFile()
     {
         File.WriteAllText(Path.Combine(dir, "Activation.txt"), "demo,1,16,50\r\n");

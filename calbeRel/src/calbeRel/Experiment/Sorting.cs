@@ -596,7 +596,6 @@ namespace calbeRel.Experiment
             for (i = 1; i < 71; i++)
             {
                 r = WaveForm[i];
-                Meanstd = Meanstd + Math.Pow((r - mean), 2.0);
                 mean += r;
                 mean2 += (long)(Math.Pow(r, 2.0));
 
@@ -629,6 +628,8 @@ namespace calbeRel.Experiment
             MinMax = Math.Abs(Max - Min);
             Amplitude = Max + Min;
             mean = mean / SpikeLength;
+            for (i = 1; i < 71; i++)
+                Meanstd = Meanstd + Math.Pow((WaveForm[i] - mean), 2.0);
             y2 = (long)(y2 / ((float)SpikeLength));
             Meanstd = Math.Pow((Meanstd / ((float)SpikeLength)), .5);
 
