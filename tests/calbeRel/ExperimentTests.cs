@@ -217,7 +217,7 @@ public class ExperimentTests
     }
 
     [Fact]
-    public void WsiPsthKeepsItsLatencyWhenRedrawn()
+    public void PsthKeepsItsLatencyWhenRedrawn()
     {
         var buffer = new WSI.SpikeFileBuffer { RecoringTime = 100, BinSize = 10, buf = new int[100], Scale = 1, BinScale = 2, Latency = 4 };
         WSI.psth(ref buffer);
@@ -225,6 +225,11 @@ public class ExperimentTests
         WSI.DrawPSTH(ref bmp, ref buffer);
         WSI.DrawPSTH(ref bmp, ref buffer);   // a repaint
         Assert.Equal(4, buffer.Latency);
+        var spikes = new PSTHControl.SpikeFileBuffer { PSTH = new int[1100], BinSize = 10, Scale = 1, BinScale = 2, Latency = 4 };
+        var control = new PSTHControl();
+        control.DrawPSTH(ref bmp, ref spikes);
+        control.DrawPSTH(ref bmp, ref spikes);
+        Assert.Equal(4, spikes.Latency);
     }
 
     [Fact]

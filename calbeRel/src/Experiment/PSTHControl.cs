@@ -557,10 +557,6 @@ namespace Experiment
                 }
                 g.DrawString("(S)", new Font("Microsoft Sans Serif", 10), Brushes.Black, (float)17, (float)(hh - 17));
             }
-            // Every call divides the stored Latency by BinScale in place, so the value left in the
-            // buffer depends on how many times this has run. A BinScale of 0 gives infinity or
-            // NaN.
-            FileBuffer.Latency = FileBuffer.Latency / FileBuffer.BinScale;
             g.Dispose();
         }
         public void SpectrogrammRefresh(ref Bitmap b, ref SpikeFileBuffer FileBuffer)
