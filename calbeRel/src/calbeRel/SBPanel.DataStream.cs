@@ -542,6 +542,7 @@ namespace calbeRel
                                     }
                                     else if (this.SignalType == "Spike")
                                     {
+                                        this.DataMixer1[n1] = new DataMixer_Spike(this.HPFCutoff, this.LPFCutoff);
                                     }
                                     else if (this.SignalType == "ERP")
                                     {
