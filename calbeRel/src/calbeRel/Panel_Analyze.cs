@@ -232,7 +232,7 @@ namespace calbeRel
                             TimeField = sorting.SpikeFeature.Features[i, 12] / BinSize;
                             if (TimeField > HMax) HMax = TimeField;
                             TimeField = (TimeField) % ActiveTrialPeriod;
-                            PSTH[TimeField] += 1;
+                            An.FileBuffer[CurrentProtocol].PSTH[TimeField] += 1;
                         }
                     }
                 }
@@ -250,7 +250,7 @@ namespace calbeRel
                             TimeField = sorting.SpikeFeature.Features[i, 12] / BinSize;
                             if (TimeField > HMax) HMax = TimeField;
                             TimeField = (TimeField) % ActiveTrialPeriod;
-                            PSTH[TimeField] += 1;
+                            An.FileBuffer[CurrentProtocol].PSTH[TimeField] += 1;
                         }
                     }
                 }
