@@ -416,7 +416,8 @@ namespace calbeRel
                         }
                         if (VariableName == "COLOR")
                         {
-                            Content = SettingTable1.VariablePoint[i].ValueString;
+                            ColorStr = SettingTable1.VariablePoint[i].ValueString;
+                            ColorRGB = ColorStrToRGB(ColorStr);
                             IsRefreshNeeded = true;
                         }
                     }
