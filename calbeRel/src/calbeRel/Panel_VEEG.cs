@@ -159,9 +159,17 @@ namespace calbeRel
             // own clone.
             video = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
 
+            Image OldImage = e1.Image;
             e1.Image = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
+            if (OldImage != null)
+                OldImage.Dispose();
             if(FullScreen)
+            {
+                OldImage = e2.Image;
                 e2.Image = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
+                if (OldImage != null)
+                    OldImage.Dispose();
+            }
 
             if (recording)
                 FileWriter.WriteVideoFrame(video);
