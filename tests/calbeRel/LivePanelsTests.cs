@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -239,6 +241,59 @@ public class LivePanelsTests
             Basic.ChannelsStringArray = names;
             BioFeedback.TotalPanelNumbers = 0;   // the next main window starts with an empty panel list
         }
+    }
+
+    [Fact]
+    public void ScopePanel_SpikeSignalOnAPort_GetsASpikeMixerPerChannel()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "port-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        var names = Basic.ChannelsStringArray;
+        var playBox = BioFeedback.PlayBoxPanel;
+        int sorter = eBridgeDAQ.SorterModeEnabled;
+        Device();
+        try
+        {
+            var scope = Open(dir, "SBPanel1:{Type:'SCOPE',Name:'Scope1',X:0,Y:0,W:0.6,H:0.4,DataStream:'PortA',Signal:'Spike'}").Panel[0];
+            scope.DataStreamReset = true;
+            scope.DataStreamProcess();   // as the play box starts a run
+            Assert.Equal(8, scope.DataMixer1.Length);
+            Assert.All(scope.DataMixer1, m => Assert.IsType<SBPanel.DataMixer_Spike>(m));
+            Assert.Equal(7, scope.DataMixer1[7].Channel[0]);
+        }
+        finally
+        {
+            Basic.ChannelsStringArray = names;
+            BioFeedback.PlayBoxPanel = playBox;
+            BioFeedback.TotalPanelNumbers = 0;
+            eBridgeDAQ.SorterModeEnabled = sorter;
+        }
+    }
+
+    [Fact]
+    public void AnalyzePanel_Psth_CountsTheSortedSpikesInTheirTimeBins()
+    {
+        Device();
+        Bio(1);
+        var panel = new Panel_Analyze(new Form { Width = 1000, Height = 800 }, null, JObject.Parse("{Type:'ANALYZE',Name:'Analyze1',X:0,Y:0,W:0.3,H:0.3,'Spike Channel':'0'}"));
+        panel.sorting = new Sorting(1000, 4, 100);
+        foreach (int time in new[] { 100, 100, 250 })   // three spikes of group 1 (channel 0), at 100, 100 and 250 ms
+        {
+            panel.sorting.SpikeFeature.Features[panel.sorting.PCASpikeNumber, 12] = time;
+            panel.sorting.SpikeFeature.Features[panel.sorting.PCASpikeNumber++, 13] = 1;
+        }
+        Exception error = null;
+        var thread = new Thread(() => { try { panel.ThreadFunction(); } catch (Exception e) { error = e; } });
+        thread.Start();
+        Thread.Sleep(500);
+        eBridgeDAQ.SBDAQ1.DaqIsClosed = 1;
+        Assert.True(thread.Join(5000));
+        Assert.Null(error);
+        var board = (PSTHAnalysis)typeof(Panel_Analyze).GetField("An", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+        int[] psth = board.FileBuffer[0].PSTH;   // the histogram the analysis board measures
+        Assert.Equal(2, psth[100]);
+        Assert.Equal(1, psth[250]);
+        Assert.Equal(3, psth.Sum());
     }
 
     [Fact]

@@ -164,6 +164,38 @@ public class PanelsTests
     }
 
     [Fact]
+    public void VeegPanel_EachNewCameraFrame_FreesThePicturesItReplaces()
+    {
+        var veeg = Make("{Type:'VEEG',Name:'Video1',X:0,Y:0,W:0.3,H:0.3,PanelMode:'Record'}");
+        var preview = (PictureBox)typeof(Panel_VEEG).GetField("e1", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        var full = new PictureBox();
+        typeof(Panel_VEEG).GetField("e2", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, full);
+        typeof(Panel_VEEG).GetField("FullScreen", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(veeg, true);
+        MethodInfo frame = typeof(Panel_VEEG).GetMethod("FinalVideo_NewFrame", BindingFlags.NonPublic | BindingFlags.Instance);
+        using (var camera = new System.Drawing.Bitmap(8, 8))
+        {
+            frame.Invoke(veeg, new object[] { null, new AForge.Video.NewFrameEventArgs(camera) });
+            System.Drawing.Image first = preview.Image, firstFull = full.Image;
+            frame.Invoke(veeg, new object[] { null, new AForge.Video.NewFrameEventArgs(camera) });
+            Assert.Equal(8, preview.Image.Width);
+            Assert.Throws<ArgumentException>(() => first.Width);
+            Assert.Throws<ArgumentException>(() => firstFull.Width);
+        }
+        typeof(Panel_VEEG).GetField("e2", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    [Fact]
+    public void TextPanel_ColorSetting_TakesTheColourAndKeepsTheText()
+    {
+        var text = Make("{Type:'TEXT',Name:'Text1',X:0,Y:0,W:0.5,H:0.5,Content:'Relax'}");
+        text.SettingTable1.AddVariable("Color", "", text.ColorStr, "255-0-0,Custom", false, false);
+        text.SettingTable1.Panel = text;
+        text.SettingTable1.SetValue(text.SettingTable1.MemoryPosition("Color"), "255-0-0");
+        Assert.Equal("Relax", text.Content);
+        Assert.Equal(System.Drawing.Color.FromArgb(255, 0, 0), text.ColorRGB);
+    }
+
+    [Fact]
     public void ConverterPanel_Txt_WritesHeaderAndOneLinePerSample()
     {
         string dir = Path.Combine(Path.GetTempPath(), "panels-conv-" + Guid.NewGuid().ToString("N"));
