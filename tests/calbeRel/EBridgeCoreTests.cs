@@ -145,6 +145,43 @@ namespace Tests
             Assert.Equal("1000\t1000\t", rest[1]);
         }
 
+        // "SBC " 3.1 with the first `channels` channels on; samples from byte 200, interleaved.
+        static void Write3001(string path, int channels, int count, Func<int, int, double> value)
+        {
+            using (var f = new FileStream(path, FileMode.Create))
+            using (var w = new BinaryWriter(f))
+            {
+                w.Write("SBC ".ToCharArray()); w.Write(3); w.Write(1);
+                w.Write(Rate); w.Write(24); w.Write(5.0); w.Write(1.0);
+                for (int i = 0; i < 32; i++) w.Write((byte)(i < channels ? 1 : 0));
+                w.Write(0L);
+                f.Position = 200;
+                for (int n = 0; n < count; n++)
+                    for (int ch = 0; ch < channels; ch++) w.Write((int)value(ch, n));
+            }
+        }
+
+        [Fact]
+        public void FilteredSbdExportOfOneThreeAndAShortRecording()
+        {
+            string dir = NewDir();
+            foreach (var (channels, count) in new[] { (1, 3 * Rate), (3, 3 * Rate), (2, Rate / 2) })
+            {
+                string path = Path.Combine(dir, "sbd" + channels);
+                // a 10 Hz sine on an offset of 500
+                Write3001(path, channels, count, (ch, n) => 500 + Sine(10, n, 1000));
+
+                Assert.Equal("Converted", eBridge.File.Open_SBC3001_SBD(path));
+                byte[] sbd = System.IO.File.ReadAllBytes(path + "Filtered.sbd");
+                Assert.Equal(200 + 4 * channels * count, sbd.Length);
+                Assert.Equal(channels, Enumerable.Range(36, 32).Count(i => sbd[i] == 1));
+                if (count < 2 * Rate) continue;
+                // every channel is filtered: the offset is gone and the 10 Hz sine passes
+                for (int ch = 0; ch < channels; ch++)
+                    Assert.InRange(Enumerable.Range(2 * Rate, Rate).Max(n => Math.Abs(BitConverter.ToInt32(sbd, 200 + 4 * (n * channels + ch)))), 900, 1100);
+            }
+        }
+
         [Fact]
         public void DataDecodingTurnsDeviceFramesIntoChannelSamples()
         {

@@ -1453,12 +1453,15 @@ namespace eBridge
 
                 int smpl;
 
-                HPFilters[0] = new SB_Filter.Filter((1.0) / FileParam.SampleRate, 2, "Highpass", 0);
-                LPFilters[0] = new SB_Filter.Filter((40.0) / FileParam.SampleRate, 2, "Lowpass", 0);
-                HPFilters[1] = new SB_Filter.Filter((1.0) / FileParam.SampleRate, 2, "Highpass", 0);
-                LPFilters[1] = new SB_Filter.Filter((200.0) / FileParam.SampleRate, 2, "Lowpass", 0);
+                for (int ch = 0; ch < ACCounter; ch++)
+                {
+                    HPFilters[ch] = new SB_Filter.Filter((1.0) / FileParam.SampleRate, 2, "Highpass", 0);
+                    LPFilters[ch] = new SB_Filter.Filter((ch == 0 ? 40.0 : 200.0) / FileParam.SampleRate, 2, "Lowpass", 0);
+                }
 
                 int SignalPeakTime = (int)(FileParam.SampleRate * 2.0);
+                if (ACCounter != 0 && SignalPeakTime > DataCounter / ACCounter)
+                    SignalPeakTime = DataCounter / ACCounter;
                 double[,] buffer = new double[ACCounter, SignalPeakTime];
 
 
