@@ -183,6 +183,27 @@ public class DevicesTests
         Assert.InRange(fifo.ReadPointer[scope.PanelNumber], fifo.WritePointer - 300, fifo.WritePointer);
     }
 
+    [Fact]
+    public void StreamReplayMarksOneEventPerTrialPeriod()
+    {
+        Directory.CreateDirectory(Dir);
+        string path = Path.Combine(Dir, "rec.Stream");
+        // a headerless stream as the recorder writes it: Int32 samples at 50 per millisecond
+        System.IO.File.WriteAllBytes(path, new byte[4 * 120000]);
+        var sim = new DAQ_Simulation();
+        eBridgeDAQ.SBDAQ1 = sim;
+        sim.Open(path);
+        try
+        {
+            Assert.Equal(1, sim.DaqStatus);
+            for (int t = 0; t < 100 && sim.DataInCounter < 110000; t++) Thread.Sleep(100);
+        }
+        finally { sim.Close(); }
+        Assert.True(sim.DataInCounter >= 110000);
+        // one mark at the start of each trial period of 100000 samples (2 s)
+        Assert.Equal(new[] { 0, 100000 }, Enumerable.Range(0, 110000).Where(k => sim.DecodeFIFO.EventChannel[k] == 1).ToArray());
+    }
+
     /// <summary>The eLab-c driver with its port writes recorded.</summary>
     class RecordingELab : Device.DEV_eLab_c
     {

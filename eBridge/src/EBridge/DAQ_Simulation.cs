@@ -296,9 +296,10 @@ namespace eBridge
                     if (DemofileStream.Position + 4 < DemofileStream.Length)
                     {
                         DecodeFIFO.DataChannel[0, DecodeFIFO.WritePointer] = DemoFileReader.ReadInt32();
-                        // An event mark is written when the sample time is an exact multiple of
-                        // CurrentProtocolTrialPeriod.
-                        UInt32 time = (UInt32)(Time * DAQProperties1.sampleRate);
+                        // An event mark is written when the sample number, from Time in ms, is an
+                        // exact multiple of CurrentProtocolTrialPeriod (samples). Rounding absorbs
+                        // the drift of the summed Time.
+                        UInt32 time = (UInt32)Math.Round(Time * DAQProperties1.sampleRate / 1000);
                         if (time % CurrentProtocolTrialPeriod == 0)
                             DecodeFIFO.EventChannel[DecodeFIFO.WritePointer] = 1;
                         else
