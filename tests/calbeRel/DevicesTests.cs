@@ -204,6 +204,31 @@ public class DevicesTests
         Assert.Equal(new[] { 0, 100000 }, Enumerable.Range(0, 110000).Where(k => sim.DecodeFIFO.EventChannel[k] == 1).ToArray());
     }
 
+    [Fact]
+    public void ServerBarOfTemperatureStoresAndSendsIt()
+    {
+        var daq = new SBDAQ { DecodeFIFO = new FiFo.DecodeFIFOs(20000, 200, 1) };
+        daq.DAQProperties1.sampleRate = 1000;
+        eBridgeDAQ.SBDAQ1 = daq;
+        var bar = new midaTra.Panel_bar(JObject.Parse("{Type:'BAR',Name:'Temp',Signal:'TEMP',DataStream:'Ch1'}")) { SignalChannel = 0 };
+        var sent = new System.Collections.Generic.List<byte[]>();
+        bar.SendBinaryData += (data, type) => { if (type == ProcessingCodes.SendTypes.updateBarGraph) lock (sent) sent.Add(data); };
+        // half of the ADC range, stored negated: the thermistor at 2170 ohm, about 26.85 C
+        for (int k = 0; k < 4100; k++) daq.DecodeFIFO.DataChannel[0, k] = -(1 << 22);
+        daq.DecodeFIFO.WritePointer = 4100;
+        var run = new Thread(bar.ThreadFunction);
+        run.Start();
+        for (int t = 0; t < 500 && daq.DecodeFIFO.ReadPointer[bar.PanelNumber] < 4080; t++) Thread.Sleep(10);
+        daq.DaqIsClosed = 1; daq.DecodeFIFO.DaqIsClosed = 1;
+        Assert.True(run.Join(5000));
+        // a packet every 2000 samples; the temperature of the first 2000 is in the second
+        lock (sent)
+        {
+            Assert.Equal(2, sent.Count);
+            Assert.InRange(BitConverter.ToDouble(sent[1], 12), 26.8, 26.9);
+        }
+    }
+
     /// <summary>The eLab-c driver with its port writes recorded.</summary>
     class RecordingELab : Device.DEV_eLab_c
     {

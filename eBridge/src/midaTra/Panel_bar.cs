@@ -136,7 +136,7 @@ namespace midaTra
 
 
 
-                    if (SignalType == "Respiration-Rate")
+                    if (SignalType == "Respiration-Rate" || SignalType == "TEMP")
                     {
                         SignalValue1 = BarAmp;
                         ApparentRaw = BarAmp;
@@ -257,6 +257,7 @@ namespace midaTra
                 steinhart += 1.0 / (TEMPERATURENOMINAL + 273.15); // + (1/To)
                 steinhart = 1.0 / steinhart; // invert
                 steinhart -= 273.15;
+                BarAmp = steinhart;
 
                 tempMean = 0;
                 tempSample = 0;
@@ -266,7 +267,7 @@ namespace midaTra
                       
 
                     }
-                    else if (SignalType == "BVP" || SignalType == "Respiration-Rate"
+                    if (SignalType == "BVP" || SignalType == "Respiration-Rate"
                            || SignalType == "Respiration-Depth")
                     {
                         if (IsAmpValid)
