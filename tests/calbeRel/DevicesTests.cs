@@ -184,7 +184,7 @@ public class DevicesTests
     }
 
     [Fact]
-    public void StreamReplayMarksOneEventPerTrialPeriod()
+    public void StreamReplayMarksOneEventPerTrialPeriodAndEndsWithTheFile()
     {
         Directory.CreateDirectory(Dir);
         string path = Path.Combine(Dir, "rec.Stream");
@@ -193,15 +193,19 @@ public class DevicesTests
         var sim = new DAQ_Simulation();
         eBridgeDAQ.SBDAQ1 = sim;
         sim.Open(path);
+        bool ended;
         try
         {
             Assert.Equal(1, sim.DaqStatus);
-            for (int t = 0; t < 100 && sim.DataInCounter < 110000; t++) Thread.Sleep(100);
+            for (int t = 0; t < 60 && sim.DaqIsClosed == 0; t++) Thread.Sleep(100);
+            ended = sim.DaqIsClosed == 1;
         }
         finally { sim.Close(); }
-        Assert.True(sim.DataInCounter >= 110000);
-        // one mark at the start of each trial period of 100000 samples (2 s)
-        Assert.Equal(new[] { 0, 100000 }, Enumerable.Range(0, 110000).Where(k => sim.DecodeFIFO.EventChannel[k] == 1).ToArray());
+        // the replay closes at the end of the file, with one mark at the start of each trial
+        // period of 100000 samples (2 s)
+        Assert.True(ended);
+        Assert.InRange(sim.DataInCounter, 110000, 120000);
+        Assert.Equal(new[] { 0, 100000 }, Enumerable.Range(0, sim.DataInCounter).Where(k => sim.DecodeFIFO.EventChannel[k] == 1).ToArray());
     }
 
     [Fact]

@@ -291,8 +291,8 @@ namespace eBridge
                 long n2 = (Now - StartTime) * 50 - DataInCounter;
                 for (int j = 0; j < n2; j++)
                 {
-                    // At end of file samples stop, but DataInCounter no longer advances, so n2
-                    // keeps growing each tick.
+                    // End of data closes the device; since Close aborts this same thread, the loop
+                    // ends there.
                     if (DemofileStream.Position + 4 < DemofileStream.Length)
                     {
                         DecodeFIFO.DataChannel[0, DecodeFIFO.WritePointer] = DemoFileReader.ReadInt32();
@@ -313,6 +313,8 @@ namespace eBridge
                         NumberOfTrial = TrialN;
 
                     }
+                    else
+                        Close();
                 }
         }
         void eLifetimer2_Tick(object sender, EventArgs e)
