@@ -520,9 +520,10 @@ calbeRel
         }
 
         /// <summary>
-        /// Sums Fourier magnitudes at every 20th sample for each frequency from Command[4] to
-        /// Command[5] in steps of Command[6], then stores the result in the variable named by
-        /// Command[1]. Seven or more fields are required; with fewer, nothing happens.
+        /// Sums Fourier magnitudes at every 20th sample between the times of the points named by
+        /// Command[2] and Command[3], for each frequency from Command[4] to Command[5] in steps of
+        /// Command[6], then stores the result in the variable named by Command[1]. Seven or more
+        /// fields are required; with fewer, nothing happens.
         /// </summary>
         private
         void Freq(int[] DataBuf, string[]/*!*/ Command)
@@ -531,7 +532,7 @@ calbeRel
             {
                 double result = 0;
                 var Position0 = MemoryPosition(Command[1]);
-                int n1 = 0, n2 = 0;
+                int n1 = TimeToSampleNumber(VarPoint[MemoryPosition(Command[2])].Value), n2 = TimeToSampleNumber(VarPoint[MemoryPosition(Command[3])].Value);
                 var Freq0 = Convert.ToDouble(Command[4]);
                 var Freq1 = Convert.ToDouble(Command[5]);
                 var Freq2 = Convert.ToDouble(Command[6]);

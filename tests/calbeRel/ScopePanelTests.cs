@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -7,6 +9,7 @@ using calbeRel;
 using eBridge;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using FileDecoder = calbeRel.FileDecoder;
 
 /// <summary>
 /// The Scope panel as BioFeedback builds it from a template, and the SBPanel parts all
@@ -104,5 +107,32 @@ public class ScopePanelTests
         Assert.Contains("Threshold Time = 0.5S", table.ParameterList1[0].Items);
         Assert.Equal(0, table.ChangeSetting);
         Assert.DoesNotContain(table.VariablePoint.Take(table.MemoryAllocationNumber), v => v.Changed);
+    }
+
+    /// <summary>A Scope panel holding one analysed stream of samples at rate Hz, as opening a file leaves it.</summary>
+    static calbeRel.Panel_Scope Analysed(int[] samples, double rate, out FileDecoder decoder)
+    {
+        Device();
+        var scope = (calbeRel.Panel_Scope)Make("{Type:'SCOPE',Name:'Scope1',X:0,Y:0,W:0.6,H:0.4,DataStream:'Ch1'}");
+        Func<string, FieldInfo> field = name => typeof(calbeRel.Panel_Scope).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        field("MultiDataBuffer").SetValue(scope, new[] { samples });
+        decoder = (FileDecoder)field("FileDecoder1").GetValue(scope);
+        decoder.SampleRate = rate;
+        return scope;
+    }
+
+    [Fact]
+    public void Freq_MeasuresTheSpanBetweenItsTwoPoints()
+    {
+        // 50 Hz at 10000 Hz, amplitude 1000: P1..P2 (0.1 s) holds five whole cycles
+        int[] samples = Enumerable.Range(0, 2000).Select(k => (int)Math.Round(1000 * Math.Sin(2 * Math.PI * 50 * k / 10000.0))).ToArray();
+        FileDecoder decoder;
+        var scope = Analysed(samples, 10000, out decoder);
+        scope.VScale[0] = 1;
+        scope.VarPoint = new[] { "P1", "P2", "F" }.Select(n => new calbeRel.Panel_Scope.VarPoints { Name = n }).ToArray();
+        scope.VarPoint[1].Value = 0.1;
+        typeof(calbeRel.Panel_Scope).GetMethod("Freq", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(scope, new object[] { samples, new[] { "FREQ", "F", "P1", "P2", "50", "50", "1" } });
+        Assert.InRange(scope.VarPoint[2].Value, 999000, 1001000);   // the amplitude, ×1000
     }
 }
