@@ -135,4 +135,77 @@ public class ScopePanelTests
             .Invoke(scope, new object[] { samples, new[] { "FREQ", "F", "P1", "P2", "50", "50", "1" } });
         Assert.InRange(scope.VarPoint[2].Value, 999000, 1001000);   // the amplitude, ×1000
     }
+
+    [Fact]
+    public void TempStream_AfterAGsrStream_ReadsAsTemperature()
+    {
+        FileDecoder decoder;
+        // a steady 1000 counts that read as 50 kΩ, the thermistor's resistance at its 25 °C
+        var scope = Analysed(Enumerable.Repeat(1000, 300).ToArray(), 100, out decoder);
+        decoder.VoltageScale = 2.5 / 151 / 1000;
+        decoder.TrialNumbersStr = "Ch1,Ch2";
+        decoder.RecordedSignalTypes = new[] { "GSR", "TEMP" };
+        scope.DataStream = "Ch2";
+        scope.SignalType = "TEMP";
+        scope.NumberofSignals = 1;
+        scope.SpecialSignalGeneration();
+        var converted = (double[][])typeof(calbeRel.Panel_Scope).GetField("SpecialSignalBuffer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope);
+        Assert.All(converted.Single(), t => Assert.InRange(t, 24.99, 25.01));
+    }
+
+    /// <summary>
+    /// 20 s at 100 Hz: 10 s of 10 Hz marked ALL, then 10 s of 7 Hz marked EO; amplitude 1000 counts of 1 µV.
+    /// The event array is as MultiBufferGeneration leaves it.
+    /// </summary>
+    static calbeRel.Panel_Scope Epochs()
+    {
+        FileDecoder decoder;
+        var scope = Analysed(null, 100, out decoder);
+        decoder.VoltageScale = 1e-6;
+        decoder.Event1 = new[] { "ALL", "End", "EO", "End" }.Select(n => new FileDecoder.Events { EventName = n }).ToArray();
+        scope.localEventTimes_sample = new double[] { 0, 1000, 1000, 2000 };
+        scope.QresultNum = 0;
+        scope.Qresult = new string[1000];
+        return scope;
+    }
+
+    static readonly int[] EpochSamples = Enumerable.Range(0, 2000).Select(k => (int)Math.Round(1000 * Math.Sin(2 * Math.PI * (k < 1000 ? 10 : 7) * k / 100.0))).ToArray();
+
+    [Fact]
+    public void EvaTable_TakesOnlyItsAllEpoch()
+    {
+        var scope = Epochs();
+        scope.LoadTemplate_Eva(EpochSamples, 1);
+        // one block: "*", channel 1 event 0, then the 4-8, 8-12 and 13-21 Hz bands of the ALL epoch
+        Assert.Equal(5, scope.QresultNum);
+        Assert.Equal(new[] { "*", "10" }, scope.Qresult.Take(2));
+        double[] bands = scope.Qresult.Skip(2).Take(3).Select(double.Parse).ToArray();
+        Assert.True(bands[1] > 500 && bands[0] < bands[1] / 5 && bands[2] < bands[1] / 5, string.Join(",", bands));
+
+        scope = Epochs();
+        scope.localEventTimes_sample = new double[10];
+        typeof(calbeRel.Panel_Scope).GetField("FileDecoder1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(scope, new FileDecoder());
+        scope.LoadTemplate_Eva(EpochSamples, 1);   // a file without events
+        Assert.Equal(0, scope.QresultNum);
+    }
+
+    [Fact]
+    public void AlphaPickTable_TakesOnlyItsAllEpoch_WithACommaForDecimals()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var scope = Epochs();
+            scope.LoadTemplate_AlphaPick(EpochSamples, 0);
+            Assert.Equal(2 + 17, scope.QresultNum);
+            // bands 6-7, 6-6.5, 6.6-7, 7-7.5, ..., 9.5-10, 10-10.5, ...
+            double[] bands = scope.Qresult.Skip(2).Take(17).Select(v => double.Parse(v)).ToArray();
+            double alpha = Math.Max(bands[8], bands[9]);
+            Assert.True(alpha > 100, string.Join(";", bands));
+            Assert.True(bands[3] < alpha / 10, string.Join(";", bands));   // 7 Hz is outside the epoch
+            Assert.True(bands[1] < alpha / 10, string.Join(";", bands));   // 6-6.5 Hz holds no 10 Hz
+        }
+        finally { Thread.CurrentThread.CurrentCulture = culture; }
+    }
 }

@@ -430,7 +430,7 @@ namespace calbeRel
                         // For example, 0.0238 V gives about 4.04. A zero DC level would divide by
                         // zero, so that case is set to 0.
                         Rr1[j] = 2.5 / DC - 101;
-                        if (FileDecoder1.RecordedSignalTypes[i] == "TEMP")
+                        if (SignalType == "TEMP")
                         {
                             // Temperature uses the Beta thermistor equation: 1/T = 1/T0 −
                             // ln(Rcal/R)/Beta, with both temperatures in kelvin. The resistance is
@@ -643,10 +643,10 @@ namespace calbeRel
             string ChannelName = SBPanel.Eva_Channel[ChannelNum];
             for (int i = 0; i < SBPanel.Eva_Event.Length; i++)
             {
-                // Unlike the other loaders, this one does not compare event names. Every even
-                // event index produces a block, whatever the event's name.
                 for (int j = 0; j < FileDecoder1.Event1.Length; j = j + 2)
                 {
+                    if (FileDecoder1.Event1[j] != null && FileDecoder1.Event1[j].EventName == SBPanel.Eva_Event[i])
+                    {
                         MultiSelectBand = "4-8,8-12,13-21";
                         string[] strarry = MultiSelectBand.Split(',');
                         Qresult[QresultNum] = "*";
@@ -668,6 +668,7 @@ namespace calbeRel
                             Qresult[QresultNum] += tempStr;
                             QresultNum++;
                         }
+                    }
                 }
             }
         }
@@ -682,6 +683,8 @@ namespace calbeRel
                 {
                     for (int j = 0; j < FileDecoder1.Event1.Length; j = j + 2)
                     {
+                        if (FileDecoder1.Event1[j] != null && FileDecoder1.Event1[j].EventName == SBPanel.AlphaPick_Event[i])
+                        {
                            // Half-hertz bins from 6 to 14 Hz. Note that "6.6-7" is not contiguous
                            // with "6-6.5".
                            MultiSelectBand = "6-7,6-6.5,6.6-7,7-7.5,7.5-8,8-8.5,8.5-9,9-9.5,9.5-10,10-10.5,10.5-11,11-11.5,11.5-12,12-12.5,12.5-13,13-13.5,13.5-14";
@@ -694,21 +697,22 @@ namespace calbeRel
                             {
                                 string tempStr = "";
                                 string[] Parameters = strarry[kk].Split('-');
-                                Double StartBand = Convert.ToDouble(Parameters[0]);
-                                Double StopBand = Convert.ToDouble(Parameters[1]);
+                                Double StartBand = Convert.ToDouble(Parameters[0], System.Globalization.CultureInfo.InvariantCulture);
+                                Double StopBand = Convert.ToDouble(Parameters[1], System.Globalization.CultureInfo.InvariantCulture);
 
                                 if (FileDecoder1.Event1[j + 1] != null)
                                 {
                                     if (localEventTimes_sample[j + 1] <= DataBuf.Length) 
-                                       tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf, StartBand, StopBand,10), "###");
+                                       tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf.Skip((int)localEventTimes_sample[j]).Take((int)localEventTimes_sample[j + 1] - (int)localEventTimes_sample[j]).ToArray(), StartBand, StopBand,10), "###");
                                     else
-                                       tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf, StartBand, StopBand,10), "###"); 
+                                       tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf.Skip((int)localEventTimes_sample[j]).ToArray(), StartBand, StopBand,10), "###"); 
                                 
                                 }
-                                else tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf, StartBand, StopBand,10), "###");
+                                else tempStr = UnitFormat(1000000 * AnalyzeFFT_(DataBuf.Skip((int)localEventTimes_sample[j]).ToArray(), StartBand, StopBand,10), "###");
                                 Qresult[QresultNum] += tempStr;
                                 QresultNum++;
                             }
+                        }
                     }
                 }
              
