@@ -430,8 +430,8 @@ namespace eBridge
                 int NP = MemoryPosition(Command[1]);
 
 
-                int Start = 0;
-                int Stop = 0;
+                int Start = (int)(VarPoint[MemoryPosition(Command[2])].Value * FileDecoder1.SampleRate);
+                int Stop = (int)(VarPoint[MemoryPosition(Command[3])].Value * FileDecoder1.SampleRate);
                 double Start0 = Convert.ToDouble(Command[4]);
                 double Stop0 = Convert.ToDouble(Command[5]);
                 double Divide = Convert.ToDouble(Command[6]);
