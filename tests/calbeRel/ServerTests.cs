@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Net.WebSockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -155,6 +156,38 @@ public class ServerTests
             for (int n = 0; n < 7;) n += client.GetStream().Read(frame, n, 7 - n);
             Assert.Equal(new byte[] { 3, 0, 0, 0, 1, (byte)'o', (byte)'k' }, frame);
         }
+    }
+
+    /// <summary>
+    /// The network drops to loopback only (the address checker stops the listener, as here) and comes
+    /// back with the same address: the checker listens again on its next round, and stays the only checker.
+    /// </summary>
+    [Fact]
+    public async Task TheBridgeListensAgainWhenTheNetworkComesBackWithItsAddress()
+    {
+        var socket = (EBridgeWebSocket)typeof(ProcessingCodes).GetField("baseSocket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(EbridgeProgram.Process1);
+        var log = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(log);
+        try
+        {
+            typeof(EBridgeWebSocket).GetMethod("StopListener", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(socket, null);
+            ClientWebSocket ws = null;
+            for (int i = 0; i < 30 && ws == null; i++)
+            {
+                try { ws = await Connect(); }
+                catch (WebSocketException) { await Task.Delay(500); }
+            }
+            Assert.NotNull(ws);
+            using (ws)
+                Assert.Single(Of(await Ask(ws, "{\"type\":13}"), "techlist sent"));
+            await Task.Delay(6000);   // a second checker would have checked twice by now
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.InRange(log.ToString().Split('\n').Count(line => line.StartsWith("checking for new ipaddress")), 0, 1);
     }
 
     [Fact]

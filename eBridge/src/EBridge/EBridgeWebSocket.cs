@@ -11,6 +11,7 @@ namespace eBridge
     {
         private TcpListener ServerListener;
         private Thread WebSocketThread;
+        private Thread IPCheckerThread;
         private int port;
         public WebSocketHandler[] sockets=new WebSocketHandler[2];
         private WebSocketHandler current = null;
@@ -40,10 +41,11 @@ namespace eBridge
                     }
                 }
                 Thread.Sleep(3);
+                ipaddress = GetIpAddress();
             }
             
-            if (Basic.isLinux) {
-                Thread IPCheckerThread=new Thread(new ThreadStart(CheckIPAddress));
+            if (Basic.isLinux && IPCheckerThread == null) {
+                IPCheckerThread=new Thread(new ThreadStart(CheckIPAddress));
                 IPCheckerThread.Start();
                 IsConnected = true;
             }
@@ -124,6 +126,7 @@ namespace eBridge
                 sockets[i] = null;
             }
             current = null;
+            currentIpAddress = "";
         }
 
         private void WebSocketListenerInit()
