@@ -64,7 +64,10 @@ namespace eBridge
                 {
                     if (ServerListener.Pending())
                     {
-                        foreach (SocketHandler closed in sockets.Where(s => s.StopAll != 0).ToArray()) sockets.Remove(closed);
+                        lock (sockets)
+                        {
+                            foreach (SocketHandler closed in sockets.Where(s => s.StopAll != 0).ToArray()) sockets.Remove(closed);
+                        }
                         SocketHandler newSocket=new SocketHandler();
                         Socket socket = ServerListener.AcceptSocket();
                         socket.ReceiveTimeout = 60000; // receives are blockig so we need a maximum time before returning
@@ -74,8 +77,11 @@ namespace eBridge
                         newSocket.socket = socket;
                         newSocket.NetStream = ns;
                         newSocket.DataReceived += new OnDataReceived(Handler_DataReceived);
+                        lock (sockets)
+                        {
+                            sockets.AddLast(newSocket);
+                        }
                         newSocket.Initialize();
-                        sockets.AddLast(newSocket);
                     }
                     Thread.Sleep(1000);
                 }
@@ -130,12 +136,15 @@ namespace eBridge
             }
             try
             {
-                if (!isSecondScreen)
+                lock (sockets)
                 {
-                    sockets.ElementAt(0).socket.Send(toSend);
-                } else 
-                {
-                    sockets.ElementAt(1).socket.Send(toSend);
+                    if (!isSecondScreen)
+                    {
+                        sockets.ElementAt(0).socket.Send(toSend);
+                    } else 
+                    {
+                        sockets.ElementAt(1).socket.Send(toSend);
+                    }
                 }
 
             }
