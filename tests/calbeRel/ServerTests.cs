@@ -136,6 +136,21 @@ public class ServerTests
                 Assert.Equal(new[] { "1.png", "2.png" }, anim["files"].Select(f => (string)f).OrderBy(f => f));
                 var listed = Of(await Ask(ws, "{\"type\":1,\"folder\":\"Stars\",\"ID\":\"3\"}"), "animfiles").Single();
                 Assert.Equal(listed.ToString(), anim.ToString());
+                // so in the desktop's (Windows) mode, with the protocol folder as the shipped settings name it
+                Basic.isLinux = false;
+                try
+                {
+                    await Send(patient, "{\"type\":24,\"folder\":\"Stars\",\"ID\":\"3\"}");
+                    r = await patient.ReceiveAsync(new ArraySegment<byte>(buffer), new CancellationTokenSource(15000).Token);
+                    anim = JObject.Parse(Encoding.UTF8.GetString(buffer, 0, r.Count));
+                    listed = Of(await Ask(ws, "{\"type\":1,\"folder\":\"Stars\",\"ID\":\"3\"}"), "animfiles").Single();
+                    Assert.Equal(2, anim["files"].Count());
+                    Assert.Equal(listed.ToString(), anim.ToString());
+                }
+                finally
+                {
+                    Basic.isLinux = true;
+                }
             }
         }
         // the plain TCP server (type 1): framed as [length][1 = text][text]

@@ -1027,7 +1027,7 @@ namespace eBridge
                 }
                 else
                 {
-                    path = ProtocolPath + "/Protocol/Anim/" + folder;
+                    path = Basic.working_path + "/Protocol/anim/" + folder;
                 }
 
                 JObject animJson = new JObject();
