@@ -336,11 +336,12 @@ public class ExperimentTests
                 var scope = Program.DataAq.Scope[0];
                 scope.PB2MouseDown(null, new MouseEventArgs(MouseButtons.Left, 1, scope.SettingBarParameters[0].XPosition + 2, 5, 0));
                 Press(form, "Scopebutton");
-                // The sorting loop filters the device's samples into the FIFO the scope draws from.
-                for (int t = 0; t < 1000 && Program.DataAq.DecodeFIFO.WritePointer <= 500; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                // The sorting loop filters the device's samples into the FIFO the scope draws from. The run's own
+                // threads set the window's buttons and message box, so the test waits without painting the window.
+                for (int t = 0; t < 1000 && Program.DataAq.DecodeFIFO.WritePointer <= 500; t++) Thread.Sleep(10);
                 int filtered = Program.DataAq.DecodeFIFO.WritePointer;
                 stop.PerformClick();
-                for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) Thread.Sleep(10);
                 Assert.Equal(0, SBscope.RunningStatus);
                 Assert.True(filtered > 500, filtered + " samples");
                 // The user shows the sine at 200µv a division (V/D twice), passes it up to 5000 Hz (HF back one)
@@ -358,7 +359,7 @@ public class ExperimentTests
                 boxes.First(b => b.Text == "eSpike").Text = rfn;
                 boxes[boxes.FindIndex(b => b.Text == rfn) + 1].Text = sfn;
                 Press(form, "Startbutton");
-                for (int t = 0; t < 1500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+                for (int t = 0; t < 1500 && SBscope.RunningStatus != 0; t++) Thread.Sleep(10);
                 // Window 1's spikes are swept in green on its scope.
                 byte[] sweep = Program.DataAq.Scope[1].Screen3;
                 Assert.Contains(Enumerable.Range(0, sweep.Length / 4), p => sweep[4 * p] == 0 && sweep[4 * p + 1] == 128 && sweep[4 * p + 2] == 0);
