@@ -300,7 +300,8 @@ public class ExperimentTests
             for (int t = 0; t < 1000 && Program.DataAq.DecodeFIFO.WritePointer <= 500; t++) { Application.DoEvents(); Thread.Sleep(10); }
             int fed = Program.DataAq.DecodeFIFO.WritePointer;
             Press(form, "Stopbutton");
-            for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) { Application.DoEvents(); Thread.Sleep(10); }
+            // The run's threads set the window's buttons and message box as they end: the test waits without painting it.
+            for (int t = 0; t < 500 && SBscope.RunningStatus != 0; t++) Thread.Sleep(10);
             form.Close();
             Assert.True(fed > 500, fed + " samples");
             Assert.Equal(0, SBscope.RunningStatus);
