@@ -106,6 +106,40 @@ public class ExperimentTests
     }
 
     [Fact]
+    public void ETraceEpspMeasuresTheFieldFromABaselineBelowZero()
+    {
+        // A WSI3 recording as above that rests at -1000 counts, rises to -800 at sample 15 and falls to -3000 at sample 39.
+        string rec = Path.Combine(dir, "low.dat");
+        using (var w = new BinaryWriter(File.Create(rec)))
+        {
+            w.Write("WSI3".ToCharArray());
+            w.Seek(97, SeekOrigin.Begin);
+            foreach (int v in new[] { 100, 10, 0, 10, 2 }) w.Write(v);
+            w.Write((byte)10); w.Write((byte)1);
+            w.Seek(250, SeekOrigin.Begin);
+            for (int t = 1; t <= 2; t++)
+            {
+                w.Write((byte)1);
+                for (int n = 0; n < 100; n++) { w.Write((short)(n < 15 ? -1000 : n < 20 ? -800 : n < 40 ? -800 - 110 * (n - 19) : -1000)); if (n % 10 == 0) w.Write((byte)0); }
+            }
+        }
+        Basic.PasswordValid[Basic.valdeLio] = 1;
+        Answer(rec);
+        Menu("eTraceToolStripMenuItem_Click");
+        var form = Program.eTraceAnalysisForm1;
+        void Place(string point, string ms) { form.LinesListBox.SelectedItem = point; form.InputTextBox.Text = ms; }
+        Place("A", "1"); Place("B", "1.2"); Place("G", "9");
+        string epsp = form.AnalysisTextBox.Text;
+        form.listBoxSettingMode.SelectedItem = "SB-VP+EPSP";
+        Place("A", "1"); Place("B", "1.2"); Place("E", "3"); Place("I", "9");
+        string vpEpsp = form.AnalysisTextBox.Text;
+        form.Close();
+        // The baseline before A is -900 (sample 0 reads 0) and C the rise past it at sample 15 (-800), at 10 V / 2^12 per count in µV.
+        Assert.Contains("Field EPSP (VD-VC): " + string.Format("{0:#.#}", (-3000 + 800) * 1e7 / 4096), epsp);
+        Assert.Contains("Volley Potential (VD-VC): " + string.Format("{0:#.#}", (-2010 + 800) * 1e7 / 4096), vpEpsp);
+    }
+
+    [Fact]
     public void ETraceTemplateTakesAPointWithoutItsKindAsAFixedPoint()
     {
         File.WriteAllText(Path.Combine(dir, "eTraceTemplate.txt"), "TEMPLATE,Mine\r\nPOINT,A,2\r\nPOINT,B,1,VAR\r\nEND OF TEMPLATE\r\n");

@@ -759,8 +759,7 @@ namespace Analysis
 				SamplePoint[PC].n = SamplePoint[PB].n;
 				SamplePoint[PC].Error = 1;
 			}
-			// C's value is the absolute sample value, so a negative sample is reported positive.
-			SamplePoint[PC].Value = Math.Abs(DataBuf[SamplePoint[PC].n]) * VScale[0];
+			SamplePoint[PC].Value = DataBuf[SamplePoint[PC].n] * VScale[0];
 			SamplePoint[PC].Null = 0;
 			Found = 0;
 			for (i = SamplePoint[PD].n; i < SamplePoint[PG].n && Found == 0; i++)
@@ -778,7 +777,7 @@ namespace Analysis
 				SamplePoint[PE].n = SamplePoint[PG].n;
 				SamplePoint[PE].Error = 1;
 			}
-			SamplePoint[PE].Value = Math.Abs(DataBuf[SamplePoint[PE].n]) * VScale[0];
+			SamplePoint[PE].Value = DataBuf[SamplePoint[PE].n] * VScale[0];
 			SamplePoint[PE].Null = 0;
 			Found = 0;
 			// F is searched from E, so a crossing found exactly at E's own sample is what E
@@ -798,7 +797,7 @@ namespace Analysis
 				SamplePoint[PF].n = SamplePoint[PG].n;
 				SamplePoint[PF].Error = 1;
 			}
-			SamplePoint[PF].Value = Math.Abs(DataBuf[SamplePoint[PF].n]) * VScale[0];
+			SamplePoint[PF].Value = DataBuf[SamplePoint[PF].n] * VScale[0];
 			SamplePoint[PF].Null = 0;
 			SamplePoint[PC].Type = 0;
 			SamplePoint[PD].Type = 0;
@@ -874,7 +873,7 @@ namespace Analysis
 				SamplePoint[PC].n = SamplePoint[PB].n;
 				SamplePoint[PC].Error = 1;
 			}
-			SamplePoint[PC].Value = Math.Abs(DataBuf[SamplePoint[PC].n]) * VScale[0];
+			SamplePoint[PC].Value = DataBuf[SamplePoint[PC].n] * VScale[0];
 			SamplePoint[PC].Null = 0;
 			analysisNullPoint[4] = 0;
 			Min(DataBuf, SamplePoint[PC].n, SamplePoint[PE].n, ref SamplePoint[PD].n, ref SamplePoint[PD].Value);
@@ -897,9 +896,9 @@ namespace Analysis
 				SamplePoint[PG].n = SamplePoint[PI].n;
 				SamplePoint[PG].Error = 1;
 			}
-			// G is taken relative to baseline, unlike C, E and F, which are absolute sample
+			// G is taken relative to baseline, unlike C, E and F, which are the raw sample
 			// values.
-			SamplePoint[PG].Value = (Math.Abs(DataBuf[SamplePoint[PG].n]) - BaseLine) * VScale[0];
+			SamplePoint[PG].Value = (DataBuf[SamplePoint[PG].n] - BaseLine) * VScale[0];
 			SamplePoint[PG].Null = 0;
 			analysisNullPoint[7] = 0;
 			Found = 0;
@@ -1013,7 +1012,7 @@ namespace Analysis
 				SamplePoint[PC].n = SamplePoint[PB].n;
 				SamplePoint[PC].Error = 1;
 			}
-			SamplePoint[PC].Value = Math.Abs(DataBuf[SamplePoint[PC].n]) * VScale[0];
+			SamplePoint[PC].Value = DataBuf[SamplePoint[PC].n] * VScale[0];
 			SamplePoint[PC].Null = 0;
 			analysisNullPoint[5] = 0;
 			// D is the maximum in B..E, F the minimum in E..H, J the maximum in H..M.
@@ -1039,7 +1038,7 @@ namespace Analysis
 				SamplePoint[PK].n = SamplePoint[PM].n;
 				SamplePoint[PK].Error = 1;
 			}
-			SamplePoint[PK].Value = Math.Abs(DataBuf[SamplePoint[PK].n]) * VScale[0];
+			SamplePoint[PK].Value = DataBuf[SamplePoint[PK].n] * VScale[0];
 			SamplePoint[PK].Null = 0;
 			analysisNullPoint[11] = 0;
 			Found = 0;
@@ -1059,7 +1058,7 @@ namespace Analysis
 				SamplePoint[PL].n = SamplePoint[PM].n;
 				SamplePoint[PL].Error = 1;
 			}
-			SamplePoint[PL].Value = Math.Abs(DataBuf[SamplePoint[PL].n]) * VScale[0];
+			SamplePoint[PL].Value = DataBuf[SamplePoint[PL].n] * VScale[0];
 			SamplePoint[PL].Null = 0;
 			analysisNullPoint[12] = 0;
 			Found = 0;
